@@ -1,0 +1,212 @@
+using System;
+
+/// <summary>
+/// Ranks the chart of accounts: level 0 holds accounts with no settlement account, level n+1 the
+/// accounts that settle into an account on level n.
+/// </summary>
+class AccountPlan
+{
+    //Dienst: Kontenrahmen abarbeiten: level weise das Abrechnungskonto bestimmen und die entsprechenden Konten dafür ermitteln
+    private static string[,] planLevel = new string[10, 100];
+    private static int[] anzProLevel = new int[11];
+    private static string[] listAbrKonten = new string[250];
+    private static int z;
+
+    //Dienst: Level
+    public AccountPlan() {; }
+    static public int setLevel(int anz)
+    {
+        int i;
+        int j, k, l;
+        string a = null;
+        j = 0;
+
+        //Dienst: von unten her level einlesen
+        for (i = 0; i < anz - 1; i++)
+            {
+                a = Account.kontenliste[i].abrechnungskonto;
+                if (a == "")
+
+                //Dienst: auf Level 0 alle Konten ohne einen Abrechnungskontoeintrag legen
+                {
+                    planLevel[0, j] = Account.kontenliste[i].kontonummer;
+                    j = j + 1;
+                }
+            }
+
+            //Dienst: Anzahl der Konten für jedes Level
+            anzProLevel[0] = j;
+
+            j = 0;
+            int m = 0;
+
+        //Dienst: für die übrigen Level die Abrechnungskonten im entspr. Level für die Konten aus dem vorherigen Level ermitteln, bis höchstens Level 10 erreicht ist
+            for (m = 0; m < 10; m++)
+            {
+                for (k = 0; k < anzProLevel[m]; k++)
+                {
+                    for (l = 0; l < anz - 1; l++)
+                    {
+                        a = Account.kontenliste[l].abrechnungskonto;
+                        if (a == planLevel[m, k])
+                        {
+                            // On m = 9 this writes row 10, which exceeds the 10 rows of planLevel.
+                            planLevel[m + 1, j] = Account.kontenliste[l].kontonummer;
+                            j = j + 1;
+                        }
+                    }
+                }
+                anzProLevel[m + 1] = j;
+                j = 0;
+            }
+        return m;
+    }
+
+    //Dienst: einzelne Konten für die Level ermitteln
+    public static string holenLevel(int i, int j)
+    {
+        string result;
+        string temp = null;
+        string nullString;
+
+        int z = j;
+        try
+        {
+            temp = planLevel[i,j];
+        }
+        catch (NullReferenceException)
+        {
+            nullString = "False";
+            result = nullString;
+            return result;
+        }
+        result = temp;
+        return result;
+    }
+
+    //Dienst: für die Buchung des Kontos die passende Levelstelle im Kontenrahmen suchen
+    public static int suchenLevel(string konto)
+    {
+        int j = -1;
+        int l, k, i;
+        string temp;
+
+        for (i = 0; i < 11; i++)
+        {
+            for (j = 0; j < 10; j++)
+            {
+                for (l = 0; l < anzProLevel[i]; l++)
+                {
+                    temp = planLevel[j, l];
+                    if (temp == konto)
+                    {
+                        k = j;
+                        return k;
+                    }
+                }
+            }
+        }
+        k = j;
+        return k;
+    }
+
+    //Dienst: Zuweisung eines Konto zu einem Abrechnungskonto
+    public static int setListeAbrKto(string abrKto, int level, int anzKom, int start)
+    {
+        
+        int i, j, k;
+
+        string abrKonto_2 = null;
+        string temp, temp_1;
+
+        abrKonto_2 = abrKto;
+        z = start;
+
+        for (i = level + 1; i < 11; i++)
+        {
+            for (j = 0; j < anzProLevel[i]; j++)
+            {
+                temp = planLevel[i, j];
+
+                k = Account.suchenIndexKonto(anzKom, temp);
+                temp_1 = Account.holenAbrechnungskonto(k); //Abrechnungskonto des jeweiligen Kontos
+
+                // The empty check keeps accounts without a settlement account from matching an
+                // empty abrKto.
+                if (temp_1 == abrKto && temp_1 !="")
+                {
+                    listAbrKonten[z] = temp;
+                    z = z + 1;
+
+                    // Recursion adds the sub-accounts of temp directly after it; its return value
+                    // is not used, so the shared field z carries the position forward.
+                    setListeAbrKto(temp, i, anzKom, z);
+                }
+            }
+        }
+
+        return z;
+    }
+
+    //Dienst: für jedes Abrechnungskonto fortlaufend die zugeordneten Aufwands- bzw. Ertragskonten bestimmen
+    public static int abrechnen(int kay, int anz, int anzKom)
+    {
+        int q;
+        string temp = null;
+        int i, a;
+
+        string text;
+        string abrKto = null;
+        double gesSaldoSoll, gesSaldoHaben;
+        string tmp_gesAnzSaldo, tmp_gesSaldo, tmp_gesSaldoAnzHaben, tmp_gesSaldoAnzSoll, kontoBez;
+        string kg_llg;
+        // New transfer postings start at anz-1, which is also the number of postings scanned, so
+        // each account also sees the transfers already added.
+        q = anz - 1;
+        for (i = kay; i >= 0; i--)    //für jede Buchung starten wir mit dem weitesten Zweig des Levels
+        {                    
+            temp = listAbrKonten[i];
+
+            a = Account.suchenIndexKonto(anzKom, temp);
+            abrKto = Account.holenAbrechnungskonto(a);
+
+            DebitAccount.setSollAbrKto(q, temp, a); //Kontensollbuchungen
+            Abrechnungskonto_Haben_2.setHabenAbrKto(q, temp); //Kontenhabenbuchungen
+            TotalAccount.setDatenAbrKonten(kay); //Daten für das Gesamtabrechnungskonto
+
+            //Anlegen der Buchungsetzung für das Gesamtkonto
+            gesSaldoSoll = TotalAccount.holenSaldoSoll(a);
+            gesSaldoHaben = TotalAccount.holenSaldoHaben(a);
+            tmp_gesSaldo = Convert.ToString(gesSaldoSoll);
+            tmp_gesSaldoAnzHaben = Convert.ToString(gesSaldoHaben);
+
+            double tmp_gesAnzSaldo1, gesAnzSaldoSoll;
+            gesAnzSaldoSoll = TotalAccount.holenSaldoAnzSoll(a);
+            tmp_gesSaldoAnzSoll = Convert.ToString(gesAnzSaldoSoll);
+            tmp_gesAnzSaldo1 = TotalAccount.holenSaldoAnzHaben(a);
+            tmp_gesAnzSaldo = Convert.ToString(tmp_gesAnzSaldo1);
+            kg_llg = TotalAccount.holenKg_l_st_ges(a);
+            a = Account.suchenIndexKonto(anzKom, temp);
+            kontoBez = Account.holenKonto(a);
+            text = "Übertrag von " + kontoBez;
+            
+            // A credit surplus is moved by debiting the sub-account and crediting its settlement
+            // account; a debit surplus is posted the other way round. Equal balances produce no
+            // posting.
+            if (gesSaldoSoll < gesSaldoHaben)
+            {
+                Booking.journal[q] = new Booking("Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
+                Booking.buchungFuellen(q, "Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
+                q = q + 1;
+            }
+            if (gesSaldoHaben < gesSaldoSoll)
+            {
+                Booking.journal[q] = new Booking("Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
+                Booking.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
+                q = q + 1;
+            }
+        }
+        // Returns the journal position after the last transfer written.
+        return q;
+    }
+}

@@ -1,0 +1,123 @@
+/// <summary>
+/// All totals are static fields, so the type holds the figures of a single account at a time; every
+/// instance and the table share the same values.
+/// </summary>
+class TotalAccount
+{
+    //Dienst: Deklaration: Daten des Gesamtabrechnungskontos
+    private static TotalAccount[] gesAbrechnungsk = new TotalAccount[1500];
+    private static double summeSoll;
+    private static double summeHaben;
+    private static double summeAnzSoll;
+    private static double summeAnzHaben;
+    private static double saldoAnzSoll;
+    private static double saldoAnzHaben;
+    private static double saldoSoll;
+    private static double saldoHaben;
+    private static string ges_kg_l_st;
+
+    //Dienst: Konstruktor
+    public TotalAccount(double sumSoll, double sumHaben, double salSoll, double salHaben, double sumAnzSoll, double sumAnzHaben, double salAnzSoll, double salAnzHaben, string kgLSt)
+    {
+        //Dienst: Zuweisung der einzelnen Werte
+        summeSoll = sumSoll;
+        summeHaben = sumHaben;
+        saldoSoll = salSoll;
+        saldoHaben = salHaben;
+        summeAnzSoll = sumAnzSoll;
+        summeAnzHaben = sumAnzHaben;
+        saldoAnzSoll = salAnzSoll;
+        saldoAnzHaben = salAnzHaben;
+        ges_kg_l_st = kgLSt;
+    }
+
+    //Dienst: set-Methode für das Gesamtabrechnungskonto
+    public static void gesAbrFuellen(int i, double sumSoll, double sumHaben, double salSoll, double salHaben, double sumAnzSoll, double sumAnzHaben, double salAnzSoll, double salAnzHaben, string kgLSt)
+    {
+        summeSoll = sumSoll;
+        summeHaben = sumHaben;
+        summeAnzSoll = sumAnzSoll;
+        summeAnzHaben = sumAnzHaben;
+        saldoSoll = salSoll;
+        saldoHaben = salHaben;
+        saldoAnzSoll = salAnzSoll;
+        saldoAnzHaben = salAnzHaben;
+        ges_kg_l_st = kgLSt;
+
+     }
+
+    //Dienst: get-Methoden für die Werte im Gesamtabrechnungskonto
+    public static double holenSummeSoll(int i)
+    {
+        double result;
+        double tmp = summeSoll;
+
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSummeHaben(int i)
+    {
+        double result;
+        double tmp = summeHaben;
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSaldoSoll(int i)
+    {
+        double result;
+        double tmp = saldoSoll;
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSaldoHaben(int i)
+    {
+        double result;
+        double tmp = saldoHaben;
+
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSummeAnzSoll(int i)
+    {
+        double result;
+        double tmp = summeAnzSoll;
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSummeAnzHaben(int i)
+    {
+        double result;
+        double tmp = summeAnzHaben;
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSaldoAnzSoll(int i)
+    {
+        double result;
+        double tmp = saldoAnzSoll;
+        result = tmp;
+        return result;
+    }
+
+    public static double holenSaldoAnzHaben(int i)
+    {
+        double result;
+        double tmp = saldoAnzHaben;
+        result = tmp;
+        return result;
+    }
+
+    public static string holenKg_l_st_ges(int i)
+    {
+        string temp = null;
+        temp = ges_kg_l_st;
+        string result = temp;
+        return result;
+    }
+}
