@@ -72,37 +72,37 @@ class Abrechnungskonto_Haben_2
         }
 
         //Dienst: Öffnen und Lesen der vorhandenen Kontendaten
-        string s = Account.oeffnenSystem();
-        string s_2 = Account.oeffnenDatei(s);
-        int anzKom = Account.stringTeilenSaetze(s_2);
+        string s = AccountService.oeffnenSystem();
+        string s_2 = AccountService.oeffnenDatei(s);
+        int anzKom = AccountService.stringTeilenSaetze(s_2);
 
         //Dienst: für optionale Anzahl (ausgewähltes Konto) wird die Kg_l_st ermittelt
-        k_soll = Account.suchenIndexKonto(anzKom, konto);
-        kg_l_st = Account.holenKg_l_st(k_soll);
+        k_soll = AccountService.suchenIndexKonto(anzKom, konto);
+        kg_l_st = AccountService.holenKg_l_st(k_soll);
        
         //Dienst: Durchlaufen aller Buchungen
         for (k_1 = 0; k_1 < i; k_1++)
         {
-            haben_1 = Booking.holenHaben(k_1);
+            haben_1 = BookingService.holenHaben(k_1);
             if (haben_1 == konto)
             {
-                num_1 = Booking.holenBuchungsnummer(k_1);
-                datum_1 = Booking.holenDatum(k_1);
+                num_1 = BookingService.holenBuchungsnummer(k_1);
+                datum_1 = BookingService.holenDatum(k_1);
                
-                text_1 = Booking.holenText(k_1);
-                soll_1 = Booking.holenSoll(k_1);
+                text_1 = BookingService.holenText(k_1);
+                soll_1 = BookingService.holenSoll(k_1);
                 // For credit postings the other side is the debit account, and its unit is checked
                 // together with the selected account's.
-                int y = Account.suchenIndexKonto(anzKom, soll_1);
-                kg_l_st_habenKonto = Account.holenKg_l_st(y);
+                int y = AccountService.suchenIndexKonto(anzKom, soll_1);
+                kg_l_st_habenKonto = AccountService.holenKg_l_st(y);
                 // Quantity and unit are copied only if one side has a unit; otherwise they stay
                 // empty and the quantity is stored as 0.
                 if (kg_l_st != "" || kg_l_st_habenKonto !="")
                 {
-                    anzahl_1 = Booking.holenAnzahl(k_1);
-                    kg_l_st_1 = Booking.holenKgStL(k_1);
+                    anzahl_1 = BookingService.holenAnzahl(k_1);
+                    kg_l_st_1 = BookingService.holenKgStL(k_1);
                 }
-                betrag_1 = Booking.holenBetrag(k_1);
+                betrag_1 = BookingService.holenBetrag(k_1);
                 abrechnungskonto_haben[j] = new Abrechnungskonto_Haben_2(num_1, datum_1, anzahl_1, kg_l_st_1, text_1, soll_1, haben_1, betrag_1);
                 habenFuellen(j, num_1, datum_1, anzahl_1, kg_l_st_1, text_1, soll_1, haben_1, betrag_1);
                 // Both reset after each match so a posting without units never inherits the

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 /// Holds one chart-of-accounts record. The static part keeps the whole chart in memory in
 /// kontenliste, with at most 1500 slots, and mirrors it to the account file of the open year.
 /// </summary>
-internal class Account
+internal class AccountService
 {
 
     /// <summary>
@@ -28,7 +28,7 @@ internal class Account
         // Splitting on '_' leaves an empty piece after the last separator, so zaehler is the
         // record count plus one. Example: two records give zaehler 3, and the new account lands in
         // slot 2.
-        kontenliste[zaehler-1]=new Account(kontonummer, konto, abrechnungskonto, kontenart, kg_l_st, kontengruppe, abschrArt, abschrBetrag, abschrBeginn, abschrDauer, abschrProzente);
+        kontenliste[zaehler-1]=new AccountService(kontonummer, konto, abrechnungskonto, kontenart, kg_l_st, kontengruppe, abschrArt, abschrBetrag, abschrBeginn, abschrDauer, abschrProzente);
           
         kontoFuellen(zaehler-1,kontonummer, konto, abrechnungskonto, kontenart, kg_l_st, kontengruppe, abschrArt, abschrBetrag, abschrBeginn, abschrDauer, abschrProzente);
         // Rewrites the whole file with slots 0 to zaehler-1, which now includes the new record.
@@ -109,7 +109,7 @@ internal class Account
 
         werte = felder.Split(punkt);
 
-        kontenliste[zaehler] = new Account(werte[0],  werte[1], werte[2],  werte[3], werte[4], werte[5],  werte[6], werte[7], werte[8], werte[9], werte[10]);
+        kontenliste[zaehler] = new AccountService(werte[0],  werte[1], werte[2],  werte[3], werte[4], werte[5],  werte[6], werte[7], werte[8], werte[9], werte[10]);
         kontoFuellen(zaehler, werte[0],  werte[1], werte[2],  werte[3], werte[4], werte[5],  werte[6], werte[7], werte[8], werte[9], werte[10]);
     }
     /// <summary>
@@ -134,7 +134,7 @@ internal class Account
 
 /// <summary>
 /// An empty (null) slot yields the text "False" instead of a number. As a side effect, slot 0 is
-/// then replaced by an empty Account. Callers scan one slot past the end, so this branch is reached
+/// then replaced by an empty AccountService. Callers scan one slot past the end, so this branch is reached
 /// on every unsuccessful scan.
 /// </summary>
 public static string holenKontonummer(int zaehler){
@@ -144,7 +144,7 @@ public static string holenKontonummer(int zaehler){
         wert = kontenliste[zaehler].kontonummer;
         }
         catch (NullReferenceException){
-            kontenliste[0] = new Account("", "", "", "", "", "", "", "", "", "", "");
+            kontenliste[0] = new AccountService("", "", "", "", "", "", "", "", "", "", "");
             ergebnis = "False";
             return ergebnis;
         }
@@ -733,7 +733,7 @@ public static String holenAbschrProzente(int zaehler){
         /// This shared list is the only in-memory copy of the chart. Every file-reading method
         /// above overwrites it.
         /// </summary>
-        public static Account[] kontenliste = new Account[1500];
+        public static AccountService[] kontenliste = new AccountService[1500];
         
         private static bool globalFehl = false;
         
@@ -759,7 +759,7 @@ public static String holenAbschrProzente(int zaehler){
         public string abrechnungskonto;
 
     //Konten-Objekt
-     public Account(string z1, string z2, string z3, string z4, string z5, string z6, string z7, string z8, string z9, string z10, string z11){
+     public AccountService(string z1, string z2, string z3, string z4, string z5, string z6, string z7, string z8, string z9, string z10, string z11){
         kontonummer=z1;
         konto=z2;
         kg_l_st=z5;

@@ -24,12 +24,12 @@ class AccountPlan
         //Dienst: von unten her level einlesen
         for (i = 0; i < anz - 1; i++)
             {
-                a = Account.kontenliste[i].abrechnungskonto;
+                a = AccountService.kontenliste[i].abrechnungskonto;
                 if (a == "")
 
                 //Dienst: auf Level 0 alle Konten ohne einen Abrechnungskontoeintrag legen
                 {
-                    planLevel[0, j] = Account.kontenliste[i].kontonummer;
+                    planLevel[0, j] = AccountService.kontenliste[i].kontonummer;
                     j = j + 1;
                 }
             }
@@ -47,11 +47,11 @@ class AccountPlan
                 {
                     for (l = 0; l < anz - 1; l++)
                     {
-                        a = Account.kontenliste[l].abrechnungskonto;
+                        a = AccountService.kontenliste[l].abrechnungskonto;
                         if (a == planLevel[m, k])
                         {
                             // On m = 9 this writes row 10, which exceeds the 10 rows of planLevel.
-                            planLevel[m + 1, j] = Account.kontenliste[l].kontonummer;
+                            planLevel[m + 1, j] = AccountService.kontenliste[l].kontonummer;
                             j = j + 1;
                         }
                     }
@@ -128,8 +128,8 @@ class AccountPlan
             {
                 temp = planLevel[i, j];
 
-                k = Account.suchenIndexKonto(anzKom, temp);
-                temp_1 = Account.holenAbrechnungskonto(k); //Abrechnungskonto des jeweiligen Kontos
+                k = AccountService.suchenIndexKonto(anzKom, temp);
+                temp_1 = AccountService.holenAbrechnungskonto(k); //Abrechnungskonto des jeweiligen Kontos
 
                 // The empty check keeps accounts without a settlement account from matching an
                 // empty abrKto.
@@ -167,8 +167,8 @@ class AccountPlan
         {                    
             temp = listAbrKonten[i];
 
-            a = Account.suchenIndexKonto(anzKom, temp);
-            abrKto = Account.holenAbrechnungskonto(a);
+            a = AccountService.suchenIndexKonto(anzKom, temp);
+            abrKto = AccountService.holenAbrechnungskonto(a);
 
             DebitAccount.setSollAbrKto(q, temp, a); //Kontensollbuchungen
             Abrechnungskonto_Haben_2.setHabenAbrKto(q, temp); //Kontenhabenbuchungen
@@ -186,8 +186,8 @@ class AccountPlan
             tmp_gesAnzSaldo1 = TotalAccount.holenSaldoAnzHaben(a);
             tmp_gesAnzSaldo = Convert.ToString(tmp_gesAnzSaldo1);
             kg_llg = TotalAccount.holenKg_l_st_ges(a);
-            a = Account.suchenIndexKonto(anzKom, temp);
-            kontoBez = Account.holenKonto(a);
+            a = AccountService.suchenIndexKonto(anzKom, temp);
+            kontoBez = AccountService.holenKonto(a);
             text = "Übertrag von " + kontoBez;
             
             // A credit surplus is moved by debiting the sub-account and crediting its settlement
@@ -195,14 +195,14 @@ class AccountPlan
             // posting.
             if (gesSaldoSoll < gesSaldoHaben)
             {
-                Booking.journal[q] = new Booking("Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
-                Booking.buchungFuellen(q, "Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
+                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
+                BookingService.buchungFuellen(q, "Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
                 q = q + 1;
             }
             if (gesSaldoHaben < gesSaldoSoll)
             {
-                Booking.journal[q] = new Booking("Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
-                Booking.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
+                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
+                BookingService.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
                 q = q + 1;
             }
         }

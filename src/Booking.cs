@@ -6,7 +6,7 @@ using System.Windows.Forms;
 /// One booking line of the yearly journal. All bookings live in the static array journal, which is
 /// refilled from the journal file on every read and written back whole on every change.
 /// </summary>
-internal class Booking
+internal class BookingService
 {
     //Buch_2
     private string buchungsnummer;
@@ -20,7 +20,7 @@ internal class Booking
     private double mwst;
 
     //Buch_2
-    public static Booking[] journal=new Booking[1500];
+    public static BookingService[] journal=new BookingService[1500];
 
     //Buch_2
     private static string zeichenWortTrenn = "~";
@@ -31,7 +31,7 @@ internal class Booking
     private static string zeichenSatzTrenn = "_";
 
     //Buch_2
-    public Booking(string nummer, string tag, string menge, string einheit, string beschreibung, string sollKonto, string habenKonto, string betragEingabe, string mwstEingabe)
+    public BookingService(string nummer, string tag, string menge, string einheit, string beschreibung, string sollKonto, string habenKonto, string betragEingabe, string mwstEingabe)
     {
         //Buch_2
 
@@ -618,12 +618,33 @@ internal class Booking
         // The count minus one is the number of existing records, which is the first free index.
         // Example: 3 records give a count of 4 and index 3.
         buchenindex = maxDatensatz - 1;
-        journal[buchenindex] = new Booking(buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
+        journal[buchenindex] = new BookingService(buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
         buchungFuellen(buchenindex, buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
         // Writes slots 0 through buchenindex. Those slots must all be filled, which the read in
         // stringTeilenSaetzeBu just above ensures.
         dateiBuchungSchreiben(buchenindex, system);
         return maxDatensatz;
+    }
+    //Buch_2
+    /// <summary>
+    /// Gibt die nächste freie Buchungsnummer des Jahresjournals zurück: die höchste vergebene
+    /// Nummer plus eins, bei leerem Journal 1.
+    /// </summary>
+    public static int buchungsnummerErzeugen()
+    {
+        int i, zahl, maxDatensatz;
+        int nummer = 0;
+        string inhalt = oeffnenDateiBu(oeffnenSystemBu());
+        maxDatensatz = stringTeilenSaetzeBu(inhalt);
+
+        for (i = 0; i < maxDatensatz - 1; i++)
+        {
+            if (Int32.TryParse(journal[i].buchungsnummer, out zahl) && zahl > nummer)
+            {
+                nummer = zahl;
+            }
+        }
+        return nummer + 1;
     }
     //Buch_2
     public static int uebertragBuchungErstellen(string jahr, string buchungsnummer, string datum, string anzahl, string kg_stk_l, string text, string soll, string haben, string betrag, string mwst)
@@ -639,7 +660,7 @@ internal class Booking
             return maxDatensatz;
         }
         buchenindex = maxDatensatz - 1;
-        journal[buchenindex] = new Booking(buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
+        journal[buchenindex] = new BookingService(buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
         buchungFuellen(buchenindex, buchungsnummer, datum, anzahl, kg_stk_l, text, soll, haben, betrag, mwst);
         dateiBuchungSchreiben(buchenindex, jahr);
         return maxDatensatz;
@@ -796,7 +817,7 @@ internal class Booking
         zeichenKlammer = new char[1];
         zeichenKlammer[0] = Convert.ToChar("~");
         wort = feld.Split(zeichenKlammer);
-        journal[i] = new Booking(wort[0], wort[1], wort[2], wort[3], wort[4], wort[5], wort[6], wort[7], wort[8]);
+        journal[i] = new BookingService(wort[0], wort[1], wort[2], wort[3], wort[4], wort[5], wort[6], wort[7], wort[8]);
         buchungFuellen(i, wort[0], wort[1], wort[2], wort[3], wort[4], wort[5], wort[6], wort[7], wort[8]);
     }
 
@@ -810,7 +831,7 @@ internal class Booking
         }
         catch (NullReferenceException e)
         {
-            journal[0] = new Booking(("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") );
+            journal[0] = new BookingService(("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") );
             return "False";
         }
         catch (Exception ex)
@@ -1077,23 +1098,23 @@ internal class Booking
         string akart = null;
         
         int maxDatensatz;
-        inhalt = Account.oeffnenSystem();
-        juhalt = Account.oeffnenDatei(inhalt);
-        maxDatensatz = Account.stringTeilenSaetze(juhalt);
+        inhalt = AccountService.oeffnenSystem();
+        juhalt = AccountService.oeffnenDatei(inhalt);
+        maxDatensatz = AccountService.stringTeilenSaetze(juhalt);
 
         for (ia = 0; ia < maxDatensatz; ia++)
         {
-            war = Account.holenKontonummer(ia);
+            war = AccountService.holenKontonummer(ia);
             if (war == soll)
             {
-                kkgruppe = Account.holenKontengruppe(ia);
-                kkart = Account.holenKontenart(ia);
+                kkgruppe = AccountService.holenKontengruppe(ia);
+                kkart = AccountService.holenKontenart(ia);
             }
-            vergleichHaben = Account.holenKontonummer(ia);
+            vergleichHaben = AccountService.holenKontonummer(ia);
             if (vergleichHaben == haben)
             {
-                akgruppe = Account.holenKontengruppe(ia);
-                akart = Account.holenKontenart(ia);
+                akgruppe = AccountService.holenKontengruppe(ia);
+                akart = AccountService.holenKontenart(ia);
             }
         }
 
@@ -1218,11 +1239,11 @@ internal class Booking
         string system, inhalt;
         system = null;
         inhalt = null;
-        system = Account.oeffnenSystem();
-        inhalt = Account.oeffnenDatei(system);
-        zahl = Account.stringTeilenSaetze(inhalt);
+        system = AccountService.oeffnenSystem();
+        inhalt = AccountService.oeffnenDatei(system);
+        zahl = AccountService.stringTeilenSaetze(inhalt);
 
-        int nummer = Account.suchenIndexKonto(zahl, konto);
+        int nummer = AccountService.suchenIndexKonto(zahl, konto);
         if(nummer+2 > zahl)
         {
             return true;
@@ -1270,6 +1291,6 @@ internal class Booking
     {
         string igleinknd;
         igleinknd = Convert.ToString(anzzeile);
-        journal[anzzeile] = new Booking("", "", "", "", "", "", "", "", ""); buchungFuellen(0, "", "", "", "", "", "", "", "", "");
+        journal[anzzeile] = new BookingService("", "", "", "", "", "", "", "", ""); buchungFuellen(0, "", "", "", "", "", "", "", "", "");
     }
 }

@@ -77,36 +77,36 @@ class DebitAccount
         }
 
         //Dienst: Öffnen und Lesen der vorhandenen Daten
-        string s = Account.oeffnenSystem();
-        string s_2 = Account.oeffnenDatei(s);
-        int anzKom = Account.stringTeilenSaetze(s_2);
+        string s = AccountService.oeffnenSystem();
+        string s_2 = AccountService.oeffnenDatei(s);
+        int anzKom = AccountService.stringTeilenSaetze(s_2);
 
         //Dienst: für optionale Anzahl (ausgewähltes Konto) wird die Kg_l_st ermittelt
-        k_soll = Account.suchenIndexKonto(anzKom, konto1);
-        kg_l_st = Account.holenKg_l_st(k_soll);
+        k_soll = AccountService.suchenIndexKonto(anzKom, konto1);
+        kg_l_st = AccountService.holenKg_l_st(k_soll);
 
         //Dienst: Durchlaufen aller Buchungen
         for (k = 0; k < anz; k++)
         {
-            soll_1 = Booking.holenSoll(k);
+            soll_1 = BookingService.holenSoll(k);
             if (soll_1 == konto1)
             {
                 
-                num_1 = Booking.holenBuchungsnummer(k);
-                datum_1 = Booking.holenDatum(k);
-                text_1 = Booking.holenText(k);
-                haben_1 = Booking.holenHaben(k);
-                int y = Account.suchenIndexKonto(anzKom, haben_1);
-                kg_l_st_habenKonto = Account.holenKg_l_st(y);
+                num_1 = BookingService.holenBuchungsnummer(k);
+                datum_1 = BookingService.holenDatum(k);
+                text_1 = BookingService.holenText(k);
+                haben_1 = BookingService.holenHaben(k);
+                int y = AccountService.suchenIndexKonto(anzKom, haben_1);
+                kg_l_st_habenKonto = AccountService.holenKg_l_st(y);
                 // Quantity and unit are taken if either the selected account or the credit account
                 // has a unit.
                 if (kg_l_st != "" || kg_l_st_habenKonto != "")
                 {
-                    anzahl_1 = Booking.holenAnzahl(k);
-                    kg_l_st_1 = Booking.holenKgStL(k);
+                    anzahl_1 = BookingService.holenAnzahl(k);
+                    kg_l_st_1 = BookingService.holenKgStL(k);
                 }
 
-                betrag_1 = Booking.holenBetrag(k);
+                betrag_1 = BookingService.holenBetrag(k);
                 // More than 1500 matches would run past the table and throw.
                 abrechnungskonto[anzSoll] = new DebitAccount(num_1, datum_1, anzahl_1, kg_l_st_1, text_1, soll_1, haben_1, betrag_1);
                 sollFuellen(anzSoll, num_1, datum_1, anzahl_1, kg_l_st_1, text_1, soll_1, haben_1, betrag_1);

@@ -41,7 +41,7 @@ class Festes_Konto_2
 
     /// <summary>
     /// Reads system.txt line by line; line 0 is the books code and line 1 the folder path, giving
-    /// for example "C:\B\" + "K1" + "_F_konten.txt". More than 35 lines throws.
+    /// for example "C:\B" + "\" + "K1" + "_F_konten.txt". More than 35 lines throws.
     /// </summary>
     public static String oeffnenSystemF()
     {
@@ -62,7 +62,7 @@ class Festes_Konto_2
 
         s_kz = system[0];
         s_buchungskreisPfad = system[1];
-        datei = s_buchungskreisPfad + s_kz + "_F_konten.txt";
+        datei = s_buchungskreisPfad + "\\" + s_kz + "_F_konten.txt";
 
         eingabe.Close();
         return datei;

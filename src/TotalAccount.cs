@@ -1,3 +1,5 @@
+using System;
+
 /// <summary>
 /// All totals are static fields, so the type holds the figures of a single account at a time; every
 /// instance and the table share the same values.
@@ -45,6 +47,47 @@ class TotalAccount
         ges_kg_l_st = kgLSt;
 
      }
+
+    //Dienst: Summen und Salden des Abrechnungskontos aus seinen Soll- und Habenbuchungen ermitteln
+    public static void setDatenAbrKonten(int i)
+    {
+        int k;
+        double sumSoll = 0, sumHaben = 0, sumAnzSoll = 0, sumAnzHaben = 0;
+        string kgLSt = "";
+
+        for (k = 0; k < DebitAccount.suchenAnzahl(); k++)
+        {
+            sumSoll = sumSoll + holenZahl(DebitAccount.holenBetrag(k));
+            sumAnzSoll = sumAnzSoll + holenZahl(DebitAccount.holenAnzahl(k));
+            if (kgLSt == "" && DebitAccount.holenKgStL(k) != null)
+            {
+                kgLSt = DebitAccount.holenKgStL(k);
+            }
+        }
+        for (k = 0; k < Abrechnungskonto_Haben_2.suchenAnzahl(); k++)
+        {
+            sumHaben = sumHaben + holenZahl(Abrechnungskonto_Haben_2.holenBetrag(k));
+            sumAnzHaben = sumAnzHaben + holenZahl(Abrechnungskonto_Haben_2.holenAnzahl(k));
+            if (kgLSt == "" && Abrechnungskonto_Haben_2.holenKgStL(k) != null)
+            {
+                kgLSt = Abrechnungskonto_Haben_2.holenKgStL(k);
+            }
+        }
+
+        //Dienst: der Saldo steht auf der Seite mit der kleineren Summe, die andere Seite bleibt 0
+        gesAbrFuellen(i, sumSoll, sumHaben, Math.Max(sumSoll - sumHaben, 0), Math.Max(sumHaben - sumSoll, 0),
+            sumAnzSoll, sumAnzHaben, Math.Max(sumAnzSoll - sumAnzHaben, 0), Math.Max(sumAnzHaben - sumAnzSoll, 0), kgLSt);
+    }
+
+    //Dienst: Betrag oder Anzahl als Text in eine Zahl wandeln, leer ist 0
+    private static double holenZahl(string text)
+    {
+        if (text.Trim() == "")
+        {
+            return 0;
+        }
+        return System.Convert.ToDouble(text);
+    }
 
     //Dienst: get-Methoden für die Werte im Gesamtabrechnungskonto
     public static double holenSummeSoll(int i)

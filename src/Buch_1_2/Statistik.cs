@@ -56,12 +56,12 @@ namespace Buch_1_2
 
 			while (k < 100)
 			{
-				k1 = Account.suchenIndexKonto(levi, lev[k]);
-				art = Account.holenKontenart(k1);
+				k1 = AccountService.suchenIndexKonto(levi, lev[k]);
+				art = AccountService.holenKontenart(k1);
 				if (art == "Aufwand")
 				{
-					kto = Account.holenKonto(k1);
-					ktonum = Account.holenKontonummer(k1);
+					kto = AccountService.holenKonto(k1);
+					ktonum = AccountService.holenKontonummer(k1);
 					this.abrechnenSt(lev[k], k1);
 					double sa = TotalAccount.holenSaldoSoll(k1);
 					double ha = TotalAccount.holenSaldoHaben(k1);
@@ -114,12 +114,12 @@ namespace Buch_1_2
 			// The account count and booking count must be read before they are passed on.
 			// TotalAccount is filled last, so callers may read holenSaldoSoll/holenSaldoHaben only
 			// after this method returns.
-			dsys = Account.oeffnenSystem();
-			textsys = Account.oeffnenDatei(dsys);
-			int sanzahle1 = Account.stringTeilenSaetze(textsys);
-			dsys = Booking.oeffnenSystemBu();
-			textsys = Booking.oeffnenDateiBu(dsys);
-			int sanzahl = Booking.stringTeilenSaetzeBu(textsys);
+			dsys = AccountService.oeffnenSystem();
+			textsys = AccountService.oeffnenDatei(dsys);
+			int sanzahle1 = AccountService.stringTeilenSaetze(textsys);
+			dsys = BookingService.oeffnenSystemBu();
+			textsys = BookingService.oeffnenDateiBu(dsys);
+			int sanzahl = BookingService.stringTeilenSaetzeBu(textsys);
 			AccountPlan.setLevel(sanzahle1);
 			int iebene;
 			int isvz;
@@ -596,9 +596,9 @@ namespace Buch_1_2
 			iebene = lstStat.SelectedIndex;
 			grdStat.Visible = true;
 			progressBar1.Step = 1;
-			textsys = Account.oeffnenSystem();
-			itext = Account.oeffnenDatei(textsys);
-			ianzahle1 = Account.stringTeilenSaetze(itext);
+			textsys = AccountService.oeffnenSystem();
+			itext = AccountService.oeffnenDatei(textsys);
+			ianzahle1 = AccountService.stringTeilenSaetze(itext);
 			// summe gathers the balances of all expense accounts on the level and becomes the 100
 			// % base for the percentages.
 			summe = 0;
@@ -638,8 +638,8 @@ namespace Buch_1_2
 			}
 			for (ii = 0; ii < 100; ++ii)
 			{
-				iz = Account.suchenIndexKonto(ianzahle1, lev[ii]);
-				ikonto = Account.holenKontenart(iz);
+				iz = AccountService.suchenIndexKonto(ianzahle1, lev[ii]);
+				ikonto = AccountService.holenKontenart(iz);
 				if (ikonto == "Aufwand")
 				{
 					this.abrechnenSt(lev[ii], iz);
