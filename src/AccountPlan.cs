@@ -20,6 +20,8 @@ class AccountPlan
         int j, k, l;
         string a = null;
         j = 0;
+        //Dienst: Einträge einer früheren Abrechnung mit mehr Konten löschen
+        Array.Clear(planLevel, 0, planLevel.Length);
 
         //Dienst: von unten her level einlesen
         for (i = 0; i < anz - 1; i++)
@@ -167,7 +169,8 @@ class AccountPlan
         {                    
             temp = listAbrKonten[i];
 
-            a = AccountService.suchenIndexKonto(anzKom, temp);
+            // anzKom is the number of accounts; suchenIndexKonto expects the split count, one more.
+            a = AccountService.suchenIndexKonto(anzKom + 1, temp);
             abrKto = AccountService.holenAbrechnungskonto(a);
 
             DebitAccount.setSollAbrKto(q, temp, a); //Kontensollbuchungen
@@ -186,7 +189,7 @@ class AccountPlan
             tmp_gesAnzSaldo1 = TotalAccount.holenSaldoAnzHaben(a);
             tmp_gesAnzSaldo = Convert.ToString(tmp_gesAnzSaldo1);
             kg_llg = TotalAccount.holenKg_l_st_ges(a);
-            a = AccountService.suchenIndexKonto(anzKom, temp);
+            a = AccountService.suchenIndexKonto(anzKom + 1, temp);
             kontoBez = AccountService.holenKonto(a);
             text = "Übertrag von " + kontoBez;
             

@@ -103,7 +103,7 @@ namespace Buch_1_2
                 gr[i] = z;
             }
             // übertragen in Grid
-            for (i = 1; i < anzDatensaetze - 1; i++)
+            for (i = 1; i < anzDatensaetze; i++)
             {
                 // The first character of the text is the group digit, e.g. "4400 Erlöse" goes to
                 // column 4. Convert.ToInt32 throws a FormatException if that character is not a
@@ -848,7 +848,7 @@ namespace Buch_1_2
 	        int AnzahlX;
             // anzDatensaetze is the count from the last grid load or print, not a fresh read of
             // the file.
-            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze - 1, text);
+            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze, text);
      
             AccountService.setStart(AnzahlX);
             AccountEditorForm zmsg = new AccountEditorForm();
@@ -884,7 +884,7 @@ namespace Buch_1_2
             // Suchen des Kontos
            
 	        int AnzahlX;
-            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze - 1 , text);
+            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze, text);
             AccountService.setStart(AnzahlX);
 
             // The settlement form is created before the error flag is read. If getFehlAbrech

@@ -68,6 +68,7 @@ namespace Buch_1_2.Tests
             Warten();
             Klicken(Fenster<Feste_Konten_2>(), "cmdOkFesteK_Click");
             Warten();
+            Meldungen.Clear();
         }
 
         public string Datei(string name)
@@ -109,6 +110,22 @@ namespace Buch_1_2.Tests
         public static T Fenster<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>Ob zwischen den Zeilen y0 und y1 des Bildes etwas gezeichnet wurde.</summary>
+        public static bool Gezeichnet(System.Drawing.Bitmap bild, int y0, int y1)
+        {
+            for (int y = y0; y < y1; y++)
+            {
+                for (int x = 0; x < bild.Width; x++)
+                {
+                    if (bild.GetPixel(x, y).A != 0)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         public static object Feld(object ziel, string name)
