@@ -11,6 +11,7 @@ namespace Buch_1_2
     {
         private MenuStrip menuStripHaupt;
         private ToolStripMenuItem neueBuecherToolStripMenuItem;
+        private ToolStripMenuItem statistikToolStripMenuItem;
         private ToolStripMenuItem registrierenToolStripMenuItem;
         private ToolStripMenuItem bestellenToolStripMenuItem;
         private ToolStripMenuItem autorisierenToolStripMenuItem;
@@ -35,6 +36,7 @@ namespace Buch_1_2
         {
             this.menuStripHaupt = new MenuStrip();
             this.neueBuecherToolStripMenuItem = new ToolStripMenuItem();
+            this.statistikToolStripMenuItem = new ToolStripMenuItem();
             this.registrierenToolStripMenuItem = new ToolStripMenuItem();
             this.bestellenToolStripMenuItem = new ToolStripMenuItem();
             this.autorisierenToolStripMenuItem = new ToolStripMenuItem();
@@ -46,6 +48,7 @@ namespace Buch_1_2
             // 
             this.menuStripHaupt.Items.AddRange(new ToolStripItem[] {
             this.neueBuecherToolStripMenuItem,
+            this.statistikToolStripMenuItem,
             this.registrierenToolStripMenuItem,
             this.bestellenToolStripMenuItem,
             this.autorisierenToolStripMenuItem,
@@ -57,6 +60,12 @@ namespace Buch_1_2
             this.neueBuecherToolStripMenuItem.Name = "neueBuecherToolStripMenuItem";
             this.neueBuecherToolStripMenuItem.Text = "Neue Bücher";
             this.neueBuecherToolStripMenuItem.Click += new EventHandler(this.neueBuecherToolStripMenuItem_Click);
+            // 
+            // statistikToolStripMenuItem
+            // 
+            this.statistikToolStripMenuItem.Name = "statistikToolStripMenuItem";
+            this.statistikToolStripMenuItem.Text = "Statistik";
+            this.statistikToolStripMenuItem.Click += new EventHandler(this.statistikToolStripMenuItem_Click);
             // 
             // registrierenToolStripMenuItem
             // 
@@ -102,6 +111,11 @@ namespace Buch_1_2
             auswahlKontenrahmen auswahl = new auswahlKontenrahmen();
             auswahl.Text = "Kontenrahmen auswählen";
             auswahl.Show();
+        }
+
+        private void statistikToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Statistik().Show();
         }
 
         private void registrierenToolStripMenuItem_Click(object sender, EventArgs e)

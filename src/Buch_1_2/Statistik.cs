@@ -653,7 +653,7 @@ namespace Buch_1_2
 			progressBar1.Step = 1;
 			progressBar1.PerformStep();
 			// grdStat füllen mit allen Werten
-			this.grdStatFuellen(ianzahle1 - 1, summe);
+			this.grdStatFuellen(ianzahle1, summe);
 
 			progressBar1.Visible = false;
 		}

@@ -32,7 +32,7 @@ namespace Buch_1_2.Tests
         public Buecher(string jahr)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            string programm = Path.GetDirectoryName(new Uri(typeof(Buecher).Assembly.CodeBase).LocalPath);
+            string programm = Programmordner();
             alterOrdner = Directory.GetCurrentDirectory();
             Ordner = Path.Combine(Path.GetTempPath(), "buch_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "Export"));
@@ -76,23 +76,38 @@ namespace Buch_1_2.Tests
             return File.ReadAllText(Path.Combine(Ordner, "Daten", name));
         }
 
+        public static string Programmordner()
+        {
+            return Path.GetDirectoryName(new Uri(typeof(Buecher).Assembly.CodeBase).LocalPath);
+        }
+
         public static string Journal()
         {
             return File.ReadAllText(BookingService.oeffnenSystemBu());
         }
 
-        /// <summary>Schließt offene Meldungen mit der nächsten Antwort und merkt sich ihren Text.</summary>
+        /// <summary>
+        /// Schließt offene Meldungen und Dialoge von Windows Forms (Datei öffnen, Drucken) mit der
+        /// nächsten Antwort und merkt sich den Text der Meldung.
+        /// </summary>
         public static void MeldungenSchliessen()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form.GetType().Name != "MessageBoxForm" || !form.Visible)
+                if (form.GetType().Namespace != "System.Windows.Forms" || !form.Visible)
                 {
                     continue;
                 }
                 FieldInfo feld = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Meldungen.Add(feld != null ? (string)feld.GetValue(form) : form.Text);
-                form.DialogResult = Antworten.Count > 0 ? Antworten.Dequeue() : DialogResult.OK;
+                DialogResult antwort = Antworten.Count > 0 ? Antworten.Dequeue() : DialogResult.OK;
+                if (feld == null && antwort == DialogResult.OK && form.AcceptButton != null)
+                {
+                    // A file dialog takes its file only through its own button.
+                    form.AcceptButton.PerformClick();
+                    continue;
+                }
+                form.DialogResult = antwort;
                 form.Close();
             }
         }
