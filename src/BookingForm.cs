@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
-using Buch_1_2;
-
+namespace Buch_1_2
+{
 public partial class BookingForm : Form
 {
 
@@ -1121,7 +1121,7 @@ public partial class BookingForm : Form
             // printHeaders holds the column titles here. In the row loop below, setZeileDr refills
             // it with the values of record i.
             colHier = printHeaders[j];
-            e.Graphics.DrawString(colHier, printFont, Brushes.Black, this.spalte[j], beginnOben);
+            e.Graphics.DrawString(colHier, printFont, Brushes.Black, spalte[j], beginnOben);
         }
 
         printFont1 = new Font("Arial", 8, FontStyle.Regular);
@@ -1137,7 +1137,7 @@ public partial class BookingForm : Form
             for (j = 0; j < max_Zeile; j++)
             {
                 spalte1 = printHeaders[j];
-                e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, this.spalte[j], beginnOben);
+                e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
            }
 
             beginnOben = (float)(beginnOben + 15);
@@ -1209,7 +1209,7 @@ public partial class BookingForm : Form
         for (j = 0; j < max_Zeile; j++)
         {
             colHier = printHeaders[j];
-            e.Graphics.DrawString(colHier, printFont, Brushes.Black, this.spalte[j], beginnOben);
+            e.Graphics.DrawString(colHier, printFont, Brushes.Black, spalte[j], beginnOben);
         }
 
         printFont1 = new Font("Arial", 8, FontStyle.Regular);
@@ -1223,7 +1223,7 @@ public partial class BookingForm : Form
             for (j = 0; j < max_Zeile; j++)
             {
                 spalte1 = printHeaders[j];
-                e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, this.spalte[j], beginnOben);
+                e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
             }
 
             beginnOben = (float)(beginnOben + 15);
@@ -1302,4 +1302,439 @@ public partial class BookingForm : Form
 
     }
 
+
+    #region Häufige und feste Buchungen anzeigen
+
+    /// <summary>
+    /// Zeigt die häufigen Buchungen über dem Journal: Grid, Kontenlisten, Suche und die Knöpfe ok
+    /// und Abbrechen. Die Aufrufer blenden aus, was ihr Modus nicht braucht.
+    /// </summary>
+    public void setLblHfgBU()
+    {
+        grdFest.Visible = false;
+        panelKontrolle.Visible = false;
+        grdHf.Visible = true;
+        cmdHf.Visible = true;
+        cmbAbbrHfg.Visible = true;
+        lstHfgBu.Visible = true;
+        lstFestBu.Visible = true;
+        txtHfgSu.Visible = true;
+        cmbHfgSu.Visible = true;
+        grdHf.BringToFront();
+        cmdHf.BringToFront();
+        cmbAbbrHfg.BringToFront();
+    }
+
+    /// <summary>
+    /// Blendet die häufigen und festen Buchungen aus, das Journal ist wieder zu sehen.
+    /// </summary>
+    public void loeschHfg()
+    {
+        grdHf.Visible = false;
+        grdFest.Visible = false;
+        panelKontrolle.Visible = false;
+        cmdHf.Visible = false;
+        cmbAbbrHfg.Visible = false;
+        lstHfgBu.Visible = false;
+        lstFestBu.Visible = false;
+        txtHfgSu.Visible = false;
+        cmbHfgSu.Visible = false;
+    }
+
+    /// <summary>
+    /// Leert das Grid der häufigen Buchungen und seinen Zwischenspeicher.
+    /// </summary>
+    public void leerenHfgBu()
+    {
+        grdHf.Rows.Clear();
+        Array.Clear(hfgB_Buchung, 0, hfgB_Buchung.Length);
+    }
+
+    /// <summary>
+    /// Füllt grdHf mit den häufigen Buchungen mit Betrag; anzahl ist die Zahl aus
+    /// stringTeilenSaetzeHfg, eins mehr als Sätze.
+    /// </summary>
+    public void einlesenGrid(int anzahl)
+    {
+        leerenHfgBu();
+        for (int i = 0; i < anzahl - 1; i++)
+        {
+            setZeileHfg(Hfg_Buchung_Betr_2.holenAnz(i), Hfg_Buchung_Betr_2.holenKg_L_St(i), Hfg_Buchung_Betr_2.holenText(i), Hfg_Buchung_Betr_2.holenSoll(i),
+                Hfg_Buchung_Betr_2.holenHaben(i), Hfg_Buchung_Betr_2.holenBetrag(i), Hfg_Buchung_Betr_2.holenMwst(i));
+        }
+    }
+
+    /// <summary>
+    /// Wie einlesenGrid für die häufigen Buchungen ohne Betrag.
+    /// </summary>
+    public void einlesenGrid_ohne(int anzahl)
+    {
+        leerenHfgBu();
+        for (int i = 0; i < anzahl - 1; i++)
+        {
+            setZeileHfg(Hfg_Buchungen_ohne.holenAnz(i), Hfg_Buchungen_ohne.holenKg_L_St(i), Hfg_Buchungen_ohne.holenText(i), Hfg_Buchungen_ohne.holenSoll(i),
+                Hfg_Buchungen_ohne.holenHaben(i), Hfg_Buchungen_ohne.holenBetrag(i), Hfg_Buchungen_ohne.holenMwst(i));
+        }
+    }
+
+    /// <summary>
+    /// Übernimmt die Zeile des Grids in die Felder der neuen Buchung; leere Zellen leeren das Feld.
+    /// </summary>
+    public bool auslesenGridAusw(int zeile)
+    {
+        Control[] felder = { txtAnzahl_4, txtKg_4, txtText_3, cmbSoll, cmbHaben, amountBox, txtMwst_3 };
+        for (int spalte = 0; spalte < felder.Length; spalte++)
+        {
+            felder[spalte].Text = Convert.ToString(grdHf.Rows[zeile].Cells[spalte].Value);
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Schreibt die Zeilen des Grids als häufige Buchungen ohne Betrag; der Betrag wird nicht
+    /// gespeichert. true, wenn eine Zelle ein Trennzeichen enthält.
+    /// </summary>
+    public bool auslesenGrid_ohne()
+    {
+        string systemHfg = Hfg_Buchungen_ohne.oeffnenSystemHfg();
+        int zeilen = suchAnzZeilenHfg(grdHf.RowCount);
+        string[] werte = new string[7];
+
+        if (zeilen == 0)
+        {
+            File.WriteAllText(systemHfg, "");
+        }
+        for (int zeile = 0; zeile < zeilen; zeile++)
+        {
+            for (int spalte = 0; spalte < 7; spalte++)
+            {
+                werte[spalte] = spalte == 5 ? "" : Convert.ToString(grdHf.Rows[zeile].Cells[spalte].Value);
+                if (BookingService.checkTrennzeichen(werte[spalte]) == true)
+                {
+                    BookingService.check(16);
+                    return true;
+                }
+                if (spalte > 4)
+                {
+                    werte[spalte] = BookingService.umw_Pkt_Komma(werte[spalte]);
+                }
+            }
+            Hfg_Buchungen_ohne.buchungErstellenHfg(zeile, systemHfg, werte[0], werte[1], werte[2], werte[3], werte[4], werte[5], werte[6]);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Zeigt das Feld für den Titel einer festen Buchung und das Grid der festen Buchungen.
+    /// </summary>
+    public void setLblFesteBU()
+    {
+        panel1.Visible = true;
+        labelFesteBu.Visible = true;
+        txtFesteBu.Visible = true;
+        cmbFesteBu.Visible = true;
+        cmbAbrFesteBu.Visible = true;
+        panel1.BringToFront();
+        grdHf.Visible = false;
+        leerenFesteBu();
+        grdFest.Visible = true;
+        grdFest.BringToFront();
+    }
+
+    /// <summary>
+    /// Zeigt den Knopf "Kontrolle", der die Beträge der festen Buchung summiert.
+    /// </summary>
+    public void setKontrFest()
+    {
+        panelKontrolle.Visible = true;
+        cmbKontrolle.Visible = true;
+        lblKontrolle.Visible = false;
+        txtKontrolle.Visible = false;
+        txtKontrolle.Text = "";
+        panelKontrolle.BringToFront();
+    }
+
+    /// <summary>
+    /// Öffnet das Feld für den Titel der festen Buchung n (1 bis 3) mit dem bisherigen Titel; ok
+    /// speichert ihn in cmbFesteBu_Click. Gibt false zurück, weil noch nichts gelesen ist.
+    /// </summary>
+    public bool setFesteBu(int n)
+    {
+        intKennHfg = n + 2;
+        labelFesteBu.Text = "Titel der " + n + ". festen Buchung:";
+        txtFesteBu.Text = FesteBu_1_2.oeffnenSystemFB_1_Titel(n);
+        panel1.Visible = true;
+        labelFesteBu.Visible = true;
+        txtFesteBu.Visible = true;
+        cmbFesteBu.Visible = true;
+        cmbAbrFesteBu.Visible = true;
+        panel1.BringToFront();
+        return false;
+    }
+
+    /// <summary>
+    /// Blendet Titelfeld, Grid und Kontrolle der festen Buchungen aus.
+    /// </summary>
+    public void loeschFesteBu()
+    {
+        panel1.Visible = false;
+        labelFesteBu.Visible = false;
+        txtFesteBu.Visible = false;
+        cmbFesteBu.Visible = false;
+        cmbAbrFesteBu.Visible = false;
+        grdFest.Visible = false;
+        panelKontrolle.Visible = false;
+        kennAeT = false;
+    }
+
+    /// <summary>
+    /// Leert das Grid der festen Buchungen und die drei Zwischenspeicher.
+    /// </summary>
+    public void leerenFesteBu()
+    {
+        boolHfgEinlesen = true;
+        grdFest.Rows.Clear();
+        boolHfgEinlesen = false;
+        Array.Clear(festeBu_1, 0, festeBu_1.Length);
+        Array.Clear(festeBu_2, 0, festeBu_2.Length);
+        Array.Clear(festeBu_3, 0, festeBu_3.Length);
+    }
+
+    /// <summary>
+    /// Rechnet eine Zeile der festen Buchung: sind 1. bis 5. Betrag (Spalten 6 bis 10) angegeben,
+    /// ist der Betrag (Spalte 5) ihre Summe.
+    /// </summary>
+    public bool berZeile(int zeile, int col)
+    {
+        double summe = 0;
+        bool teile = false;
+        double wert;
+        if (col < 6 || zeile >= grdFest.RowCount)
+        {
+            return false;
+        }
+        for (int spalte = 6; spalte < 11; spalte++)
+        {
+            if (Double.TryParse(BookingService.umw_Pkt_Komma(Convert.ToString(grdFest.Rows[zeile].Cells[spalte].Value)), out wert))
+            {
+                summe = summe + wert;
+                teile = true;
+            }
+        }
+        if (teile == true)
+        {
+            boolHfgEinlesen = true;
+            grdFest.Rows[zeile].Cells[5].Value = String.Format("{0:0.00}", summe);
+            boolHfgEinlesen = false;
+        }
+        return teile;
+    }
+
+    /// <summary>
+    /// "Kontrolle": die Summe der Beträge (Spalte 5) aller Zeilen der festen Buchung.
+    /// </summary>
+    public bool berBetragFest(int von)
+    {
+        double summe = 0;
+        double wert;
+        for (int zeile = 0; zeile < von; zeile++)
+        {
+            if (Double.TryParse(BookingService.umw_Pkt_Komma(Convert.ToString(grdFest.Rows[zeile].Cells[5].Value)), out wert))
+            {
+                summe = summe + wert;
+            }
+        }
+        txtKontrolle.Text = String.Format("{0:0.00}", summe);
+        lblKontrolle.Visible = true;
+        txtKontrolle.Visible = true;
+        return true;
+    }
+
+    /// <summary>
+    /// Pfad der Datei der festen Buchung n.
+    /// </summary>
+    private static string dateiFesteBu(int n)
+    {
+        if (n == 1)
+        {
+            return FesteBu_1_2.oeffnenSystemFB_1();
+        }
+        return n == 2 ? FesteBu_2_2.OpenSystemPath() : FesteBu_3_2.OpenSystemPath();
+    }
+
+    /// <summary>
+    /// Liest die feste Buchung n in grdFest; die Felder von FesteBu_1_2 stehen aufgefüllt in der
+    /// Datei und werden gekürzt.
+    /// </summary>
+    private void einlesenFesteBu(int n)
+    {
+        string datei = dateiFesteBu(n);
+        int anzahl;
+        string[] werte;
+
+        leerenFesteBu();
+        boolHfgEinlesen = true;
+        if (n == 1)
+        {
+            anzahl = FesteBu_1_2.stringTeilenSaetzeFB_1(FesteBu_1_2.oeffnenDateiFB_1(datei));
+        }
+        else if (n == 2)
+        {
+            anzahl = FesteBu_2_2.SplitRecords(FesteBu_2_2.ReadFile(datei));
+        }
+        else
+        {
+            anzahl = FesteBu_3_2.SplitRecords(FesteBu_3_2.ReadFile(datei));
+        }
+        for (int i = 0; i < anzahl - 1; i++)
+        {
+            if (n == 1)
+            {
+                werte = new string[] { FesteBu_1_2.holenAnz(i), FesteBu_1_2.holenKg_L_St(i), FesteBu_1_2.holenText(i), FesteBu_1_2.holenSoll(i), FesteBu_1_2.holenHaben(i),
+                    FesteBu_1_2.holenBetrag(i), FesteBu_1_2.holenBetrag_1(i), FesteBu_1_2.holenBetrag_2(i), FesteBu_1_2.holenBetrag_3(i), FesteBu_1_2.holenBetrag_4(i),
+                    FesteBu_1_2.holenBetrag_5(i), FesteBu_1_2.holenMwst(i) };
+            }
+            else if (n == 2)
+            {
+                werte = new string[] { FesteBu_2_2.holenAnz(i), FesteBu_2_2.holenKg_L_St(i), FesteBu_2_2.holenText(i), FesteBu_2_2.holenSoll(i), FesteBu_2_2.holenHaben(i),
+                    FesteBu_2_2.holenBetrag(i), FesteBu_2_2.GetAmount1(i), FesteBu_2_2.GetAmount2(i), FesteBu_2_2.GetAmount3(i), FesteBu_2_2.GetAmount4(i),
+                    FesteBu_2_2.GetAmount5(i), FesteBu_2_2.holenMwst(i) };
+            }
+            else
+            {
+                werte = new string[] { FesteBu_3_2.holenAnz(i), FesteBu_3_2.holenKg_L_St(i), FesteBu_3_2.holenText(i), FesteBu_3_2.holenSoll(i), FesteBu_3_2.holenHaben(i),
+                    FesteBu_3_2.holenBetrag(i), FesteBu_3_2.GetAmount1(i), FesteBu_3_2.GetAmount2(i), FesteBu_3_2.GetAmount3(i), FesteBu_3_2.GetAmount4(i),
+                    FesteBu_3_2.GetAmount5(i), FesteBu_3_2.holenMwst(i) };
+            }
+            grdFest.Rows.Add(Array.ConvertAll(werte, w => (object)Convert.ToString(w).Trim()));
+        }
+        boolHfgEinlesen = false;
+    }
+
+    /// <summary>
+    /// Liest grdFest für die feste Buchung der Art kenn: 3 bis 5 neu, 6 bis 8 geändert speichern
+    /// (feste Buchung 1 bis 3), 9 bis 11 alle Zeilen buchen, jede unter einer eigenen Nummer.
+    /// true, wenn eine Eingabe abgelehnt wurde.
+    /// </summary>
+    public bool auslesenFesteBu(int kenn)
+    {
+        int n = kenn < 6 ? kenn - 2 : (kenn < 9 ? kenn - 5 : kenn - 8);
+        string[,] feld = n == 1 ? festeBu_1 : (n == 2 ? festeBu_2 : festeBu_3);
+        string datei = dateiFesteBu(n);
+        int zeilen = 0;
+        int zeile, spalte, l = 0;
+        string wert;
+        string buchungsDatum = txtDatum_3.Text;
+
+        while (zeilen < grdFest.RowCount && zeilen < 30 && Convert.ToString(grdFest.Rows[zeilen].Cells[2].Value) != "")
+        {
+            zeilen++;
+        }
+        for (zeile = 0; zeile < zeilen; zeile++)
+        {
+            for (spalte = 0; spalte < 12; spalte++)
+            {
+                wert = Convert.ToString(grdFest.Rows[zeile].Cells[spalte].Value).Trim();
+                if (BookingService.checkTrennzeichen(wert) == true)
+                {
+                    BookingService.check(16);
+                    return true;
+                }
+                feld[zeile, spalte] = spalte > 4 ? BookingService.umw_Pkt_Komma(wert) : wert;
+            }
+            feld[zeile, 3] = BookingService.s_h_umwandeln(feld[zeile, 3]);
+            feld[zeile, 4] = BookingService.s_h_umwandeln(feld[zeile, 4]);
+            if (kenn > 8 && BookingService.checkKonto(feld[zeile, 3]) == true)
+            {
+                return !BookingService.check(29);
+            }
+            if (kenn > 8 && BookingService.checkKonto(feld[zeile, 4]) == true)
+            {
+                return !BookingService.check(30);
+            }
+        }
+
+        if (kenn < 9)
+        {
+            if (zeilen == 0)
+            {
+                File.WriteAllText(datei, "");
+            }
+            for (zeile = 0; zeile < zeilen; zeile++)
+            {
+                if (n == 1)
+                {
+                    FesteBu_1_2.buchungErstellenFB_1(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
+                        feld[zeile, 6], feld[zeile, 7], feld[zeile, 8], feld[zeile, 9], feld[zeile, 10], feld[zeile, 11]);
+                }
+                else if (n == 2)
+                {
+                    FesteBu_2_2.CreatePosting(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
+                        feld[zeile, 6], feld[zeile, 7], feld[zeile, 8], feld[zeile, 9], feld[zeile, 10], feld[zeile, 11]);
+                }
+                else
+                {
+                    FesteBu_3_2.CreatePosting(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
+                        feld[zeile, 6], feld[zeile, 7], feld[zeile, 8], feld[zeile, 9], feld[zeile, 10], feld[zeile, 11]);
+                }
+            }
+        }
+        else if (zeilen > 0)
+        {
+            for (zeile = 0; zeile < zeilen; zeile++)
+            {
+                l = BookingService.buchungErstellen(neueBuchung(), buchungsDatum, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5], feld[zeile, 11]);
+            }
+            setGrid(l + 1);
+            loeschen();
+            setzenKopfBu(l + 1);
+            neueBuchung();
+        }
+        loeschFesteBu();
+        leerenFesteBu();
+        return false;
+    }
+
+    /// <summary>
+    /// Nach der Eingabe des Soll- oder Habenkontos einer neuen Buchung: zu einem Aufwands-,
+    /// Ertrags- oder Anlagen-/Bestandskonto lassen sich MWST und Skonto eingeben, zu einem Aufwands-
+    /// oder Ertragskonto auch ein Mitbuchkonto; gehört das Konto zu einem Paar aus wirtschaftlichem
+    /// und ideellem Konto, fragt das Feld "Betrag teilen?".
+    /// </summary>
+    private void setKorr(string konto, int anzahl)
+    {
+        int i = AccountService.suchenIndexKonto(anzahl, konto);
+        string art = AccountService.holenKontenart(i);
+        int korr = AccountService.check_ob_korr(anzahl, konto);
+        Control[] steuerfelder = { txtMwst_3, txtNetto, txtBrutto, txtMWSTBetrag, txtSkonto, txtSkontoBetrag, txtMWST_Skonto };
+        Control[] mitbuchfelder = { cmdKostenstelle, cmdKostentraeger, lstKost, txtMitbuchKost, lblMitbuchKost, txtMitbuchKost_ideel, lblKorresponK };
+
+        if (art == "Aufwand" || art == "Ertrag" || AccountService.holenKontengruppe(i) == "Anlagenkonto/Bestandskonto")
+        {
+            foreach (Control feld in steuerfelder)
+            {
+                feld.Enabled = true;
+            }
+        }
+        if (art == "Aufwand" || art == "Ertrag")
+        {
+            foreach (Control feld in mitbuchfelder)
+            {
+                feld.Enabled = true;
+            }
+        }
+        if (korr == 2)
+        {
+            return;
+        }
+        txtKorrK_W.Text = korr == 0 ? konto : AccountService.suchKorrKontoW(anzahl - 1, konto);
+        txtKorrK_I.Text = korr == 1 ? konto : AccountService.suchKorrKontoI(anzahl - 1, konto);
+        txtKorrBu.Text = korr == 0 ? txtKorrK_I.Text : txtKorrK_W.Text;
+        // Groß genug für das Feld zum Teilen, das bei "ja" rechts daneben erscheint.
+        panelKorrBu.Size = new Size(600, 200);
+        panelKorrBu.Visible = true;
+        panelKorrBu.BringToFront();
+    }
+    #endregion
+}
 }

@@ -415,7 +415,7 @@ class FesteBu_1_2
     {
         string Betrag = null;
         Betrag = FB_1Betrag_liste[index].FB_1_betrag_1;
-        if (Betrag != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
+        if (Betrag.Trim() != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Betrag);
             Betrag = String.Format("{0:#.00}", test); //2 Stellen hinter Komma
@@ -427,7 +427,7 @@ class FesteBu_1_2
     {
         string Betrag = null;
         Betrag = FB_1Betrag_liste[index].FB_1_betrag_2;
-        if (Betrag != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
+        if (Betrag.Trim() != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Betrag);
             Betrag = String.Format("{0:#.00}", test); //2 Stellen hinter Komma
@@ -439,7 +439,7 @@ class FesteBu_1_2
     {
         string Betrag = null;
         Betrag = FB_1Betrag_liste[index].FB_1_betrag_3;
-        if (Betrag != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
+        if (Betrag.Trim() != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Betrag);
             Betrag = String.Format("{0:#.00}", test); //2 Stellen hinter Komma
@@ -451,7 +451,7 @@ class FesteBu_1_2
     {
         string Betrag = null;
         Betrag = FB_1Betrag_liste[index].FB_1_betrag_4;
-        if (Betrag != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
+        if (Betrag.Trim() != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Betrag);
             Betrag = String.Format("{0:#.00}", test); //2 Stellen hinter Komma
@@ -463,7 +463,7 @@ class FesteBu_1_2
     {
         string Betrag = null;
         Betrag = FB_1Betrag_liste[index].FB_1_betrag_5;
-        if (Betrag != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
+        if (Betrag.Trim() != "")//wenn der Betrag leer ist (Betrag = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Betrag);
             Betrag = String.Format("{0:#.00}", test); //2 Stellen hinter Komma
@@ -475,7 +475,7 @@ class FesteBu_1_2
     {
         string Mwst = null;
         Mwst = FB_1Betrag_liste[index].FB_1_mwst;
-        if (Mwst != "")//wenn der Betrag leer ist (Mwst = "") soll 0,00 nicht im Text stehen
+        if (Mwst.Trim() != "")//wenn der Betrag leer ist (Mwst = "") soll 0,00 nicht im Text stehen
         {
             double test = Convert.ToDouble(Mwst);
             Mwst = String.Format("{0:#.00}", test); //2 Stellen hinter Komma

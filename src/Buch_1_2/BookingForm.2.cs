@@ -805,6 +805,32 @@ namespace Buch_1_2
             return e;
         }
 
+        /// <summary>
+        /// Beginnt eine neue Buchung: Modus 0 und die nächste freie Buchungsnummer im Feld
+        /// Buchungsnummer. Gibt diese Nummer zurück, unter der die Folgebuchungen gebucht werden.
+        /// </summary>
+        public string neueBuchung()
+        {
+            string nummer = Convert.ToString(BookingService.buchungsnummerErzeugen());
+            intKennBuch = 0;
+            kennKorr = 0;
+            boolEinlesen = true;
+            txtBuchungsnummer_3.Text = nummer;
+            return nummer;
+        }
+
+        /// <summary>
+        /// Zeigt im Navigator die letzte Buchung: anzahl ist die Zahl aus stringTeilenSaetzeBu, die
+        /// letzte Buchung steht also an anzahl - 2.
+        /// </summary>
+        public void setzenKopfBu(int anzahl)
+        {
+            string nummer = BookingService.holenBuchungsnummer(anzahl - 2);
+            anzDatensaetzeBu = anzahl;
+            toolStripTextBoxNr.Text = nummer;
+            toolStripLabel1.Text = "von {" + nummer + "}";
+        }
+
         public void auslesenNeuOhne() //    neue Buchung ohne MWST oder Skonto 
         {
             int zaehlerNeu;

@@ -1873,6 +1873,19 @@ namespace Buch_1_2
         }
 
         /// <summary>
+        /// Anzahl der belegten Zeilen von grdHf: die Zeilen vor der ersten ohne Text, höchstens 50.
+        /// </summary>
+        public Int32 suchAnzZeilenHfg(Int32 anzZeilen)
+        {
+            Int32 zeile = 0;
+            while (zeile < anzZeilen && zeile < 50 && Convert.ToString(grdHf.Rows[zeile].Cells[2].Value) != "")
+            {
+                zeile++;
+            }
+            return zeile;
+        }
+
+        /// <summary>
         /// Copies the first seven columns of each used grid row into hfgB_Buchung and writes each
         /// row to the booking file. It returns true only when a cell contains a forbidden
         /// separator. Rows written before that point stay written.

@@ -1008,6 +1008,30 @@ namespace Buch_1_2
             kennImport = false;
         }
 
+        /// <summary>
+        /// Verwirft beim Abbrechen einer Buchung das Teilen des Betrags.
+        /// </summary>
+        private void loeschenKorr()
+        {
+            panelKorrBuLoesch();
+            ClearCorrectionFields();
+        }
+
+        private void holenFesteBuchungen_1()
+        {
+            einlesenFesteBu(1);
+        }
+
+        private void holenFesteBuchungen_2()
+        {
+            einlesenFesteBu(2);
+        }
+
+        private void holenFesteBuchungen_3()
+        {
+            einlesenFesteBu(3);
+        }
+
         private void bearbeitenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AccountEditorForm konten = null;

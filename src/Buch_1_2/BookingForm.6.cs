@@ -455,6 +455,269 @@ namespace Buch_1_2
 
 
 		/// <summary>
+		/// Betrag eines Textfeldes als Zahl; leer gilt 0, kein Zahlformat ergibt NaN.
+		/// </summary>
+		private static double holenZahl(string text)
+		{
+			double zahl;
+			if (text.Trim() == "") {
+				return 0;
+			}
+			if (Double.TryParse(BookingService.umw_Pkt_Komma(text), out zahl)) {
+				return zahl;
+			}
+			return Double.NaN;
+		}
+
+		/// <summary>
+		/// Mehrwertsteuer aus dem Satz in txtMwst_3: ist ein Nettobetrag angegeben, wird die Steuer
+		/// darauf gerechnet, sonst die im Brutto- bzw. Betrag enthaltene Steuer. Füllt Netto, Brutto
+		/// und den Steuerbetrag; false, wenn kein Satz oder kein Betrag da ist.
+		/// </summary>
+		private bool berechung_mwst()
+		{
+			double satz, netto, brutto, mwst;
+			if (txtMwst_3.Text == "") {
+				BookingService.check(38);
+				return false;
+			}
+			satz = holenZahl(txtMwst_3.Text);
+			if (txtNetto.Text != "") {
+				netto = holenZahl(txtNetto.Text);
+				mwst = BookingService.Proz(netto, satz);
+				brutto = netto + mwst;
+			}
+			else if (txtBrutto.Text != "" || amountBox.Text != "") {
+				brutto = holenZahl(txtBrutto.Text != "" ? txtBrutto.Text : amountBox.Text);
+				mwst = BookingService.ProzBrutto(brutto, satz);
+				netto = brutto - mwst;
+			}
+			else {
+				BookingService.check(53);
+				return false;
+			}
+			if (Double.IsNaN(mwst)) {
+				BookingService.check(55);
+				return false;
+			}
+			txtNetto.Text = String.Format("{0:0.00}", netto);
+			txtBrutto.Text = String.Format("{0:0.00}", brutto);
+			txtMWSTBetrag.Text = String.Format("{0:0.00}", mwst);
+			return true;
+		}
+
+		/// <summary>
+		/// Rechnet nach Verlassen von MWST %, Skonto % oder MWST-Betrag die Steuer und den Skonto.
+		/// Der Skonto gilt auf den Nettobetrag, mit Steuer auch der Steueranteil des Skontos
+		/// (z.B. 119 brutto, 19 %, 3 % Skonto: 3,00 Skonto und 0,57 MWST Skonto).
+		/// </summary>
+		private void berechung_skMwst()
+		{
+			double basis, skonto;
+			if (txtMwst_3.Text == "" && txtSkonto.Text == "") {
+				return;
+			}
+			if (txtMwst_3.Text != "") {
+				if (vatAccount == "" || f_vorst == "") {
+					BookingService.check(39);
+					return;
+				}
+				// Ein eingegebener Betrag ist der Bruttobetrag; ohne ihn gilt Netto oder Brutto.
+				if (amountBox.Text != "") {
+					txtNetto.Text = "";
+					txtBrutto.Text = amountBox.Text;
+				}
+				if (berechung_mwst() == false) {
+					return;
+				}
+				if (amountBox.Text == "") {
+					amountBox.Text = txtBrutto.Text;
+				}
+				basis = holenZahl(txtNetto.Text);
+			}
+			else {
+				if (amountBox.Text == "") {
+					BookingService.check(37);
+					return;
+				}
+				basis = holenZahl(amountBox.Text);
+			}
+			if (txtSkonto.Text == "") {
+				return;
+			}
+			if (f_kSkonto == "" || f_lSkonto == "") {
+				BookingService.check(40);
+				return;
+			}
+			skonto = basis / 100 * holenZahl(txtSkonto.Text);
+			if (Double.IsNaN(skonto)) {
+				BookingService.check(55);
+				return;
+			}
+			txtSkontoBetrag.Text = String.Format("{0:0.00}", skonto);
+			if (txtMwst_3.Text != "") {
+				txtMWST_Skonto.Text = String.Format("{0:0.00}", BookingService.Proz(skonto, holenZahl(txtMwst_3.Text)));
+			}
+		}
+
+		/// <summary>
+		/// Wirtschaftlicher Teil des Betrags nach dem Prozentsatz in txtKorrPr_G; "" ohne Betrag oder
+		/// Prozentsatz, "falsch", wenn einer keine Zahl ist.
+		/// </summary>
+		private string berechnenW()
+		{
+			return berechnenTeil(txtKorrPr_G.Text);
+		}
+
+		/// <summary>
+		/// Ideeller Teil des Betrags nach dem Prozentsatz in txtKorrProzI, wie berechnenW.
+		/// </summary>
+		private string berechnenI()
+		{
+			return berechnenTeil(txtKorrProzI.Text);
+		}
+
+		private string berechnenTeil(string prozent)
+		{
+			double teil;
+			if (amountBox.Text == "" || prozent == "") {
+				return "";
+			}
+			teil = holenZahl(amountBox.Text) / 100 * holenZahl(prozent);
+			if (Double.IsNaN(teil)) {
+				return "falsch";
+			}
+			return String.Format("{0:0.00}", teil);
+		}
+
+		/// <summary>
+		/// Prüft, ob zu Soll und Haben ein Mitbuchkonto passt: genau eines muss ein Aufwands- oder
+		/// Ertragskonto sein. true (mit Meldung 45 bis 49), wenn nicht.
+		/// </summary>
+		private bool check_s_h_a_e(string kontoS, string kontoH)
+		{
+			string artS = AccountService.holenKontenart(AccountService.suchenDatensatz(kontoS));
+			string artH = AccountService.holenKontenart(AccountService.suchenDatensatz(kontoH));
+			bool erfolgS = artS == "Aufwand" || artS == "Ertrag";
+			bool erfolgH = artH == "Aufwand" || artH == "Ertrag";
+
+			if (artS == "Ertrag" && artH == "Ertrag") {
+				return !BookingService.check(45);
+			}
+			if (artS == "Ertrag" && artH == "Aufwand") {
+				return !BookingService.check(46);
+			}
+			if (artS == "Aufwand" && artH == "Ertrag") {
+				return !BookingService.check(47);
+			}
+			if (artS == "Aufwand" && artH == "Aufwand") {
+				return !BookingService.check(48);
+			}
+			if (!erfolgS && !erfolgH) {
+				return !BookingService.check(49);
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Ob das Aufwands- oder Ertragskonto unter Soll und Haben wirtschaftlich (0), ideell (1) oder
+		/// nicht verbunden (2) ist, wie AccountService.check_ob_korr.
+		/// </summary>
+		private int check_s_h_i_w(int anzahl, string kontoS, string kontoH)
+		{
+			string artS = AccountService.holenKontenart(AccountService.suchenDatensatz(kontoS));
+			if (artS == "Aufwand" || artS == "Ertrag") {
+				return AccountService.check_ob_korr(anzahl, kontoS);
+			}
+			return AccountService.check_ob_korr(anzahl, kontoH);
+		}
+
+		/// <summary>
+		/// Schließt die Frage "Betrag teilen?" und das Feld zum Teilen.
+		/// </summary>
+		private void panelKorrBuLoesch()
+		{
+			this.correctionDetailsPanel.Visible = false;
+			this.panelKorrBu.Visible = false;
+			this.radioKorrBu_J.Checked = false;
+			this.radioKorrBu_N.Checked = false;
+		}
+
+		/// <summary>
+		/// Leert die Felder zum Teilen und die ideellen Konten; die nächste Buchung ist nicht geteilt.
+		/// </summary>
+		private void ClearCorrectionFields()
+		{
+			TextBox[] felder = { txtKorrBu, txtKorrK_I, txtKorrK_W, txtKorrNetto, txtKorrBrutto, txtKorrrGesBetr, txtKorrPr_G, txtKorrProzI,
+				txtBetrag_w, txtBetrag_ideell, txtSoll_ideell, txtHaben_ideell, txtMitbuchKost_ideel };
+			foreach (TextBox feld in felder) {
+				feld.Text = "";
+			}
+			txtBetrag_w.Visible = false;
+			lblBetrag_w.Visible = false;
+			txtBetrag_ideell.Visible = false;
+			lblBetrag_ideell.Visible = false;
+			txtSoll_ideell.Visible = false;
+			txtHaben_ideell.Visible = false;
+			txtMitbuchKost_ideel.Visible = false;
+			lblKorresponK.Visible = false;
+			kennTeilen = false;
+		}
+
+		/// <summary>
+		/// Zeile g von gridBuchen für den Beleg, die neun Spalten getrennt durch "~".
+		/// </summary>
+		private string setDatenDrucken(int g)
+		{
+			string[] werte = new string[9];
+			for (int i = 0; i < 9; i++) {
+				werte[i] = Convert.ToString(gridBuchen.Rows[g].Cells[i].Value);
+			}
+			return String.Join("~", werte);
+		}
+
+		/// <summary>
+		/// Anzahl der Buchungen, die ein Buchungsvorgang der Art kenn (wie auslBes) schreibt: die
+		/// Hauptbuchung und ihre Steuer-, Skonto-, Mitbuch- und ideellen Buchungen, höchstens die
+		/// Zeilen des Journals.
+		/// </summary>
+		private int suchAnzBuch(int kenn)
+		{
+			int anzahl;
+			switch (kenn) {
+				case 2: case 3: case 5: case 10:
+					anzahl = 2;
+					break;
+				case 4: case 6: case 7: case 12:
+					anzahl = 3;
+					break;
+				case 8: case 15:
+					anzahl = 4;
+					break;
+				case 16:
+					anzahl = 5;
+					break;
+				default:
+					anzahl = 1;
+					break;
+			}
+			return Math.Min(anzahl, gridBuchen.Rows.Count);
+		}
+
+		/// <summary>
+		/// Druckt den Beleg nach Wahl des Druckers; true, wenn gedruckt wurde.
+		/// </summary>
+		private bool belegDrucken()
+		{
+			printDialogBeleg.Document = printDocBeleg;
+			if (printDialogBeleg.ShowDialog() != DialogResult.OK) {
+				return false;
+			}
+			printDocBeleg.Print();
+			return true;
+		}
+
+		/// <summary>
 		/// EreignisMethodeHandler
 		/// EreignisHandler zum Berechnen von Skonto und Mehrwertsteuer
 		/// </summary>

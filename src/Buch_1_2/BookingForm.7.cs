@@ -23,6 +23,12 @@ namespace Buch_1_2
         private static string[] spJou = new string[9];
 
         private static float[] spalte = new float[9];
+        /// <summary>
+        /// Print line of the journal: first the nine column titles, then the values of the booking
+        /// being printed, in the order of spalte.
+        /// </summary>
+        private static string[] printHeaders = new string[9];
+        private static string vatAccount = "";
         private static string f_mwst = "";
         private static string f_vorst = "";
         private static string f_kSkonto = "";
@@ -140,6 +146,147 @@ namespace Buch_1_2
             if (!kennFund)
             {
                 BookingService.check(63);
+            }
+        }
+
+        /// <summary>
+        /// Markiert den Fund der Suche in grdHf; die nächste Suche beginnt in der Zeile danach.
+        /// </summary>
+        private void selectSuchHfg(int zeile, int spalte)
+        {
+            grdHf.ClearSelection();
+            grdHf.CurrentCell = grdHf.Rows[zeile].Cells[spalte];
+            grdHf.Rows[zeile].Cells[spalte].Selected = true;
+            anfangSuHfg = zeile + 1;
+        }
+
+        /// <summary>
+        /// Lädt den Satz n der Importdatei in die Felder der neuen Buchung: Datum, Text und Betrag.
+        /// </summary>
+        private void impDat(int n)
+        {
+            if (n < 0 || n > anzDatensaetzeImp - 2)
+            {
+                return;
+            }
+            txtDatum_3.Text = importDaten.holenDatum(n);
+            txtText_3.Text = importDaten.holenText(n);
+            amountBox.Text = importDaten.holenBetrag(n);
+        }
+
+        /// <summary>
+        /// Das Journal für expKonto: jede Zelle "Zeile_Spalte_Text!", jede Zeile endet mit "~". Die
+        /// ersten drei Spalten sind die Schlüssel Buchungsnummer, Soll und Haben.
+        /// </summary>
+        private string setExpFelder()
+        {
+            int i, j;
+            string[] zeile;
+            string export = "0_0_BNr!0_1_Soll!0_2_Haben!0_3_Datum!0_4_Menge!0_5_St/kg/l!0_6_Text!0_7_Betrag!0_8_MWST!~";
+            int anzahl = BookingService.stringTeilenSaetzeBu(BookingService.oeffnenDateiBu(dateiBuchen));
+
+            for (i = 0; i < anzahl - 1; i++)
+            {
+                zeile = new string[] { BookingService.holenBuchungsnummer(i), BookingService.holenSoll(i), BookingService.holenHaben(i),
+                    BookingService.holenDatum(i), BookingService.holenAnzahl(i), BookingService.holenKgStL(i), BookingService.holenText(i),
+                    BookingService.holenBetrag(i), BookingService.holenMWST(i) };
+                for (j = 0; j < zeile.Length; j++)
+                {
+                    export = export + (i + 1) + "_" + j + "_" + zeile[j] + "!";
+                }
+                export = export + "~";
+            }
+            return export;
+        }
+
+        /// <summary>
+        /// Sortiert gridBuchen nach der Spalte: 0 Buchungsnummer und 7 Betrag als Zahl, 1 als Datum;
+        /// richtung 0 aufwärts, 1 abwärts.
+        /// </summary>
+        private void sortierenBuchungen(int spalte, int richtung)
+        {
+            gridBuchen.Sort(new ZeilenVergleich(spalte, richtung == 1));
+        }
+
+        /// <summary>
+        /// Sortiert die häufigen Buchungen in grdHf nach dem Betrag: 1 aufwärts, 0 abwärts.
+        /// </summary>
+        private void sortierenHfg(int wert)
+        {
+            grdHf.Sort(new ZeilenVergleich(5, wert == 0));
+        }
+
+        /// <summary>
+        /// Vergleicht zwei Zeilen eines Grids in einer Spalte; Zahlen und Datumsangaben nach ihrem
+        /// Wert, leere Zellen zuerst.
+        /// </summary>
+        private class ZeilenVergleich : System.Collections.IComparer
+        {
+            private int spalte;
+            private bool abwaerts;
+
+            public ZeilenVergleich(int spalte, bool abwaerts)
+            {
+                this.spalte = spalte;
+                this.abwaerts = abwaerts;
+            }
+
+            public int Compare(object x, object y)
+            {
+                int erg = Wert(((DataGridViewRow)x).Cells[spalte].Value).CompareTo(Wert(((DataGridViewRow)y).Cells[spalte].Value));
+                return abwaerts ? -erg : erg;
+            }
+
+            private static double Wert(object zelle)
+            {
+                double zahl;
+                DateTime tag;
+                string text = Convert.ToString(zelle).Trim();
+                if (DateTime.TryParseExact(text, "dd.MM.yyyy", null, System.Globalization.DateTimeStyles.None, out tag))
+                {
+                    return tag.Ticks;
+                }
+                if (Double.TryParse(text, out zahl))
+                {
+                    return zahl;
+                }
+                return Double.MinValue;
+            }
+        }
+
+        /// <summary>
+        /// Kontextmenü "Summe ermitteln": die Summe der Beträge der markierten Zeilen im Feld Summe.
+        /// </summary>
+        private void summeToolStripMenuItem_Click(Object sender, EventArgs e)
+        {
+            double summe = 0;
+            List<int> zeilen = new List<int>();
+            foreach (DataGridViewCell zelle in gridBuchen.SelectedCells)
+            {
+                if (zeilen.Contains(zelle.RowIndex) == false)
+                {
+                    zeilen.Add(zelle.RowIndex);
+                }
+            }
+            if (zeilen.Count > 99)
+            {
+                BookingService.check(66);
+                return;
+            }
+            foreach (int zeile in zeilen)
+            {
+                summe = summe + Convert.ToDouble(gridBuchen.Rows[zeile].Cells[7].Value);
+            }
+            txtSumme.Text = String.Format("{0:0.00}", summe);
+            panelSumme.Visible = true;
+            panelSumme.BringToFront();
+        }
+
+        private void xe()
+        {
+            if (components != null)
+            {
+                components.Dispose();
             }
         }
 

@@ -477,7 +477,7 @@ namespace Buch_1_2
                 i = 0;
                 // Exact match on the text the service returns for an empty journal. Any other text
                 // is treated as booking data.
-                if (s != ("keine Buchungen"))
+                if (s != (""))
                 {
                     i = BookingService.stringTeilenSaetzeBu(s);
                     // Clamped so that i - 2 is never negative, which keeps the index passed to

@@ -10,6 +10,7 @@ namespace Buch_1_2
     public class Hauptfenster : Form
     {
         private MenuStrip menuStripHaupt;
+        private ToolStripMenuItem buchenToolStripMenuItem;
         private ToolStripMenuItem neueBuecherToolStripMenuItem;
         private ToolStripMenuItem statistikToolStripMenuItem;
         private ToolStripMenuItem registrierenToolStripMenuItem;
@@ -35,6 +36,7 @@ namespace Buch_1_2
         private void InitializeComponent()
         {
             this.menuStripHaupt = new MenuStrip();
+            this.buchenToolStripMenuItem = new ToolStripMenuItem();
             this.neueBuecherToolStripMenuItem = new ToolStripMenuItem();
             this.statistikToolStripMenuItem = new ToolStripMenuItem();
             this.registrierenToolStripMenuItem = new ToolStripMenuItem();
@@ -47,6 +49,7 @@ namespace Buch_1_2
             // menuStripHaupt
             // 
             this.menuStripHaupt.Items.AddRange(new ToolStripItem[] {
+            this.buchenToolStripMenuItem,
             this.neueBuecherToolStripMenuItem,
             this.statistikToolStripMenuItem,
             this.registrierenToolStripMenuItem,
@@ -54,6 +57,12 @@ namespace Buch_1_2
             this.autorisierenToolStripMenuItem,
             this.beendenToolStripMenuItem});
             this.menuStripHaupt.Name = "menuStripHaupt";
+            // 
+            // buchenToolStripMenuItem
+            // 
+            this.buchenToolStripMenuItem.Name = "buchenToolStripMenuItem";
+            this.buchenToolStripMenuItem.Text = "Buchen";
+            this.buchenToolStripMenuItem.Click += new EventHandler(this.buchenToolStripMenuItem_Click);
             // 
             // neueBuecherToolStripMenuItem
             // 
@@ -104,6 +113,13 @@ namespace Buch_1_2
             this.menuStripHaupt.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private void buchenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            BookingForm buchen = new BookingForm();
+            buchen.Text = "Buchen";
+            buchen.Show();
         }
 
         private void neueBuecherToolStripMenuItem_Click(object sender, EventArgs e)

@@ -178,7 +178,7 @@ namespace Buch_1_2
         /// </summary>
         private bool abrechnenKonto(int index)
         {
-            int i, anz, anzBuchungen, level, liste, anzahl;
+            int i, anz;
             string konto;
             string konten = AccountService.oeffnenDatei(AccountService.oeffnenSystem());
 
@@ -203,15 +203,7 @@ namespace Buch_1_2
             cmbKonto.SelectedIndex = index;
             blEinlesen = false;
 
-            // Dieselbe Folge wie in Statistik: Level, Unterkonten, Überträge, dann Soll, Haben, Summen.
-            anzBuchungen = BookingService.stringTeilenSaetzeBu(BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
-            AccountPlan.setLevel(anz);
-            level = AccountPlan.suchenLevel(konto);
-            liste = AccountPlan.setListeAbrKto(konto, level, anz, 0);
-            anzahl = AccountPlan.abrechnen(liste, anzBuchungen, anz - 1);
-            DebitAccount.setSollAbrKto(anzahl, konto, 0);
-            Abrechnungskonto_Haben_2.setHabenAbrKto(anzahl, konto);
-            TotalAccount.setDatenAbrKonten(liste);
+            abrechnen(konto, anz);
 
             grdSoll.Rows.Clear();
             for (i = 0; i < DebitAccount.suchenAnzahl(); i++)
@@ -243,6 +235,23 @@ namespace Buch_1_2
             }
             txtSaldoAnzahl.Text = String.Format("{0:0.00} {1}", Math.Max(TotalAccount.holenSaldoAnzSoll(index), TotalAccount.holenSaldoAnzHaben(index)), TotalAccount.holenKg_l_st_ges(index));
             return true;
+        }
+
+        /// <summary>
+        /// Rechnet das Konto mit seinen Unterkonten ab, dieselbe Folge wie in Statistik: Level,
+        /// Unterkonten, Überträge, dann Soll, Haben und die Summen in TotalAccount. anz ist die Zahl
+        /// aus AccountService.stringTeilenSaetze.
+        /// </summary>
+        internal static void abrechnen(string konto, int anz)
+        {
+            int anzBuchungen = BookingService.stringTeilenSaetzeBu(BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
+            AccountPlan.setLevel(anz);
+            int level = AccountPlan.suchenLevel(konto);
+            int liste = AccountPlan.setListeAbrKto(konto, level, anz, 0);
+            int anzahl = AccountPlan.abrechnen(liste, anzBuchungen, anz - 1);
+            DebitAccount.setSollAbrKto(anzahl, konto, 0);
+            Abrechnungskonto_Haben_2.setHabenAbrKto(anzahl, konto);
+            TotalAccount.setDatenAbrKonten(liste);
         }
 
         private void cmbKonto_SelectedIndexChanged(object sender, EventArgs e)

@@ -37,7 +37,8 @@ namespace Buch_1_2.Tests
             Ordner = Path.Combine(Path.GetTempPath(), "buch_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "Export"));
             Directory.CreateDirectory(Path.Combine(Ordner, "Daten", "haeufige_Buchungen"));
-            foreach (string datei in new[] { "Konten_privat.txt", "F_Konten_privat.txt" })
+            foreach (string datei in new[] { "Konten_privat.txt", "F_Konten_privat.txt", "Daten/haeufige_Buchungen/_mtl.txt", "Daten/haeufige_Buchungen/_hfg.txt",
+                "Daten/haeufige_Buchungen/_festeBu_1.txt", "Daten/haeufige_Buchungen/_festeBu_2.txt", "Daten/haeufige_Buchungen/_festeBu_3.txt" })
             {
                 File.Copy(Path.Combine(programm, datei), Path.Combine(Ordner, datei));
             }

@@ -31,8 +31,8 @@ namespace Buch_1_2.Tests
             {
                 buecher.KontenrahmenPrivat();
                 int anzahl = Konten();
-                Assert.Equal(anzahl, AccountService.kontoErstellen("7000", "Urlaub", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", ""));
-                Assert.EndsWith("8730.Gewährte Skonti.9800.Aufwand..Festes Konto......_7000.Urlaub.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
+                Assert.Equal(anzahl, AccountService.kontoErstellen("7900", "Urlaub", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", ""));
+                Assert.EndsWith("8730.Gewährte Skonti.9800.Aufwand..Festes Konto......_7900.Urlaub.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
 
                 int index = AccountService.suchenDatensatz("6100");
                 AccountService.kontoAendern(index, "6100", "Wohnung", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "");

@@ -40,13 +40,13 @@ namespace Buch_1_2.Tests
                 AccountEditorForm editor = Editor();
                 Assert.Equal("1200", ((TextBox)Buecher.Feld(editor, "txtKontonummer")).Text);
 
-                NeuesKonto(editor, "7000", "Urlaub", "9800", "Aufwand");
+                NeuesKonto(editor, "7900", "Urlaub", "9800", "Aufwand");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
-                Assert.EndsWith("_7000.Urlaub.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
+                Assert.EndsWith("_7900.Urlaub.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
 
                 Eingeben(editor, "txtKonto", "Reisen");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
-                Assert.EndsWith("_7000.Reisen.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
+                Assert.EndsWith("_7900.Reisen.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
 
                 Eingeben(editor, "txtSuchen", "6100");
                 Buecher.Klicken(editor, "cmdSuchen_Click");
@@ -69,11 +69,11 @@ namespace Buch_1_2.Tests
 
                 NeuesKonto(editor, "6100", "Miete doppelt", "9800", "Aufwand");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
-                NeuesKonto(editor, "7000", "Urlaub", "7999", "Aufwand");
+                NeuesKonto(editor, "7900", "Urlaub", "7999", "Aufwand");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
-                NeuesKonto(editor, "7000", "Urlaub_2026", "9800", "Aufwand");
+                NeuesKonto(editor, "7900", "Urlaub_2026", "9800", "Aufwand");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
-                NeuesKonto(editor, "7000", "Urlaub", "", "Aufwand");
+                NeuesKonto(editor, "7900", "Urlaub", "", "Aufwand");
                 Buecher.Klicken(editor, "cmdSpeichern_Click");
 
                 Assert.Equal(new[] {
@@ -157,7 +157,7 @@ namespace Buch_1_2.Tests
                 Assert.Contains("1 2000 Eigenkapital", zeilen);
                 Assert.Contains("2 9800 Gewinn und Verlust", zeilen);
                 Assert.Contains("3 6100 Miete", zeilen);
-                Assert.Equal(21, zeilen.Length);
+                Assert.Equal(23, zeilen.Length);
             }
         }
 

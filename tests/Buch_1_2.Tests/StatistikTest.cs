@@ -31,10 +31,11 @@ namespace Buch_1_2.Tests
                 Assert.Equal("  300,00", grid[2, 0].Value);
                 Assert.Equal("    30,0", grid[3, 0].Value);
                 Assert.Equal("6100", grid[0, 1].Value);
-                Assert.Equal("8730", grid[0, 6].Value);
-                Assert.Equal("    20,0", grid[3, 6].Value);
-                Assert.Equal("Gesamt", grid[0, 7].Value);
-                Assert.Equal("1000", grid[2, 7].Value);
+                Assert.Equal("7000", grid[0, 6].Value);
+                Assert.Equal("8730", grid[0, 7].Value);
+                Assert.Equal("    20,0", grid[3, 7].Value);
+                Assert.Equal("Gesamt", grid[0, 8].Value);
+                Assert.Equal("1000", grid[2, 8].Value);
 
                 Buecher.Klicken(statistik, "exportierenToolStripMenuItem_Click");
                 string export = File.ReadAllText(Path.Combine(buecher.Ordner, "Daten", "Export", "Auswertung_" + DateTime.Today.ToString("dd.MM.yyyy") + "_export.xls"));
@@ -48,7 +49,7 @@ namespace Buch_1_2.Tests
                     Buecher.Aufrufen(statistik, "printDocument1_PrintPage", statistik, seite);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
                     Assert.True(Buecher.Gezeichnet(bild, 50, 60), "first row");
-                    Assert.True(Buecher.Gezeichnet(bild, 141, 150), "total row");
+                    Assert.True(Buecher.Gezeichnet(bild, 154, 163), "total row");
                 }
 
                 Buecher.Klicken(statistik, "cmdStat_Levels_Click");
