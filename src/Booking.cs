@@ -583,8 +583,7 @@ internal class BookingService
         system = oeffnenSystemBu();
         inhalt = oeffnenDateiBu(system);
         // The count includes the empty piece after the last "_", so it is one more than the number
-        // of records. That trailing slot is null or stale, and holenBuchungsnummer returns "False"
-        // for it.
+        // of records. stringTeilenSaetzeBu leaves that trailing slot empty, so it never matches.
         maxDatensatz = stringTeilenSaetzeBu(inhalt);
 
         for (i = 0; i < maxDatensatz; i++)
@@ -804,6 +803,9 @@ internal class BookingService
         {
             stringTeilenFelderBu(satz[i], i);
         }
+        // The slot after the last record is emptied, so a booking left there by a longer journal
+        // read before is not taken for one of this file.
+        journal[satz.Length - 1] = new BookingService("", "", "", "", "", "", "", "", "");
             int anzahl = satz.Length;
             return anzahl;
     }

@@ -5,7 +5,8 @@
 class DatenRechner
 {
     private static string summe;
-    private static string zwischensumme;
+    // Empty from the start: Rechner shows it before the first clearDaten.
+    private static string zwischensumme = "";
     private static char zeichen;
     private static string gesEingabe;
 
@@ -54,7 +55,7 @@ class DatenRechner
     public static string holenSumme()
     {
         // Until clearDaten or setSumme has run, this returns null rather than an empty string; the
-        // same holds for the other string getters.
+        // same holds for holenGesEingabe.
         string summe = null;
         summe = DatenRechner.summe;
 

@@ -100,7 +100,7 @@ namespace Buch_1_2.Tests
                     continue;
                 }
                 FieldInfo feld = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Meldungen.Add(feld != null ? (string)feld.GetValue(form) : form.Text);
+                Meldungen.Add(feld != null ? (string)feld.GetValue(form) : form.GetType().Name + ": " + form.Text);
                 DialogResult antwort = Antworten.Count > 0 ? Antworten.Dequeue() : DialogResult.OK;
                 if (feld == null && antwort == DialogResult.OK && form.AcceptButton != null)
                 {
@@ -158,7 +158,8 @@ namespace Buch_1_2.Tests
             }
             catch (TargetInvocationException fehler)
             {
-                throw fehler.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler.InnerException).Throw();
+                throw;
             }
         }
 

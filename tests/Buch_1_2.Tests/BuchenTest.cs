@@ -1,0 +1,303 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Buch_1_2.Tests
+{
+    /// <summary>Das Buchungsfenster: Journal, neue, geänderte, gelöschte und stornierte Buchungen.</summary>
+    public class BuchenTest
+    {
+        /// <summary>Öffnet das Buchungsfenster wie das Programm über das Hauptfenster.</summary>
+        internal static BookingForm Oeffnen()
+        {
+            Hauptfenster haupt = new Hauptfenster();
+            haupt.Show();
+            ((ToolStripMenuItem)Buecher.Feld(haupt, "buchenToolStripMenuItem")).PerformClick();
+            Buecher.Warten();
+            return Buecher.Fenster<BookingForm>();
+        }
+
+        internal static void Eingeben(Form form, string feld, string text)
+        {
+            ((Control)Buecher.Feld(form, feld)).Text = text;
+        }
+
+        /// <summary>Eine neue Buchung über den Knopf "Neu", die Felder und ok.</summary>
+        internal static void Buchen(BookingForm buchen, string datum, string text, string soll, string haben, string betrag)
+        {
+            Buecher.Klicken(buchen, "toolStripButtonNeu_Click");
+            Eingeben(buchen, "txtDatum_3", datum);
+            Eingeben(buchen, "txtText_3", text);
+            Eingeben(buchen, "cmbSoll", soll);
+            Eingeben(buchen, "cmbHaben", haben);
+            Eingeben(buchen, "amountBox", betrag);
+        }
+
+        internal static DataGridView Journal(BookingForm buchen)
+        {
+            return (DataGridView)Buecher.Feld(buchen, "gridBuchen");
+        }
+
+        [Fact]
+        public void NeueBuchungLandetImJournal()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                Buchen(buchen, "01.03.2026", "Miete", "6100", "1200", "650");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal("1~01.03.2026~0~~Miete~6100~1200~650~0~_", Buecher.Journal());
+                Assert.Equal("2", ((TextBox)Buecher.Feld(buchen, "txtBuchungsnummer_3")).Text);
+                Assert.Equal("1", Journal(buchen)[0, 0].Value);
+                Assert.Empty(Buecher.Meldungen);
+            }
+        }
+    
+        [Fact]
+        public void BuchungMitMehrwertsteuerUndMitSkonto()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                Buchen(buchen, "02.03.2026", "Einkauf", "6000", "1200", "119");
+                Assert.True(((TextBox)Buecher.Feld(buchen, "txtMwst_3")).Enabled);
+                Eingeben(buchen, "txtMwst_3", "19");
+                Buecher.Klicken(buchen, "txtMwst_3_Leave");
+                Assert.Equal("100,00", ((TextBox)Buecher.Feld(buchen, "txtNetto")).Text);
+                Assert.Equal("19,00", ((TextBox)Buecher.Feld(buchen, "txtMWSTBetrag")).Text);
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal("1~02.03.2026~0~~Einkauf~6000~1200~100~19~_2~02.03.2026~0~~mwst Einkauf~1570~1200~19~0~_", Buecher.Journal());
+
+                Buchen(buchen, "03.03.2026", "Honorar", "1200", "7500", "1000");
+                Eingeben(buchen, "txtSkonto", "2");
+                Buecher.Klicken(buchen, "txtSkonto_Leave");
+                Assert.Equal("20,00", ((TextBox)Buecher.Feld(buchen, "txtSkontoBetrag")).Text);
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.EndsWith("_3~03.03.2026~0~~Honorar~1200~7500~1000~0~_4~03.03.2026~0~~skonto Honorar~8730~7500~20~0~_", Buecher.Journal());
+                Assert.Empty(Buecher.Meldungen);
+            }
+        }
+    
+        /// <summary>Bücher mit drei Buchungen, wie das Programm sie schreibt.</summary>
+        private static void DreiBuchungen()
+        {
+            BookingService.buchungErstellen("1", "01.02.2026", "", "", "Gehalt", "1200", "4000", "2000", "");
+            BookingService.buchungErstellen("2", "05.02.2026", "", "", "Miete", "6100", "1200", "650", "");
+            BookingService.buchungErstellen("3", "03.02.2026", "", "", "Strom", "6200", "1200", "80,5", "");
+        }
+
+        [Fact]
+        public void JournalNavigatorUndSuche()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                DataGridView journal = Journal(buchen);
+                Assert.Equal(new object[] { "3", "2", "1" }, journal.Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[0].Value));
+                TextBox text = (TextBox)Buecher.Feld(buchen, "txtText_3");
+                Assert.Equal("Strom", text.Text);
+                Buecher.Klicken(buchen, "toolStripButtonFirst_Click_1");
+                Assert.Equal("Gehalt", text.Text);
+                Buecher.Klicken(buchen, "toolStripButtonNaechst_Click");
+                Assert.Equal("Miete", text.Text);
+                Buecher.Klicken(buchen, "toolStripButtonVor_Click");
+                Assert.Equal("Gehalt", text.Text);
+                Buecher.Klicken(buchen, "toolStripButtonEnd_Click");
+                Assert.Equal("Strom", text.Text);
+                ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = "2";
+                Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
+                Assert.Equal("Miete", text.Text);
+                Assert.Empty(Buecher.Meldungen);
+
+                Buecher.Klicken(buchen, "aktualisierenToolStripMenuItem_Click");
+                Assert.True(buchen.IsDisposed);
+                BookingForm neu = Buecher.Fenster<BookingForm>();
+                Buecher.Klicken(neu, "beendenToolStripMenuItem_Click");
+                Assert.True(neu.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void BuchungAendernLoeschenStornieren()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                Buecher.Klicken(buchen, "toolStripButtonFirst_Click_1");
+                Buecher.Klicken(buchen, "toolStripButtonNaechst_Click");
+                Buecher.Klicken(buchen, "ändernToolStripMenuItem_Click");
+                Eingeben(buchen, "txtTextAe_3", "Miete März");
+                Eingeben(buchen, "txtBetragAe_3", "700");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Contains("_2~05.02.2026~0~~Miete März~6100~1200~700~0~_", Buecher.Journal());
+                Assert.Equal("Buchung mit der Nummer 2 wurde erfolgreich geändert. ", Buecher.Meldungen.Last());
+
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "stornierenToolStripMenuItem_Click");
+                Assert.EndsWith("_4~05.02.2026~0~~Miete März storno 2~1200~6100~700~0~_", Buecher.Journal());
+
+                Buecher.Klicken(buchen, "toolStripButtonFirst_Click_1");
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "löschenToolStripMenuItem_Click");
+                Assert.StartsWith("1~05.02.2026~0~~Miete März~6100~1200~700~0~_2~03.02.2026~0~~Strom~", Buecher.Journal());
+                Assert.Equal(3, Journal(buchen).Rows.Cast<DataGridViewRow>().Count(z => !z.IsNewRow));
+            }
+        }
+    
+        [Fact]
+        public void BetragTeilenUndMitbuchkonto()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                AccountService.kontoErstellen("6310", "Telefon wirtschaftlich", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "wy");
+                AccountService.kontoErstellen("6311", "Telefon ideell", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "iy");
+                BookingForm buchen = Oeffnen();
+                Buchen(buchen, "04.03.2026", "Telefon", "6310", "1200", "");
+                Assert.True(((Panel)Buecher.Feld(buchen, "panelKorrBu")).Visible);
+                Assert.Equal("6311", ((TextBox)Buecher.Feld(buchen, "txtKorrBu")).Text);
+                ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_J")).Checked = true;
+                Eingeben(buchen, "txtKorrrGesBetr", "100");
+                Eingeben(buchen, "txtKorrPr_G", "60");
+                Assert.Equal("40", ((TextBox)Buecher.Feld(buchen, "txtKorrProzI")).Text);
+                Buecher.Klicken(buchen, "cmdKorrOK_Click");
+                Assert.Equal("60,00", ((TextBox)Buecher.Feld(buchen, "txtBetrag_w")).Text);
+                Assert.Equal("6311", ((TextBox)Buecher.Feld(buchen, "txtSoll_ideell")).Text);
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal("1~04.03.2026~0~~wirtsch Telefon~6310~1200~60~0~_2~04.03.2026~0~~ideell Telefon~6311~1200~40~0~_", Buecher.Journal());
+
+                Buchen(buchen, "05.03.2026", "Einkauf", "6000", "1200", "50");
+                Buecher.Klicken(buchen, "cmdKostenstelle_Click");
+                ListBox kosten = (ListBox)Buecher.Feld(buchen, "lstKost");
+                Assert.Equal(new[] { "7000 Haushalt" }, kosten.Items.Cast<string>());
+                kosten.SelectedIndex = 0;
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.EndsWith("_3~05.03.2026~0~~Einkauf~6000~1200~50~0~_4~05.03.2026~0~~Einkauf~7000~6000~50~0~_", Buecher.Journal());
+                Assert.Empty(Buecher.Meldungen);
+            }
+        }
+
+        [Fact]
+        public void JournalSortierenSummierenExportierenDrucken()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                DataGridView journal = Journal(buchen);
+                Func<int, object[]> spalte = i => journal.Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[i].Value).ToArray();
+
+                Buecher.Klicken(buchen, "Aufwärtssortieren_Click");
+                Assert.Equal(new object[] { "1", "2", "3" }, spalte(0));
+                Buecher.Klicken(buchen, "abwaerts_sortieren_datum_Click");
+                Assert.Equal(new object[] { "05.02.2026", "03.02.2026", "01.02.2026" }, spalte(1));
+                Buecher.Klicken(buchen, "Aufwaerts_Sorteiern_Click");
+                Assert.Equal(new object[] { "80,50", "650,00", "2000,00" }, spalte(7));
+
+                journal.ClearSelection();
+                journal.Rows[0].Cells[7].Selected = true;
+                journal.Rows[1].Cells[3].Selected = true;
+                Buecher.Klicken(buchen, "summeToolStripMenuItem_Click");
+                Assert.Equal("730,50", ((TextBox)Buecher.Feld(buchen, "txtSumme")).Text);
+
+                Buecher.Klicken(buchen, "exportierenJournalToolStripMenuItem_Click");
+                string export = File.ReadAllText(Path.Combine(buecher.Ordner, "Daten", "Export", "Journal_" + DateTime.Today.ToString("dd.MM.yyyy") + "_export.xls"));
+                Assert.StartsWith("=\"BNr\"\t=\"Soll\"\t=\"Haben\"\tDatum\tMenge\tSt/kg/l\tText\tBetrag\tMWST\r\n=\"1\"\t=\"1200\"\t=\"4000\"\t01.02.2026\t\t\tGehalt\t2000,00\t,00\r\n", export);
+
+                using (Bitmap bild = new Bitmap(850, 1150))
+                using (Graphics g = Graphics.FromImage(bild))
+                {
+                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1050), new Rectangle(0, 0, 850, 1150), new PageSettings());
+                    Buecher.Aufrufen(buchen, "docJournal_PrintPage_1", buchen, seite);
+                    Assert.False(seite.HasMorePages);
+                    Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
+                    Assert.True(Buecher.Gezeichnet(bild, 80, 92), "third booking");
+                    Assert.False(Buecher.Gezeichnet(bild, 95, 110), "nothing after the last booking");
+                }
+
+                journal.ClearSelection();
+                journal.Rows[1].Cells[0].Selected = true;
+                using (Bitmap bild = new Bitmap(850, 1150))
+                using (Graphics g = Graphics.FromImage(bild))
+                {
+                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1050), new Rectangle(0, 0, 850, 1150), new PageSettings());
+                    Buecher.Aufrufen(buchen, "printDocBeleg_PrintPage", buchen, seite);
+                    Assert.True(Buecher.Gezeichnet(bild, 20, 50), "title and date");
+                    Assert.True(Buecher.Gezeichnet(bild, 180, 230), "booking line");
+                }
+                Buecher.Klicken(buchen, "ansichtToolStripMenuItem_Click");
+                Assert.StartsWith("PrintPreviewDialog: ", Buecher.Meldungen.Last());
+            }
+        }
+
+        [Fact]
+        public void RechnerUndAbschreibungenOeffnen()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                Buecher.Klicken(buchen, "rechnerToolStripMenuItem_Click");
+                Assert.NotNull(Buecher.Fenster<Rechner>());
+                Buecher.Klicken(buchen, "abschreibungenToolStripMenuItem_Click");
+                Assert.Equal("Zu- und Abschreibungen", Buecher.Fenster<Abschreibungen>().Text);
+            }
+        }
+    
+        [Fact]
+        public void SteuerUndSkontoRechnen()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                Func<string, string> feld = name => ((TextBox)Buecher.Feld(buchen, name)).Text;
+                Buchen(buchen, "02.03.2026", "Einkauf", "6000", "1200", "119");
+                Eingeben(buchen, "txtMwst_3", "19");
+                Eingeben(buchen, "txtSkonto", "3");
+                Buecher.Klicken(buchen, "txtSkonto_Leave");
+                Assert.Equal(new[] { "100,00", "19,00", "3,00", "0,57" }, new[] { feld("txtNetto"), feld("txtMWSTBetrag"), feld("txtSkontoBetrag"), feld("txtMWST_Skonto") });
+
+                // A net amount without an amount: the gross amount becomes the amount.
+                Buchen(buchen, "02.03.2026", "Einkauf", "6000", "1200", "");
+                Eingeben(buchen, "txtNetto", "200");
+                Eingeben(buchen, "txtMwst_3", "7");
+                Buecher.Klicken(buchen, "txtMwst_3_Leave");
+                Assert.Equal(new[] { "214,00", "14,00", "214,00" }, new[] { feld("txtBrutto"), feld("txtMWSTBetrag"), feld("amountBox") });
+                Assert.Empty(Buecher.Meldungen);
+            }
+        }
+
+        [Fact]
+        public void FalscheEingabenWerdenAbgelehnt()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                Buchen(buchen, "", "Miete", "6100", "1200", "650");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Buchen(buchen, "01.03.2026", "Miete~März", "6100", "1200", "650");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Buchen(buchen, "01.03.2026", "Miete", "6199", "1200", "650");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Buchen(buchen, "01.03.2026", "Miete", "6100", "1200", "sechshundert");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal(new[] { "Sie haben kein Datum eingegeben", "Bitte die Zeichen '~' und '_' nicht verwenden", "Sollkonto falsch (nicht definiert)!", "Betrag falsch! Nur Zahlen eingeben!" },
+                    Buecher.Meldungen);
+                Assert.Equal("", BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
+            }
+        }
+    }
+}
