@@ -1909,6 +1909,11 @@ namespace Buch_1_2
             // Only rows counted by suchAnzZeilenHfg are written, not the full RowCount, which can
             // include empty rows.
             zaehlZeilen = this.suchAnzZeilenHfg(anzZeilen);
+            // Without rows the loop writes nothing, so the file is emptied here.
+            if (zaehlZeilen == 0)
+            {
+                System.IO.File.WriteAllText(systemHfg, "");
+            }
 
             for (zaehlZeile = 0; zaehlZeile < zaehlZeilen; zaehlZeile++)
             {

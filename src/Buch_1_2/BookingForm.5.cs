@@ -6,23 +6,11 @@ namespace Buch_1_2
     public partial class BookingForm : Form
     {
         /// <summary>
-        /// Exit handler. When an import is still in progress and records remain, the import file is
-        /// updated with the current position before the form closes.
+        /// Exit handler. Buchen_3_FormClosed updates the import file with the current position when
+        /// an import is still in progress.
         /// </summary>
         private void beendenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool JA = true;
-            if (kennImport == JA && satzImp < (anzDatensaetzeImp - 2))
-            {
-                importDaten.impDateiAendern(dateiImp, satzImp, anzDatensaetzeImp);
-                kennImport = false;
-            }
-
-            // kennImport is set to false in the block above, so this second check only passes when
-            // that block did not run, and in that case its own condition was false as well.
-            if (kennImport == JA && satzImp < (anzDatensaetzeImp - 2))
-                importDaten.impDateiAendern(dateiImp, (satzImp - 1), anzDatensaetzeImp);
-
             Close();
         }
         /// <summary>

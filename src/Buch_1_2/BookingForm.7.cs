@@ -437,15 +437,15 @@ namespace Buch_1_2
         private void Buchen_3_FormClosed(Object sender, FormClosedEventArgs e)
         {
             bool wahr = true;
-            // This only runs when the form is closed before the last record (index
-            // anzDatensaetzeImp - 2). If the shown record was booked, satzImp is passed.
-            if ((kennImport == false) && (satzImp < anzDatensaetzeImp - 2))
+            // This runs when the form is closed on a record of the import, the last one (index
+            // anzDatensaetzeImp - 2) included. If the shown record was booked, satzImp is passed.
+            if ((kennImport == false) && (satzImp <= anzDatensaetzeImp - 2))
             {
                 importDaten.impDateiAendern(dateiImp, satzImp, anzDatensaetzeImp);
             }
             // If the shown record was not booked, the index passed is one lower than when it was
             // booked.
-            if ((kennImport == wahr) && (satzImp < anzDatensaetzeImp - 2))
+            if ((kennImport == wahr) && (satzImp <= anzDatensaetzeImp - 2))
             {
                 importDaten.impDateiAendern(dateiImp, satzImp - 1, anzDatensaetzeImp);
             }

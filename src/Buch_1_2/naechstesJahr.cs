@@ -176,7 +176,8 @@ namespace Buch_1_2
                 frmAbrechnung.abrechnen(konto, anz);
                 saldoSoll = TotalAccount.holenSaldoSoll(i);
                 saldoHaben = TotalAccount.holenSaldoHaben(i);
-                anzahl = Math.Max(TotalAccount.holenSaldoAnzSoll(i), TotalAccount.holenSaldoAnzHaben(i));
+                // Eine Menge gibt es nur auf Konten mit Einheit, auch wenn die Gegenbuchungen sie tragen.
+                anzahl = AccountService.holenKg_l_st(i) == "" ? 0 : Math.Max(TotalAccount.holenSaldoAnzSoll(i), TotalAccount.holenSaldoAnzHaben(i));
                 if (saldoSoll == saldoHaben)
                 {
                     continue;

@@ -86,5 +86,38 @@ namespace Buch_1_2.Tests
                 Assert.Equal("", File.ReadAllText(datei));
             }
         }
+    
+        [Fact]
+        public void ImportWirdZeileFuerZeileGebuchtUndBehaeltDieUngebuchten()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                importDaten.datenErstellen("01.03.2026", "Miete", "650");
+                importDaten.datenErstellen("02.03.2026", "Strom", "80");
+                importDaten.datenErstellen("03.03.2026", "Telefon", "40");
+                BookingForm buchen = BuchenTest.Oeffnen();
+                Buecher.Klicken(buchen, "importBuchenToolStripMenuItem_Click");
+                Assert.Equal("Miete", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
+                BuchenTest.Eingeben(buchen, "cmbSoll", "6100");
+                BuchenTest.Eingeben(buchen, "cmbHaben", "1200");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal("1~01.03.2026~0~~Miete~6100~1200~650~0~_", Buecher.Journal());
+
+                Buecher.Klicken(buchen, "toolStripButton3_Click");
+                Assert.Equal("Strom", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
+                // Strom is skipped: No to booking it.
+                Buecher.Antworten.Enqueue(DialogResult.No);
+                Buecher.Klicken(buchen, "toolStripButton3_Click");
+                Assert.Equal("Telefon", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
+                buchen.Close();
+                Assert.Equal("03.03.2026~Telefon~40~_", File.ReadAllText(importDaten.oeffnenSystemBu()));
+
+                buchen = BuchenTest.Oeffnen();
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "importdateiLöschenToolStripMenuItem_Click");
+                Assert.Equal("", File.ReadAllText(importDaten.oeffnenSystemBu()));
+            }
+        }
     }
 }
