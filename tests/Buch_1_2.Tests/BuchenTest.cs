@@ -299,5 +299,20 @@ namespace Buch_1_2.Tests
                 Assert.Equal("", BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
             }
         }
+    
+        [Fact]
+        public void HilfeRuftDenHilfebetrachterAuf()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                BookingForm buchen = Oeffnen();
+                // Mono has no help viewer: Help.ShowHelp says so and returns.
+                Buecher.Klicken(buchen, "toolStripMenuItem1_Click");
+                Buecher.Klicken(buchen, "hilfeToolStripMenuItem9_Click");
+                Assert.Contains(Buecher.Meldungen, m => m.StartsWith("The help viewer could not load"));
+                Assert.True(buchen.Visible);
+            }
+        }
     }
 }
