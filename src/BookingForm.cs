@@ -1429,12 +1429,7 @@ public partial class BookingForm : Form
     /// </summary>
     public void setLblFesteBU()
     {
-        panel1.Visible = true;
-        labelFesteBu.Visible = true;
-        txtFesteBu.Visible = true;
-        cmbFesteBu.Visible = true;
-        cmbAbrFesteBu.Visible = true;
-        panel1.BringToFront();
+        anzeigenTitelFesteBu(true);
         grdHf.Visible = false;
         leerenFesteBu();
         grdFest.Visible = true;
@@ -1463,13 +1458,21 @@ public partial class BookingForm : Form
         intKennHfg = n + 2;
         labelFesteBu.Text = "Titel der " + n + ". festen Buchung:";
         txtFesteBu.Text = FesteBu_1_2.oeffnenSystemFB_1_Titel(n);
-        panel1.Visible = true;
-        labelFesteBu.Visible = true;
-        txtFesteBu.Visible = true;
-        cmbFesteBu.Visible = true;
-        cmbAbrFesteBu.Visible = true;
-        panel1.BringToFront();
+        anzeigenTitelFesteBu(true);
         return false;
+    }
+
+    /// <summary>
+    /// Zeigt oder verbirgt das Feld für den Titel einer festen Buchung mit ok und Abbrechen.
+    /// </summary>
+    private void anzeigenTitelFesteBu(bool sichtbar)
+    {
+        panel1.Visible = sichtbar;
+        labelFesteBu.Visible = sichtbar;
+        txtFesteBu.Visible = sichtbar;
+        cmbFesteBu.Visible = sichtbar;
+        cmbAbrFesteBu.Visible = sichtbar;
+        panel1.BringToFront();
     }
 
     /// <summary>
@@ -1477,11 +1480,7 @@ public partial class BookingForm : Form
     /// </summary>
     public void loeschFesteBu()
     {
-        panel1.Visible = false;
-        labelFesteBu.Visible = false;
-        txtFesteBu.Visible = false;
-        cmbFesteBu.Visible = false;
-        cmbAbrFesteBu.Visible = false;
+        anzeigenTitelFesteBu(false);
         grdFest.Visible = false;
         panelKontrolle.Visible = false;
         kennAeT = false;

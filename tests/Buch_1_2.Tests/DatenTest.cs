@@ -10,18 +10,10 @@ namespace Buch_1_2.Tests
             return AccountService.stringTeilenSaetze(AccountService.oeffnenDatei(AccountService.oeffnenSystem()));
         }
 
-        /// <summary>Rechnet ein Konto ab, wie es Statistik und AccountGroupsForm tun.</summary>
+        /// <summary>Rechnet ein Konto ab, wie es frmAbrechnung tut.</summary>
         private static void Abrechnen(string konto)
         {
-            int anz = Konten();
-            int anzBuchungen = BookingService.stringTeilenSaetzeBu(BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
-            AccountPlan.setLevel(anz);
-            int level = AccountPlan.suchenLevel(konto);
-            int liste = AccountPlan.setListeAbrKto(konto, level, anz, 0);
-            int anzahl = AccountPlan.abrechnen(liste, anzBuchungen, anz - 1);
-            DebitAccount.setSollAbrKto(anzahl, konto, 0);
-            Abrechnungskonto_Haben_2.setHabenAbrKto(anzahl, konto);
-            TotalAccount.setDatenAbrKonten(liste);
+            frmAbrechnung.abrechnen(konto, Konten());
         }
 
         [Fact]
