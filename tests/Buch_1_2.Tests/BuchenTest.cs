@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -215,12 +214,10 @@ namespace Buch_1_2.Tests
                 string export = File.ReadAllText(Path.Combine(buecher.Ordner, "Daten", "Export", "Journal_" + DateTime.Today.ToString("dd.MM.yyyy") + "_export.xls"));
                 Assert.StartsWith("=\"BNr\"\t=\"Soll\"\t=\"Haben\"\tDatum\tMenge\tSt/kg/l\tText\tBetrag\tMWST\r\n=\"1\"\t=\"1200\"\t=\"4000\"\t01.02.2026\t\t\tGehalt\t2000,00\t,00\r\n", export);
 
-                using (Bitmap bild = new Bitmap(850, 1150))
-                using (Graphics g = Graphics.FromImage(bild))
+                bool weitere;
+                using (Bitmap bild = Buecher.Drucken(buchen, "docJournal_PrintPage_1", out weitere))
                 {
-                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1050), new Rectangle(0, 0, 850, 1150), new PageSettings());
-                    Buecher.Aufrufen(buchen, "docJournal_PrintPage_1", buchen, seite);
-                    Assert.False(seite.HasMorePages);
+                    Assert.False(weitere);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
                     Assert.True(Buecher.Gezeichnet(bild, 80, 92), "third booking");
                     Assert.False(Buecher.Gezeichnet(bild, 95, 110), "nothing after the last booking");
@@ -228,11 +225,8 @@ namespace Buch_1_2.Tests
 
                 journal.ClearSelection();
                 journal.Rows[1].Cells[0].Selected = true;
-                using (Bitmap bild = new Bitmap(850, 1150))
-                using (Graphics g = Graphics.FromImage(bild))
+                using (Bitmap bild = Buecher.Drucken(buchen, "printDocBeleg_PrintPage", out weitere))
                 {
-                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1050), new Rectangle(0, 0, 850, 1150), new PageSettings());
-                    Buecher.Aufrufen(buchen, "printDocBeleg_PrintPage", buchen, seite);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 50), "title and date");
                     Assert.True(Buecher.Gezeichnet(bild, 180, 230), "booking line");
                 }

@@ -128,6 +128,23 @@ namespace Buch_1_2.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
+        /// <summary>
+        /// Ruft den PrintPage-Handler des Fensters für eine Seite auf, die in ein Bild gezeichnet
+        /// wird; weitereSeiten ist HasMorePages danach.
+        /// </summary>
+        public static System.Drawing.Bitmap Drucken(object fenster, string handler, out bool weitereSeiten)
+        {
+            System.Drawing.Bitmap bild = new System.Drawing.Bitmap(1200, 1150);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bild))
+            {
+                System.Drawing.Printing.PrintPageEventArgs seite = new System.Drawing.Printing.PrintPageEventArgs(g,
+                    new System.Drawing.Rectangle(50, 50, 1100, 1050), new System.Drawing.Rectangle(0, 0, 1200, 1150), new System.Drawing.Printing.PageSettings());
+                Aufrufen(fenster, handler, fenster, seite);
+                weitereSeiten = seite.HasMorePages;
+            }
+            return bild;
+        }
+
         /// <summary>Ob zwischen den Zeilen y0 und y1 des Bildes etwas gezeichnet wurde.</summary>
         public static bool Gezeichnet(System.Drawing.Bitmap bild, int y0, int y1)
         {

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -174,12 +173,10 @@ namespace Buch_1_2.Tests
                 Assert.Equal("6100 Miete", grid[6, 1].Value);
                 Assert.Equal("9999 Schlussbilanzkonto", grid[9, 2].Value);
 
-                using (Bitmap bild = new Bitmap(1200, 850))
-                using (Graphics g = Graphics.FromImage(bild))
+                bool weitere;
+                using (Bitmap bild = Buecher.Drucken(gruppen, "docKontengruppen_PrintPage", out weitere))
                 {
-                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(0, 0, 1100, 800), new Rectangle(0, 0, 1200, 850), new PageSettings());
-                    Buecher.Aufrufen(gruppen, "docKontengruppen_PrintPage", gruppen, seite);
-                    Assert.False(seite.HasMorePages);
+                    Assert.False(weitere);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
                     Assert.True(Buecher.Gezeichnet(bild, 50, 95), "the accounts in the first rows");
                 }

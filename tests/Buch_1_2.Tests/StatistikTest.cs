@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -42,11 +41,9 @@ namespace Buch_1_2.Tests
                 Assert.StartsWith("=\"KtoNr\"\t=\"KtoBez\"\tBestand\tProz\r\n=\"6000\"\t=\"Lebensmittel\"\t300,00\t30,0\r\n", export);
                 Assert.Contains("=\"Gesamt\"\t\t1000\t100\r\n", export);
 
-                using (Bitmap bild = new Bitmap(800, 400))
-                using (Graphics g = Graphics.FromImage(bild))
+                bool weitere;
+                using (Bitmap bild = Buecher.Drucken(statistik, "printDocument1_PrintPage", out weitere))
                 {
-                    PrintPageEventArgs seite = new PrintPageEventArgs(g, new Rectangle(50, 50, 700, 300), new Rectangle(0, 0, 800, 400), new PageSettings());
-                    Buecher.Aufrufen(statistik, "printDocument1_PrintPage", statistik, seite);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
                     Assert.True(Buecher.Gezeichnet(bild, 50, 60), "first row");
                     Assert.True(Buecher.Gezeichnet(bild, 154, 163), "total row");
