@@ -45,6 +45,9 @@ namespace Buch_1_2.Tests
             File.WriteAllText(Path.Combine(Ordner, "system.txt"),
                 "Privat\r\nDaten\r\nFeste Buchungen 1\r\nFeste Buchungen 2\r\nFeste Buchungen 3\r\n" + jahr + "\r\n");
             Directory.SetCurrentDirectory(Ordner);
+            // A fresh start of the program holds no accounts or bookings of other books.
+            Array.Clear(AccountService.kontenliste, 0, AccountService.kontenliste.Length);
+            Array.Clear(BookingService.journal, 0, BookingService.journal.Length);
             Meldungen.Clear();
             Antworten.Clear();
             if (schliesser == null)

@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace Buch_1_2.Tests
@@ -66,6 +67,12 @@ namespace Buch_1_2.Tests
                 BookingService.buchungErstellen("5", "01.02.2026", "", "", "Miete", "6100", "1200", "500", "");
                 BookingService.buchungErstellen("2", "02.02.2026", "", "", "Strom", "6200", "1200", "80", "");
                 Assert.Equal(6, BookingService.buchungsnummerErzeugen());
+
+                // The next year's journal is shorter: number 2 of this year is free there.
+                File.AppendAllText("system.txt", "2027\r\n");
+                BookingService.buchungErstellen("1", "01.01.2027", "", "", "Übertrag", "1200", "9000", "100", "");
+                Assert.False(BookingService.checkBuchungsnummer("2"));
+                Assert.Equal(2, BookingService.buchungsnummerErzeugen());
             }
         }
 
