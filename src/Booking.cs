@@ -564,6 +564,13 @@ internal class BookingService
                         weitergehen = false;
                         return weitergehen;
                     }
+                    case 70:
+                    {
+                        //Buchen Beleg drucken
+                        MessageBox.Show("Erst eine Buchung im Journal markieren!", "Meldung", MessageBoxButtons.OK);
+                        weitergehen = false;
+                        return weitergehen;
+                    }
                 }
                 //beendet die case-Abfrage mit "default"
                 weitergehen = true;

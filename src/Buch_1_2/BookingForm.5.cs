@@ -158,6 +158,7 @@ namespace Buch_1_2
             dateiBuchen = BookingService.oeffnenSystemBu();
             alleDS = BookingService.oeffnenDateiBu(dateiBuchen);
             anz = BookingService.stringTeilenSaetzeBu(alleDS);
+            anzDatensaetzeBu = anz;
             anzDS = Convert.ToString(anz);
 
             toolStripTextBoxNr.Text = anzDS;
@@ -213,7 +214,7 @@ namespace Buch_1_2
         private void cmdOKBu_Click(object sender, EventArgs e)
         {
             bool JA = true;
-            bool kennMelldg;
+            bool kennMelldg = false;
             string buchungsNr = null;
             int zeilenNr;
             string info = null;
@@ -448,11 +449,12 @@ namespace Buch_1_2
                     }
                     break;
             }
-            // These resets run after every OK, whatever the mode: the correction panel is cleared,
-            // boolNSp is reset and any pending import state is dropped.
+            // These resets run after every OK, whatever the mode: the correction panel is cleared
+            // and boolNSp is reset. An import record stays pending while its booking was refused.
             panelKorrBuLoesch();
             boolNSp = false;
-            kennImport = false;
+            if (kennMelldg == false)
+                kennImport = false;
         }
 
         private void txtAnzahlAe_3_TextChanged(object sender, EventArgs e)

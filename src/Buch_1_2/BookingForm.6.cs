@@ -1201,6 +1201,7 @@ namespace Buch_1_2
 			dateiBuchen = BookingService.oeffnenSystemBu();
 			datei = BookingService.oeffnenDateiBu(dateiBuchen);
 			int intSatzAnzahl2 = BookingService.stringTeilenSaetzeBu(datei);
+			anzDatensaetzeBu = intSatzAnzahl2;
 
 			stelle_h = System.Convert.ToString(intSatzAnzahl2);
 			

@@ -2811,6 +2811,7 @@ namespace Buch_1_2
             // 
             // amountColumn
             // 
+            amountColumn.ContextMenuStrip = contextMenuStripSpalteBetrag;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             amountColumn.DefaultCellStyle = dataGridViewCellStyle8;
             amountColumn.HeaderText = "Betrag";

@@ -484,6 +484,7 @@ namespace Buch_1_2
                     // einlesenBu and holenBuchungsnummer at 0 or above.
                     if (i < 2)
                         i = 2;
+                    anzDatensaetzeBu = i;
                     // Example: a count of 5 reads record index 3 as the current booking and shows
                     // "von {4}". The total shown is always i - 1.
                     einlesenBu(i - 2);

@@ -371,6 +371,7 @@ namespace Buch_1_2
 			this.beendenToolStripMenuItem.Name = "beendenToolStripMenuItem";
 			this.beendenToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
 			this.beendenToolStripMenuItem.Text = "Beenden";
+			this.beendenToolStripMenuItem.Click += new System.EventHandler(this.beendenToolStripMenuItem_Click);
 			// 
 			// PrintDialog1
 			// 
@@ -458,6 +459,11 @@ namespace Buch_1_2
 			lblStatistik.Text =
 				"Wählen Sie hier das Level aus für das Sie die Auswertung machen wollen." + "\n" + 
 				"In der Regel werden die Ausgaben über das Level 4 abgerechnet";
+		}
+
+		private void beendenToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{
+			Close();
 		}
 
 		private void tarten_Click(object sender, System.EventArgs e)

@@ -236,6 +236,55 @@ namespace Buch_1_2.Tests
         }
 
         [Fact]
+        public void BelegOhneMarkierteBuchungMeldetDas()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                Journal(buchen).ClearSelection();
+                Buecher.Klicken(buchen, "belegDruckenToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Erst eine Buchung im Journal markieren!" }, Buecher.Meldungen);
+            }
+        }
+
+        [Fact]
+        public void BetragSpalteSortiertUeberIhrKontextmenue()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                DataGridView journal = Journal(buchen);
+                journal.Columns["bet"].ContextMenuStrip.Items[1].PerformClick();
+                Assert.Equal(new object[] { "2000,00", "650,00", "80,50" }, journal.Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[7].Value));
+            }
+        }
+
+        [Fact]
+        public void SucheZeigtDieLetzteBuchungsnummerAuchNachDemLoeschen()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                DreiBuchungen();
+                BookingForm buchen = Oeffnen();
+                ToolStripLabel gesamt = (ToolStripLabel)Buecher.Feld(buchen, "toolStripLabel1");
+                ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = "2";
+                Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
+                Assert.Equal("von {3}", gesamt.Text);
+
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "löschenToolStripMenuItem_Click");
+                ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = "1";
+                Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
+                Assert.Equal("von {2}", gesamt.Text);
+            }
+        }
+
+        [Fact]
         public void RechnerUndAbschreibungenOeffnen()
         {
             using (Buecher buecher = new Buecher())

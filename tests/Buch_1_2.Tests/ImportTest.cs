@@ -119,5 +119,29 @@ namespace Buch_1_2.Tests
                 Assert.Equal("", File.ReadAllText(importDaten.oeffnenSystemBu()));
             }
         }
+
+        [Fact]
+        public void AbgelehnteImportzeileBleibtOffen()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                importDaten.datenErstellen("01.03.2026", "Miete", "650");
+                importDaten.datenErstellen("02.03.2026", "Strom", "80");
+                BookingForm buchen = BuchenTest.Oeffnen();
+                Buecher.Klicken(buchen, "importBuchenToolStripMenuItem_Click");
+                BuchenTest.Eingeben(buchen, "cmbSoll", "6100");
+                BuchenTest.Eingeben(buchen, "cmbHaben", "6999");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Equal("", BookingService.oeffnenDateiBu(BookingService.oeffnenSystemBu()));
+
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "toolStripButton3_Click");
+                Assert.Equal(new[] { "Habenkonto falsch (nicht definiert)!", "Der letzte Eintrag wurde nicht gebucht, letzten Eintrag buchen?" }, Buecher.Meldungen);
+                Assert.Equal("Miete", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
+                buchen.Close();
+                Assert.StartsWith("01.03.2026~Miete~650~_", File.ReadAllText(importDaten.oeffnenSystemBu()));
+            }
+        }
     }
 }

@@ -53,5 +53,18 @@ namespace Buch_1_2.Tests
                 Assert.Equal("Kontenplan Levels", Buecher.Fenster<AccountPlanForm>().Text);
             }
         }
+
+        [Fact]
+        public void BeendenSchliesstDieStatistik()
+        {
+            using (Buecher buecher = new Buecher())
+            {
+                buecher.KontenrahmenPrivat();
+                Statistik statistik = new Statistik();
+                statistik.Show();
+                ((ToolStripMenuItem)Buecher.Feld(statistik, "beendenToolStripMenuItem")).PerformClick();
+                Assert.True(statistik.IsDisposed);
+            }
+        }
     }
 }
