@@ -705,6 +705,7 @@ public partial class BookingForm : Form
             // reversal.
             inhalt = BookingService.oeffnenDateiBu(dateiBuchen);
             nummer = BookingService.stringTeilenSaetzeBu(inhalt);
+            anzDatensaetzeBu = nummer;
 
             enthalten = System.Convert.ToString(nummer);
             toolStripTextBoxNr.Text = enthalten;

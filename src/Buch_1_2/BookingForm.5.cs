@@ -672,6 +672,7 @@ namespace Buch_1_2
 
             alleDS = BookingService.oeffnenDateiBu(dateiBuchen);
             anz = BookingService.stringTeilenSaetzeBu(alleDS);
+            anzDatensaetzeBu = anz;
             anzAe = Convert.ToString(anz);
 
             toolStripTextBoxNr.Text = anzAe;

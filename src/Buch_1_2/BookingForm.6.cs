@@ -1077,6 +1077,7 @@ namespace Buch_1_2
 				txtBuchungsnummer_3.Text = zahl;
 				datei = BookingService.oeffnenDateiBu(dateiBuchen);
 				intSatzAnzahl = BookingService.stringTeilenSaetzeBu(datei);
+				anzDatensaetzeBu = intSatzAnzahl;
 				feld2 = intSatzAnzahl;
 				sstart = feld2.ToString();
 				toolStripTextBoxNr.Text = sstart;

@@ -264,23 +264,36 @@ namespace Buch_1_2.Tests
         }
 
         [Fact]
-        public void SucheZeigtDieLetzteBuchungsnummerAuchNachDemLoeschen()
+        public void SucheZeigtDieLetzteBuchungsnummerNachStornoUndLoeschen()
         {
             using (Buecher buecher = new Buecher())
             {
                 buecher.KontenrahmenPrivat();
                 DreiBuchungen();
                 BookingForm buchen = Oeffnen();
-                ToolStripLabel gesamt = (ToolStripLabel)Buecher.Feld(buchen, "toolStripLabel1");
-                ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = "2";
-                Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
-                Assert.Equal("von {3}", gesamt.Text);
-
+                Func<string, string> suchen = nummer =>
+                {
+                    ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = nummer;
+                    Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
+                    return ((ToolStripLabel)Buecher.Feld(buchen, "toolStripLabel1")).Text;
+                };
+                Assert.Equal("von {3}", suchen("2"));
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "stornierenToolStripMenuItem_Click");
+                Assert.Equal("von {4}", suchen("2"));
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "toolStripButtonLoesch_Click");
+                Assert.Equal("von {3}", suchen("1"));
                 Buecher.Antworten.Enqueue(DialogResult.Yes);
                 Buecher.Klicken(buchen, "löschenToolStripMenuItem_Click");
-                ((ToolStripTextBox)Buecher.Feld(buchen, "toolStripTextBoxSuchen")).Text = "1";
-                Buecher.Klicken(buchen, "toolStripButtonSuchen_Click");
-                Assert.Equal("von {2}", gesamt.Text);
+                Assert.Equal("von {2}", suchen("1"));
+                // The same from the journal's context menu.
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "anzeigenToolStripMenuItem_Click");
+                Assert.Equal("von {3}", suchen("1"));
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(buchen, "löschenToolStripMenuItem4_Click");
+                Assert.Equal("von {2}", suchen("1"));
             }
         }
 
