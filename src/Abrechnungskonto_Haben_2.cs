@@ -179,7 +179,7 @@ class Abrechnungskonto_Haben_2
         }
         catch (NullReferenceException)
         {
-            abrechnungskonto_haben[0] = new Abrechnungskonto_Haben_2("", "", "", "", "", "", "", "");
+            abrechnungskonto_haben[i] = new Abrechnungskonto_Haben_2("", "", "", "", "", "", "", "");
         }
 
         string result = temp;

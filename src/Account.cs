@@ -133,9 +133,8 @@ internal class AccountService
     }
 
 /// <summary>
-/// An empty (null) slot yields the text "False" instead of a number. As a side effect, slot 0 is
-/// then replaced by an empty AccountService. Callers scan one slot past the end, so this branch is reached
-/// on every unsuccessful scan.
+/// An empty (null) slot yields the text "False" instead of a number. As a side effect, that slot
+/// is then filled with an empty AccountService.
 /// </summary>
 public static string holenKontonummer(int zaehler){
     string ergebnis = null;
@@ -144,7 +143,7 @@ public static string holenKontonummer(int zaehler){
         wert = kontenliste[zaehler].kontonummer;
         }
         catch (NullReferenceException){
-            kontenliste[0] = new AccountService("", "", "", "", "", "", "", "", "", "", "");
+            kontenliste[zaehler] = new AccountService("", "", "", "", "", "", "", "", "", "", "");
             ergebnis = "False";
             return ergebnis;
         }
@@ -414,8 +413,11 @@ public static String holenAbschrProzente(int zaehler){
                 kAbschrDauer = holenAbschrDauer(fileNr);
 
 
+                // Without a partner in the chart, suchenDatensatz would name the last record.
+                if(kontoID != ""){
                 kontoFuellen(fileNr,kontoID, kKonto, kAbrechnungskonto, kKontenart, kKg_l_st, kKontengruppe, kAbschrArt, kAbschrBetrag, kAbschrBeginn, kAbschrDauer, "");
                 dateiKontoSchreiben(anfang-2, kontoDatei);
+                }
             }
             // Mirror case: an "iy" account clears the marker on its "wy" partner.
             if(kAbschrProzente=="iy"){
@@ -435,8 +437,10 @@ public static String holenAbschrProzente(int zaehler){
                     kAbschrDauer = holenAbschrDauer(fileNr);
 
 
+                    if(kontoID != ""){
                     kontoFuellen(fileNr,kontoID, kKonto, kAbrechnungskonto, kKontenart, kKg_l_st, kKontengruppe, kAbschrArt, kAbschrBetrag, kAbschrBeginn, kAbschrDauer, "");
                     dateiKontoSchreiben(anfang-2, kontoDatei);
+                    }
             }
             rest = i;
             // Shifts every following slot down by one, so the order of the remaining records is
@@ -451,9 +455,9 @@ public static String holenAbschrProzente(int zaehler){
             // anfang-3 is the new last index, one less than before the deletion.
             dateiKontoSchreiben(anfang-3,kontoDatei);
 
-            // The old last slot still points at a record after the shift. It is blanked so that it
-            // does not show up as a duplicate in memory.
-            kontoFuellen(anfang-2,"","","","","","","","","","","");
+            // The old last slot still points at the record now in the slot before it. It gets an
+            // empty record of its own, so that it does not show up as a duplicate in memory.
+            kontenliste[anfang-2] = new AccountService("","","","","","","","","","","");
     }
 
     /// <summary>
@@ -610,7 +614,7 @@ public static String holenAbschrProzente(int zaehler){
         kontorPfad=oeffnenDatei(kontoDatei);
 
         int anfang= stringTeilenSaetze(kontorPfad);
-        for(zaehlerKonto=0; zaehlerKonto<anfang; zaehlerKonto++){
+        for(zaehlerKonto=0; zaehlerKonto<anfang-1; zaehlerKonto++){
             if(holenKontonummer(zaehlerKonto)==suchKontonummer){
                 return true;
             }
@@ -629,7 +633,7 @@ public static String holenAbschrProzente(int zaehler){
         kontoDatei=oeffnenSystem();
         kontorPfad=oeffnenDatei(kontoDatei);
         int anfang= stringTeilenSaetze(kontorPfad);
-        for(zaehlerKonto=0; zaehlerKonto<anfang; zaehlerKonto++){
+        for(zaehlerKonto=0; zaehlerKonto<anfang-1; zaehlerKonto++){
             Anzeige = holenKontonummer(zaehlerKonto);
             if(Anzeige == vKontonummer){
                 return false;
@@ -712,11 +716,15 @@ public static String holenAbschrProzente(int zaehler){
         string inhalt = null;
 
         inhalt = oeffnenDatei(dateiName);
+        // A chart that cannot be read leaves the account file as it is.
+        if(inhalt == "false"){
+            return false;
+        }
         dateiSystem = oeffnenSystem();
         dateiStimm = new StreamWriter(dateiSystem);
         dateiStimm.Write(inhalt);
         dateiStimm.Close();
-        return false;
+        return true;
     }
 
     public static void setFehlAbrech(bool wertFehl){

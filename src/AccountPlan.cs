@@ -7,7 +7,7 @@ using System;
 class AccountPlan
 {
     //Dienst: Kontenrahmen abarbeiten: level weise das Abrechnungskonto bestimmen und die entsprechenden Konten dafür ermitteln
-    private static string[,] planLevel = new string[10, 100];
+    private static string[,] planLevel = new string[11, 100];
     private static int[] anzProLevel = new int[11];
     private static string[] listAbrKonten = new string[250];
     private static int z;
@@ -52,7 +52,6 @@ class AccountPlan
                         a = AccountService.kontenliste[l].abrechnungskonto;
                         if (a == planLevel[m, k])
                         {
-                            // On m = 9 this writes row 10, which exceeds the 10 rows of planLevel.
                             planLevel[m + 1, j] = AccountService.kontenliste[l].kontonummer;
                             j = j + 1;
                         }

@@ -779,8 +779,8 @@ internal class BookingService
         istNull = null;
         try
         {
-            // Any failure, such as a missing file, yields an empty string. A new year therefore
-            // starts with an empty journal and no exception is raised.
+            // A missing file yields an empty string, so a new year starts with an empty journal. A
+            // file that is there but cannot be read raises its error, so that no write replaces it.
             input = new System.IO.StreamReader(system);   //Öffnen der Datei
             inhaltSystem = input.ReadToEnd();    //Öffnen der Datei
             input.Close();                   //Öffnen der Datei
@@ -789,6 +789,10 @@ internal class BookingService
         //Wenn ein Fehler aufgetreten ist.
         catch (Exception ex)
         {
+            if (!(ex is System.IO.FileNotFoundException || ex is System.IO.DirectoryNotFoundException))
+            {
+                throw;
+            }
             istNull = "";
             inhalt = istNull;
         }
@@ -840,7 +844,7 @@ internal class BookingService
         }
         catch (NullReferenceException e)
         {
-            journal[0] = new BookingService(("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") );
+            journal[zeileString] = new BookingService(("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") , ("") );
             return "False";
         }
         catch (Exception ex)
@@ -1300,6 +1304,6 @@ internal class BookingService
     {
         string igleinknd;
         igleinknd = Convert.ToString(anzzeile);
-        journal[anzzeile] = new BookingService("", "", "", "", "", "", "", "", ""); buchungFuellen(0, "", "", "", "", "", "", "", "", "");
+        journal[anzzeile] = new BookingService("", "", "", "", "", "", "", "", ""); buchungFuellen(anzzeile, "", "", "", "", "", "", "", "", "");
     }
 }

@@ -312,7 +312,11 @@ public partial class BookingForm : Form
 
         abschreib = new Abschreibungen();
         abschreib.Text = "Zu- und Abschreibungen";
-        abschreib.Show();
+        // Without an expense account the window has closed itself in its constructor.
+        if (!abschreib.IsDisposed)
+        {
+            abschreib.Show();
+        }
     }
 
     private void gridBuchen_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -863,8 +867,8 @@ public partial class BookingForm : Form
         konto = parts[0];
 
         dsNummer1 = AccountService.suchenDatensatz(konto);
-        // The limit here is dsNummer - 2, one record stricter than the Soll check.
-        if (dsNummer1 < dsNummer - 2)
+        // The same limit as the Soll check, so the last account of the file counts as found.
+        if (dsNummer1 < dsNummer - 1)
         {
             if (intKennBuch != 0)
             {

@@ -184,7 +184,7 @@ class DebitAccount
         }
         catch (NullReferenceException)
         {
-            abrechnungskonto[0] = new DebitAccount("", "", "", "", "", "", "", "");
+            abrechnungskonto[i] = new DebitAccount("", "", "", "", "", "", "", "");
         }
         string result = temp;
         return result;

@@ -41,11 +41,11 @@ class FesteBu_2_2
         this.FB_2_soll = Soll;
         this.FB_2_haben = Haben;
         this.FB_2_betrag = B;
-        this.FB_2_betrag = B1;
-        this.FB_2_betrag = B2;
-        this.FB_2_betrag = B3;
-        this.FB_2_betrag = B4;
-        this.FB_2_betrag = B5;
+        this.FB_2_betrag_1 = B1;
+        this.FB_2_betrag_2 = B2;
+        this.FB_2_betrag_3 = B3;
+        this.FB_2_betrag_4 = B4;
+        this.FB_2_betrag_5 = B5;
         this.FB_2_mwst = PreisBrutto;
 
 

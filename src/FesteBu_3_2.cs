@@ -42,11 +42,11 @@ class FesteBu_3_2
         this.FB_3_soll = Soll;
         this.FB_3_haben = Haben;
         this.FB_3_betrag = B;
-        this.FB_3_betrag = B1;
-        this.FB_3_betrag = B2;
-        this.FB_3_betrag = B3;
-        this.FB_3_betrag = B4;
-        this.FB_3_betrag = B5;
+        this.FB_3_betrag_1 = B1;
+        this.FB_3_betrag_2 = B2;
+        this.FB_3_betrag_3 = B3;
+        this.FB_3_betrag_4 = B4;
+        this.FB_3_betrag_5 = B5;
         this.FB_3_mwst = PreisBrutto;
 
 

@@ -18,7 +18,7 @@ class Festes_Konto_2
     private static String zeichenEnde = "end";
 
     //statische attribute
-    private static Festes_Konto_2[] F_kontenliste = new Festes_Konto_2[15];
+    private static Festes_Konto_2[] F_kontenliste = new Festes_Konto_2[1500];
 
 
     //Konstruktor zum Klassenaufruf
@@ -202,8 +202,8 @@ class Festes_Konto_2
         }
         catch(System.NullReferenceException _exception2)
         {
-            F_kontenliste[0] = new Festes_Konto_2("", "", "", "");
-            F_kontoFuellen(0, "", "", "", "");
+            F_kontenliste[a_anzahlDatensatz] = new Festes_Konto_2("", "", "", "");
+            F_kontoFuellen(a_anzahlDatensatz, "", "", "", "");
             konto = "";
         }
 
@@ -242,7 +242,7 @@ class Festes_Konto_2
 
     /// <summary>
     /// Copies the template file into the account file named by system.txt and returns its text; if
-    /// the template cannot be read, "Erst Öffnen" is written and returned.
+    /// the template cannot be read, the account file stays as it is and "Erst Öffnen" is returned.
     /// </summary>
     public static String importFesteKonten(String s_pfadImportDatei)
     {
@@ -255,6 +255,10 @@ class Festes_Konto_2
         stout = null;
         s = oeffnenDateiF(s_pfadImportDatei);
         s_inhaltFestesKonto = s;
+        if (s_inhaltFestesKonto == "Erst Öffnen")
+        {
+            return s_inhaltFestesKonto;
+        }
         s_pfadZielDatei = oeffnenSystemF();
 
         stout = new System.IO.StreamWriter(s_pfadZielDatei);

@@ -76,6 +76,7 @@ class Hfg_Buchung_Betr_2
             z = z;
             z++;
         }
+        dateistr.Close();
 
         datei = strZeile[0];
 

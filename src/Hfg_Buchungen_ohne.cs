@@ -71,6 +71,7 @@ class Hfg_Buchungen_ohne
             z = z;
             z++;
         }
+        dateistr.Close();
 
         datei = strZeile[0];
 

@@ -444,12 +444,15 @@ namespace Buch_1_2
 			strBetrag = txtBetrag.Text;
 			if (strBetrag != "")
 			{
-				Betrag = Convert.ToDouble(strBetrag);
+				if (!Double.TryParse(strBetrag, out Betrag))
+				{
+					return;
+				}
 			}
 			else
 			{
-				// An empty field counts as 0. Text that is not a number throws, because no
-				// exception is caught here.
+				// An empty field counts as 0. Text that is not a number leaves the fields
+				// unchanged.
 				Betrag = 0;
 			}
 			nachAbschreibung = txtNachAbschr.Text;
@@ -457,7 +460,10 @@ namespace Buch_1_2
 			if (nachAbschreibung != "")
 			{
 
-				Nachabschreibung = Convert.ToDouble(nachAbschreibung);
+				if (!Double.TryParse(nachAbschreibung, out Nachabschreibung))
+				{
+					return;
+				}
 			}
 			else
 			{
@@ -490,13 +496,15 @@ namespace Buch_1_2
 			
             strBetrag = txtBetrag.Text;
 			abschreibung = txtAbschrBetr.Text;
-			// Leaves everything unchanged while the balance or the amount is empty.
+			// Leaves everything unchanged while the balance or the amount is empty or not a number.
 			if (strBetrag == "" || abschreibung == "")
 			{
 				return;
 			}
-			Betrag = Convert.ToDouble(strBetrag);
-			Abschreibung = Convert.ToDouble(abschreibung);
+			if (!Double.TryParse(strBetrag, out Betrag) || !Double.TryParse(abschreibung, out Abschreibung))
+			{
+				return;
+			}
 			double nachabschreibung = Betrag - Abschreibung;
 			// e.g. balance 10000 and amount 2000 gives 8000 after and 20 percent.
 			double prozente = Abschreibung * 100 /Betrag;

@@ -652,6 +652,9 @@ namespace Buch_1_2
 	        zaehlKG=0;
             // Anzeigen Druckmenü
 	        bool blSeite;
+            // The document is attached first, so the printer chosen in the dialog is the one it
+            // prints on.
+            printDialogKtoGrp.Document = docKontengruppen;
             DialogResult result = printDialogKtoGrp.ShowDialog();
 
 	        // These settings are made after the dialog has closed, so they take effect only the
@@ -731,10 +734,14 @@ namespace Buch_1_2
             font1 = new Font("Arial", (float)7, FontStyle.Regular );
             y = (float)(y+30);
 
-            // Never prints more than 40 grid rows, even though the grid holds 100.
-            for (zz = zaehlKG;zz < 40; zz++)
+            // Prints every grid row up to the first empty one; the columns fill from the top.
+            for (zz = zaehlKG;zz < grdKontengruppen.RowCount; zz++)
             {
                 setZeileDrKGrp(zz);
+                if (string.Concat(spKtoGrp) == "")
+                {
+                    break;
+                }
 
                 for (i = 0; i < j; i++)
                 {
@@ -749,8 +756,8 @@ namespace Buch_1_2
                     e.Graphics.DrawString(schritt, font1, Brushes.Black, spalte[i], y);
                 }
                 y = (float)(y + 15);
-                // Page limit is 50 * 15 + 50 = 800, so a new page would be needed only after 51
-                // rows (50 + 51 * 15 = 815). The 40-row limit is reached first.
+                // Page limit is 50 * 15 + 50 = 800, so a new page is needed after 51 rows
+                // (50 + 51 * 15 = 815).
                 if (y > ((float)(zeilen*15+50)))
                 {
                     e.HasMorePages = true;

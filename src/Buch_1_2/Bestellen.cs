@@ -32,7 +32,7 @@ namespace Buch_1_2
             this.richTextBox1.Name = "richTextBox1";
             this.richTextBox1.Size = new Size(401, 99);
             this.richTextBox1.TabIndex = 1;
-            this.richTextBox1.Text = "Sie werden mit unserer Homepage verbunden.\n\nSollte es Probleme rufen Sie die Seite auf mit \n\nhttp://www.verlag.example/";
+            this.richTextBox1.Text = "Sie werden mit unserer Homepage verbunden.\n\nSollte es Probleme rufen Sie die Seite auf mit \n\nhttps://www.verlag.example/";
             // 
             // webBrowser_best
             // 
@@ -41,7 +41,7 @@ namespace Buch_1_2
             this.webBrowser_best.Name = "webBrowser_best";
             this.webBrowser_best.Size = new Size(994, 405);
             this.webBrowser_best.TabIndex = 3;
-            this.webBrowser_best.Url = new Uri("http://www.verlag.example/bestellung.html", UriKind.Absolute);
+            this.webBrowser_best.Url = new Uri("https://www.verlag.example/bestellung.html", UriKind.Absolute);
             // 
             // Bestellen
             // 

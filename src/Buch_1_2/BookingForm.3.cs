@@ -265,7 +265,7 @@ namespace Buch_1_2
                         }
                         if (ref_String_gruppeSollNeu == "Ertrag")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_vorst, haben, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Ertrag")
                         {
@@ -455,11 +455,13 @@ namespace Buch_1_2
             soll = this.cmbSoll.Text;
 
             ref_soll_mwst = BookingService.s_h_umwandeln(soll);
+            soll = ref_soll_mwst;
             zaehler = Convert.ToInt32(AccountService.suchenDatensatz(ref_soll_mwst));
             ref_gruppeSoll = AccountService.holenKontenart(zaehler);
 
             haben = this.cmbHaben.Text;
             ref_haben_mwst = BookingService.s_h_umwandeln(haben);
+            haben = ref_haben_mwst;
             zaehler = Convert.ToInt32(AccountService.suchenDatensatz(ref_haben_mwst));
             ref_gruppeHaben = AccountService.holenKontenart(zaehler);
 
@@ -1040,10 +1042,12 @@ namespace Buch_1_2
                     {
                         text = "ideell " + text_alt;
                         //ideell vs wirt
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
+                        // The entered Soll is the ideell account here; the ideell box holds its
+                        // business partner.
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
                         ref_String_korrKPosten_tempW = neueBuchung();
                         text = "wirtsch " + text_alt;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
                     }
                     if (ref_String_habenIdeell == "" == false)
                     {

@@ -1356,7 +1356,7 @@ namespace Buch_1_2
                                 unit,
                                 text,
                                 mitbuchKost,
-                                soll,
+                                kontonummer,
                                 betrg,
                                 taxCode);
                         }
@@ -1369,7 +1369,7 @@ namespace Buch_1_2
                                 unit,
                                 text, 
                                 mitbuchKost,
-                                soll, 
+                                kontonummer, 
                                 betrg, 
                                 taxCode);
                         }
@@ -1402,14 +1402,14 @@ namespace Buch_1_2
 
                         buchungsnummerNeu = neueBuchung();
                         text = "ideell " + z;
-                        // soll may have been replaced by the input-tax account in the switch
-                        // above, and that value is what gets posted here.
+                        // kontonummer is used because soll may already be the input-tax
+                        // account.
                         l = BookingService.buchungErstellen(buchungsnummerNeu, 
                             datum, 
                             quantity, 
                             unit, 
                             text,
-                            soll, 
+                            kontonummer, 
                             idealHaben,
                             wert, 
                             "");

@@ -23,11 +23,12 @@ namespace Buch_1_2
 		private void radioKorrBu_J_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
 			// Choosing "yes" shows the split panel with both cost account fields, and sets
-			// kennTeilen so later handlers treat the entry as a split booking.
-			this.correctionDetailsPanel.Visible = true;
+			// kennTeilen so later handlers treat the entry as a split booking. Unchecking "yes",
+			// as "no" does, raises this event too and takes both back.
+			this.correctionDetailsPanel.Visible = this.radioKorrBu_J.Checked;
 			this.txtKorrK_W.Visible = true;
 			this.txtKorrK_I.Visible = true;
-			this.kennTeilen = true;
+			this.kennTeilen = this.radioKorrBu_J.Checked;
 		}
 
 
@@ -147,7 +148,7 @@ namespace Buch_1_2
 					if (dP_i <  0.0) {
 						AccountService.check(32);
 						this.txtKorrPr_G.Text = "";
-						this.txtKorrK_W.Text = "";
+						this.txtKorrProzI.Text = "";
 					}
 					else {
 						double dP_w = 100.0 - dP_i;

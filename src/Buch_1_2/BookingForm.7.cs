@@ -662,17 +662,17 @@ namespace Buch_1_2
             anzGrdZ = i;
             for (i = 0; i <= anzGrdZ - 1; i++)
             {
-                try
+                for (j = 0; j <= 7 - 1; j++)
                 {
-                    for (j = 0; j <= 7 - 1; j++)
+                    try
                     {
                         rHfg[i, j] = grdHf.Rows[i].Cells[j].Value.ToString();
 
                     }
-                }
-                catch (Exception)
-                {
-                    rHfg[i, j] = "";
+                    catch (Exception)
+                    {
+                        rHfg[i, j] = "";
+                    }
                 }
             }
         }
@@ -716,7 +716,7 @@ namespace Buch_1_2
                 j = intZ;
                 // Every row from intZ on is shifted down by one from the snapshot. Row intZ then
                 // receives rHfg[intZ - 1] and is overwritten with the cut row just after.
-                for (i = intZ - 1; i <= anzZeilen; i++)
+                for (i = intZ - 1; i < anzZeilen; i++)
                 {
                     grdHf.Rows[j].Cells[0].Value = rHfg[i, 0];
                     grdHf.Rows[j].Cells[1].Value = rHfg[i, 1];
@@ -775,7 +775,7 @@ namespace Buch_1_2
                 j = intZ + 2;
                 // Rows after intZ move down by one from the snapshot, which leaves row intZ + 1
                 // free for the cut row.
-                for (i = intZ + 1; i <= anzZeilen; i++)
+                for (i = intZ + 1; i < anzZeilen; i++)
                 {
                     grdHf.Rows[j].Cells[0].Value = rHfg[i, 0];
                     grdHf.Rows[j].Cells[1].Value = rHfg[i, 1];

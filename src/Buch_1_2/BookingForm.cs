@@ -408,7 +408,7 @@ namespace Buch_1_2
 
                 dateiKonten = "";
                 dateiKonten = AccountService.oeffnenSystem();
-                if (datei == "null")
+                if (dateiKonten == "null")
                 {
                     this.Close();
                     // The early exits set the flag too, so the finally block does not dispose the

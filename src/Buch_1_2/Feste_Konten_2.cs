@@ -10,10 +10,9 @@ namespace Buch_1_2
     public class Feste_Konten_2 : Form
     {
         /// <summary>
-        /// Buffer for up to 15 grid rows with 4 columns; the grid itself has no row limit, so more
-        /// rows overflow here.
+        /// Buffer for the grid rows with 4 columns, as many rows as the chart of accounts holds.
         /// </summary>
-        private static string[,] f_Konten = new string[15, 4];
+        private static string[,] f_Konten = new string[1500, 4];
         /// <summary>
         /// Static, so the value is shared by all instances and starts as true; it is set to true
         /// again on import.

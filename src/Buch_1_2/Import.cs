@@ -95,7 +95,7 @@ namespace Buch_1_2
             {
                 tday = 1;
             }
-            else if (satz[satz.Length - 1] == "cls")
+            else if (satz[satz.Length - 1] == "csv")
             {
                 tday = 2;
             }
@@ -108,11 +108,13 @@ namespace Buch_1_2
         }
 
         /// <summary>
-        /// Resets all inputs and the grid but not the three chosen column indexes. A later import
-        /// can still use the old columns even though their lists are now empty.
+        /// Resets all inputs, the grid and the three chosen column indexes.
         /// </summary>
         protected void leeren()
         {
+            globSpBetrag = -1;
+            globSpDatum = -1;
+            globSpText = -1;
             txtBegZ.Text = "";
             txtImpDatei.Text = "";
             cboAnzZ.Text = "";
@@ -432,18 +434,17 @@ namespace Buch_1_2
                else
                {
                    zeilA = txtBegZ.Text;
-                   if (zeilA == "")
+                   if (!Int16.TryParse(zeilA, out zeile))
                    { MessageBox.Show("Bitte Zeile der Überschrift auswählen!", "Hinweis", MessageBoxButtons.OK);
                    txtBegZ.Focus();
                    }
                    else
                    {
-                       // Convert.ToInt16 throws on non-numeric text or values outside
-                       // -32768..32767. Only an empty entry is checked beforehand.
+                       // An entry that is not a number from -32768 to 32767 was refused above.
                        zeile = Convert.ToInt16(zeilA);
                        DialogResult ja;
                        spDa = cboAnzZ.Text;
-                       if (spDa == "") 
+                       if (!Int16.TryParse(spDa, out anzTage)) 
                        {
                            MessageBox.Show("Bitte Anzahl der Zeilen auswählen!", "Hinweis", MessageBoxButtons.OK);
                            cboAnzZ.Focus();
@@ -473,7 +474,7 @@ namespace Buch_1_2
                                    if (globSpText == -1)
                                    {
                                        MessageBox.Show("Bitte Spalte für Zweck auswählen!", "Hinweis", MessageBoxButtons.OK);
-                                       lstDatum.Focus();
+                                       lstText.Focus();
                                    }
                                    else
                                    {
@@ -482,7 +483,7 @@ namespace Buch_1_2
                                       if (globSpBetrag == -1)
                                       {
                                           MessageBox.Show("Bitte Spalte für Betrag auswählen!", "Hinweis", MessageBoxButtons.OK);
-                                          lstDatum.Focus();
+                                          lstBetrag.Focus();
                                       }
                                       else
                                       {
@@ -525,13 +526,12 @@ namespace Buch_1_2
                                                   // conversion that was passed to datenErstellen, so
                                                   // the display matches what was stored.
                                                   tage[2] = dateiende;
-                                                  grdImport.Rows.Add();
+                                                  Int32 neueZeile = grdImport.Rows.Add();
                                                   for (auslesen = 0; auslesen < 3; auslesen++)
                                                   {
-                                                      // The row index equals the loop counter only while
-                                                      // the grid is empty at the start, because Rows.Add
-                                                      // appends after any rows from an earlier import.
-                                                      grdImport.Rows[zeilen].Cells[auslesen].Value = tage[auslesen];
+                                                      // The values go into the row just added, also
+                                                      // below the rows of an earlier import.
+                                                      grdImport.Rows[neueZeile].Cells[auslesen].Value = tage[auslesen];
                                                   }//fuer;
 
                                               }//fuer
@@ -617,8 +617,9 @@ namespace Buch_1_2
             {
                 trenn = new char[1];
                 trenn[0] = '~';
-                // Sheet names arrive separated by '~'. Existing entries are not cleared first, so
-                // choosing a second file appends its sheets after those of the first.
+                // Sheet names arrive separated by '~'. The sheets of an earlier file are cleared
+                // first.
+                lstBlatt.Items.Clear();
                 blaetter = blatt.Split(trenn);
                 anz = blaetter.Length;
                for (check = 0; check < anz; check ++)
@@ -640,8 +641,19 @@ namespace Buch_1_2
             var index = lstBlatt.SelectedIndex;
             beg = txtBegZ.Text;
             // The header row is read from txtBegZ when the sheet is chosen, so it must be entered
-            // before the sheet. An empty or non-numeric entry makes Convert.ToInt16 throw.
-            anzHeader = Convert.ToInt16(beg);
+            // before the sheet.
+            if (index == -1)
+            {
+                return;
+            }
+            Int16 kopfZeile;
+            if (!Int16.TryParse(beg, out kopfZeile))
+            {
+                MessageBox.Show("Bitte Zeile der Überschrift auswählen!", "Hinweis", MessageBoxButtons.OK);
+                txtBegZ.Focus();
+                return;
+            }
+            anzHeader = kopfZeile;
             datPfad = txtImpDatei.Text;
             pfadlesen = checkDatEnd(datPfad);
             // Returns the header cells of the given row, separated by '_'. Their position becomes
@@ -659,8 +671,11 @@ namespace Buch_1_2
                 gross = holzeile.Split(zeichen);
                 pfadlesen = gross.Length;
                 // The same header list fills all three column lists, so a selected index points to
-                // the same sheet column in every list. Items are appended without clearing, so
-                // choosing a sheet again adds duplicate entries.
+                // the same sheet column in every list. The headers of an earlier sheet are cleared
+                // first.
+                lstDatum.Items.Clear();
+                lstBetrag.Items.Clear();
+                lstText.Items.Clear();
                 for (ausgeben = 0; ausgeben < pfadlesen; ausgeben++)
                 {
                     lstDatum.Items.Add(gross[ausgeben]);

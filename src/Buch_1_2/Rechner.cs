@@ -185,12 +185,13 @@ namespace Buch_1_2
 				{
 					case '*':
 					{
-						if (zwischensumme == 0)
+						// Only an operand that was never typed counts as 1; a typed 0 stays 0.
+						if (summe == "")
 						{
 							zwischensumme = 1;
 						}
 					
-						if (zw == 0)
+						if (zwSumme == "")
 						{
 							zw = 1; 
 						}
@@ -236,8 +237,11 @@ namespace Buch_1_2
 					}
 					case '/':
 					{
+						// A running sum of 0 stays 0, as does the display.
 						if (zwischensumme == 0)
 						{
+							DatenRechner.setSumme(summe);
+							txtEin_Aus.Text = summe;
 							break;
 						}
 					
@@ -910,7 +914,12 @@ namespace Buch_1_2
 
 			double y;
 
-			double xk = System.Convert.ToDouble(x);
+			double xk;
+			// An empty display, or one that holds no number, has no root to take.
+			if (!Double.TryParse(x, out xk))
+			{
+				return;
+			}
 
 			y = Math.Sqrt(xk);
 
@@ -931,8 +940,12 @@ namespace Buch_1_2
 			String zahl = null;
 			zahl = txtEin_Aus.Text;
 
-			// Throws a FormatException when the display is empty or not a number.
-			double zahl1 = System.Convert.ToDouble(zahl);
+			// An empty display, or one that holds no number, has no sign to change.
+			double zahl1;
+			if (!Double.TryParse(zahl, out zahl1))
+			{
+				return;
+			}
 
 			zahl1 = zahl1 * (-1);
 			zahl = System.Convert.ToString(zahl1);

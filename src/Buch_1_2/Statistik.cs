@@ -89,9 +89,13 @@ namespace Buch_1_2
 					
 				}
 				// The total row goes to index m. The next expense row overwrites the same cells,
-				// so the total ends up right after the last expense row.
+				// so the total ends up right after the last expense row. A row is added only
+				// when row m does not exist yet.
 				gesamt = System.Convert.ToString(summ);
-				grdStat.Rows.Add();
+				if (grdStat.RowCount <= m + 1)
+				{
+					grdStat.Rows.Add();
+				}
 				grdStat[0,m].Value = "Gesamt";
 				grdStat[2,m].Value = gesamt;
 				grdStat[3,m].Value = "100";
@@ -498,12 +502,14 @@ namespace Buch_1_2
 			DialogResult result;
 
 			bool setup = true;
+			// The document is attached first, so the printer chosen in the dialog is the one it
+			// prints on.
+			PrintDialog1.Document = this.printDocument1;
 			result = PrintDialog1.ShowDialog();
 			PrintDialog1.AllowSomePages = true;
 			PrintDialog1.ShowHelp = true;
 			if (result == DialogResult.OK)
 			{
-				PrintDialog1.Document = this.printDocument1;
 				PrintDialog1.Document = printDocument1;
 				printDocument1.Print();
 			}

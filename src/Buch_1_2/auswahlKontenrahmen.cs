@@ -192,7 +192,7 @@ namespace Buch_1_2
 
         private void cmdOKAusw_Click(object sender, EventArgs e)
         {
-            bool ok;
+            bool ok = true;
             string strM = null;
             Feste_Konten_2 fKonten = null;
 
@@ -205,8 +205,7 @@ namespace Buch_1_2
             {
                 case 1:
                     
-                    // The results ok and strM are never read, so a failed import does not stop the
-                    // steps below.
+                    // A chart that cannot be read stops the steps below; strM is not read.
                     ok = AccountService.importKonten("Konten_komplet.txt");
                     strM = Festes_Konto_2.importFesteKonten("F_Konten_komplet.txt");
                     break;
@@ -220,6 +219,11 @@ namespace Buch_1_2
                     ok = AccountService.importKonten("Konten_privat.txt");
                     strM = Festes_Konto_2.importFesteKonten("F_Konten_privat.txt");
                     break;
+            }
+            if (!ok)
+            {
+                AccountService.check(6);
+                return;
             }
             
 

@@ -29,6 +29,14 @@ namespace Buch_1_2.Tests
                 Assert.Equal(" 2000,00", betrag.Text);
                 konten.SelectedIndex = 2;
                 Assert.Equal("500", betrag.Text);
+                // Text that is not a number leaves the other fields as they are.
+                TextBox prozente = (TextBox)Buecher.Feld(abschreibungen, "txtProzente");
+                string vorher = prozente.Text;
+                ((TextBox)Buecher.Feld(abschreibungen, "txtNachAbschr")).Text = "abc";
+                Buecher.Klicken(abschreibungen, "txtNachAbschr_Leave");
+                betrag.Text = "abc";
+                Buecher.Klicken(abschreibungen, "txtAbschrBetr_Leave");
+                Assert.Equal(vorher, prozente.Text);
                 konten.SelectedIndex = 0;
                 Assert.Equal(" 2000,00", betrag.Text);
 
@@ -38,6 +46,14 @@ namespace Buch_1_2.Tests
                 Buecher.Klicken(abschreibungen, "cmdAbschr_Click");
                 Assert.EndsWith("_2~31.12.2026~0~~Abschreibung0400 PKW~6500~0400~2000~0~_", Buecher.Journal());
                 Assert.True(abschreibungen.IsDisposed);
+
+                // Books without an expense account: the window says so and does not open.
+                string datei = Path.Combine(buecher.Ordner, "Daten", "Privat_konten.txt");
+                File.WriteAllText(datei, string.Join("_", File.ReadAllText(datei).Split('_').Where(satz => !satz.Contains(".Aufwand."))));
+                Buecher.Meldungen.Clear();
+                Buecher.Klicken(buchen, "abschreibungenToolStripMenuItem_Click");
+                Assert.Single(Buecher.Meldungen);
+                Assert.Null(Buecher.Fenster<Abschreibungen>());
             }
         }
 
@@ -86,8 +102,12 @@ namespace Buch_1_2.Tests
                     new[] { "cmd1_Click", "cmd2_Click", "cmdPlus_Click", "cmd3_Click", "cmdIst_Click" },
                     new[] { "cmdMinus_Click", "cmd5_Click", "cmdIst_Click" },
                     new[] { "cmdMal_Click", "cmd2_Click", "cmdIst_Click" },
-                    new[] { "button6_Click", "cmd4_Click", "cmdIst_Click" } };
-                string[] erwartet = { "15", "10", "20", "5" };
+                    new[] { "button6_Click", "cmd4_Click", "cmdIst_Click" },
+                    // A typed 0 counts as 0, and the root or sign of an empty display changes nothing.
+                    new[] { "cmdC_Click", "cmd5_Click", "cmdMal_Click", "cmd0_Click", "cmdIst_Click" },
+                    new[] { "cmdC_Click", "cmd0_Click", "button6_Click", "cmd5_Click", "cmdIst_Click" },
+                    new[] { "cmdC_Click", "cmdWurzel_Click", "cmdPlusMinus_Click" } };
+                string[] erwartet = { "15", "10", "20", "5", "0", "0", "" };
                 for (int i = 0; i < rechnungen.Length; i++)
                 {
                     foreach (string knopf in rechnungen[i])

@@ -54,6 +54,17 @@ namespace Buch_1_2.Tests
                 Assert.Equal("2", ((TextBox)Buecher.Feld(buchen, "txtBuchungsnummer_3")).Text);
                 Assert.Equal("1", Journal(buchen)[0, 0].Value);
                 Assert.Empty(Buecher.Meldungen);
+
+                // A journal that is there but cannot be read is not replaced by the next booking.
+                using (new FileStream(BookingService.oeffnenSystemBu(), FileMode.Open, FileAccess.ReadWrite, FileShare.Write))
+                {
+                    Assert.Throws<IOException>(() =>
+                    {
+                        Buchen(buchen, "02.03.2026", "Strom", "6200", "1200", "80");
+                        Buecher.Klicken(buchen, "cmdOKBu_Click");
+                    });
+                }
+                Assert.Equal("1~01.03.2026~0~~Miete~6100~1200~650~0~_", Buecher.Journal());
             }
         }
     
@@ -64,6 +75,9 @@ namespace Buch_1_2.Tests
             {
                 buecher.KontenrahmenPrivat();
                 BookingForm buchen = Oeffnen();
+                // The last account of the chart as Haben is found like any other.
+                Buchen(buchen, "01.03.2026", "Skonto", "1200", "8730", "10");
+                Assert.True(((TextBox)Buecher.Feld(buchen, "txtMwst_3")).Enabled);
                 Buchen(buchen, "02.03.2026", "Einkauf", "6000", "1200", "119");
                 Assert.True(((TextBox)Buecher.Feld(buchen, "txtMwst_3")).Enabled);
                 Eingeben(buchen, "txtMwst_3", "19");
@@ -79,6 +93,15 @@ namespace Buch_1_2.Tests
                 Assert.Equal("20,00", ((TextBox)Buecher.Feld(buchen, "txtSkontoBetrag")).Text);
                 Buecher.Klicken(buchen, "cmdOKBu_Click");
                 Assert.EndsWith("_3~03.03.2026~0~~Honorar~1200~7500~1000~0~_4~03.03.2026~0~~skonto Honorar~8730~7500~20~0~_", Buecher.Journal());
+
+                // A purchase with an income account as Soll: the discount goes to the discount account.
+                Buchen(buchen, "05.03.2026", "Erstattung", "4000", "6000", "119");
+                Eingeben(buchen, "txtMwst_3", "19");
+                Eingeben(buchen, "txtSkonto", "3");
+                Buecher.Klicken(buchen, "txtSkonto_Leave");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.EndsWith("_7~05.03.2026~0~~Skonto Mwst Erstattung~3730~6000~3~0~_7~05.03.2026~0~~Skonto Mwst Erstattung~3730~6000~3~0~_", Buecher.Journal());
+
                 Assert.Empty(Buecher.Meldungen);
             }
         }
@@ -161,6 +184,8 @@ namespace Buch_1_2.Tests
                 buecher.KontenrahmenPrivat();
                 AccountService.kontoErstellen("6310", "Telefon wirtschaftlich", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "wy");
                 AccountService.kontoErstellen("6311", "Telefon ideell", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "iy");
+                AccountService.kontoErstellen("1210", "Bank wirtschaftlich", "9999", "Aktiva", "", "Finanzkonto", "", "", "", "", "wy");
+                AccountService.kontoErstellen("1211", "Bank ideell", "9999", "Aktiva", "", "Finanzkonto", "", "", "", "", "iy");
                 BookingForm buchen = Oeffnen();
                 Buchen(buchen, "04.03.2026", "Telefon", "6310", "1200", "");
                 Assert.True(((Panel)Buecher.Feld(buchen, "panelKorrBu")).Visible);
@@ -182,6 +207,48 @@ namespace Buch_1_2.Tests
                 kosten.SelectedIndex = 0;
                 Buecher.Klicken(buchen, "cmdOKBu_Click");
                 Assert.EndsWith("_3~05.03.2026~0~~Einkauf~6000~1200~50~0~_4~05.03.2026~0~~Einkauf~7000~6000~50~0~_", Buecher.Journal());
+
+                // With VAT, and Haben chosen with its name: the VAT entry takes the number alone.
+                Buchen(buchen, "06.03.2026", "Einkauf", "6000", "1200 Girokonto", "119");
+                Eingeben(buchen, "txtMwst_3", "19");
+                Buecher.Klicken(buchen, "txtMwst_3_Leave");
+                Buecher.Klicken(buchen, "cmdKostenstelle_Click");
+                kosten.SelectedIndex = 0;
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Contains("_6~06.03.2026~0~~mwst Einkauf~1570~1200~19~0~_", Buecher.Journal());
+
+                // Soll is the ideell account: it takes the ideell share, its partner the business share.
+                Buchen(buchen, "07.03.2026", "Telefon", "6311", "1200", "");
+                ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_J")).Checked = true;
+                Eingeben(buchen, "txtKorrrGesBetr", "100");
+                Eingeben(buchen, "txtKorrPr_G", "60");
+                Buecher.Klicken(buchen, "cmdKorrOK_Click");
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.EndsWith("_8~07.03.2026~0~~ideell Telefon~6311~1200~40~0~_9~07.03.2026~0~~wirtsch Telefon~6310~1200~60~0~_", Buecher.Journal());
+
+                // A split purchase with VAT and cost centre from the ideell Haben box: the cost
+                // centre and the ideell share are booked against the entered expense account.
+                Buecher.Klicken(buchen, "toolStripButtonNeu_Click");
+                Eingeben(buchen, "txtDatum_3", "09.03.2026");
+                Eingeben(buchen, "txtText_3", "Material");
+                Eingeben(buchen, "cmbHaben", "1210");
+                Eingeben(buchen, "cmbSoll", "6000");
+                ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_J")).Checked = true;
+                Eingeben(buchen, "txtMwst_3", "19");
+                Eingeben(buchen, "txtKorrBrutto", "119");
+                Eingeben(buchen, "txtKorrPr_G", "60");
+                Buecher.Klicken(buchen, "cmdKorrOK_Click");
+                Buecher.Klicken(buchen, "cmdKostenstelle_Click");
+                kosten.SelectedIndex = 0;
+                Buecher.Klicken(buchen, "cmdOKBu_Click");
+                Assert.Contains("_12~09.03.2026~0~~wirtsch Material~7000~6000~71,4~19~_13~09.03.2026~0~~ideell Material~6000~1211~47,6~0~_", Buecher.Journal());
+
+                // "No" after "yes": the booking is not split.
+                Buchen(buchen, "08.03.2026", "Telefon", "6310", "1200", "30");
+                ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_J")).Checked = true;
+                ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_N")).Checked = true;
+                Assert.False((bool)Buecher.Feld(buchen, "kennTeilen"));
+                Assert.False(((Panel)Buecher.Feld(buchen, "correctionDetailsPanel")).Visible);
                 Assert.Empty(Buecher.Meldungen);
             }
         }

@@ -28,14 +28,22 @@ namespace Buch_1_2.Tests
                 Buecher.Klicken(fenster, "cmb_Click");
                 ListBox blaetter = (ListBox)Buecher.Feld(fenster, "lstBlatt");
                 Assert.Equal(new[] { "Umsätze", "Notizen" }, blaetter.Items.Cast<string>());
+                // A sheet chosen before the header row is asked for it.
+                blaetter.SelectedIndex = 1;
+                Assert.Equal("Bitte Zeile der Überschrift auswählen!", Buecher.Meldungen.Last());
 
                 ((TextBox)Buecher.Feld(fenster, "txtBegZ")).Text = "2";
                 blaetter.SelectedIndex = 0;
+                // The same sheet chosen again lists its columns once.
+                Buecher.Aufrufen(fenster, "lstBlatt_SelectedIndexChanged", blaetter, System.EventArgs.Empty);
                 ListBox datum = (ListBox)Buecher.Feld(fenster, "lstDatum");
                 Assert.Equal(new[] { "Buchungstag", "Verwendungszweck", "Betrag" }, datum.Items.Cast<string>());
                 datum.SelectedIndex = 0;
                 ((ListBox)Buecher.Feld(fenster, "lstText")).SelectedIndex = 1;
                 ((ListBox)Buecher.Feld(fenster, "lstBetrag")).SelectedIndex = 2;
+                ((ComboBox)Buecher.Feld(fenster, "cboAnzZ")).Text = "viele";
+                Buecher.Klicken(fenster, "cmdStartImp_Click");
+                Assert.Equal("Bitte Anzahl der Zeilen auswählen!", Buecher.Meldungen.Last());
                 ((ComboBox)Buecher.Feld(fenster, "cboAnzZ")).Text = "35";
                 Buecher.Antworten.Enqueue(DialogResult.Cancel);
                 Buecher.Klicken(fenster, "cmdStartImp_Click");
@@ -45,6 +53,12 @@ namespace Buch_1_2.Tests
                 Assert.Equal("05.01.2026~Miete Januar~-650,5~_15.01.2026~Gehalt Januar~2345,67~_20.01.2026~Versicherung~-1200,00~_",
                     File.ReadAllText(importDaten.oeffnenSystemBu()));
                 Assert.Equal(@"Daten\Privat2026_import.txt", importDaten.oeffnenSystemBu());
+
+                // The file chosen again lists its sheets once.
+                Buecher.Antworten.Enqueue(DialogResult.OK);
+                Buecher.Antworten.Enqueue(DialogResult.No);
+                Buecher.Klicken(fenster, "cmb_Click");
+                Assert.Equal(new[] { "Umsätze", "Notizen" }, blaetter.Items.Cast<string>());
             }
         }
 

@@ -106,6 +106,15 @@ namespace Buch_1_2.Tests
                 Buecher.Antworten.Enqueue(DialogResult.Yes);
                 Buecher.Klicken(editor, "cmdLoeschen_Click");
                 Assert.EndsWith("_8730.Gewährte Skonti.9800.Aufwand..Festes Konto......_7011.Spenden ideell.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
+
+                // A main account whose partner is not in the chart: the accounts after it stay.
+                AccountService.kontoErstellen("7020", "Beiträge", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "wy");
+                AccountService.kontoErstellen("7030", "Porto", "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "");
+                Eingeben(editor, "txtSuchen", "7020");
+                Buecher.Klicken(editor, "cmdSuchen_Click");
+                Buecher.Antworten.Enqueue(DialogResult.Yes);
+                Buecher.Klicken(editor, "cmdLoeschen_Click");
+                Assert.EndsWith("_7011.Spenden ideell.9800.Aufwand..Aufwandskonto......_7030.Porto.9800.Aufwand..Aufwandskonto......_", buecher.Datei("Privat_konten.txt"));
             }
         }
 
@@ -157,6 +166,14 @@ namespace Buch_1_2.Tests
                 Assert.Contains("2 9800 Gewinn und Verlust", zeilen);
                 Assert.Contains("3 6100 Miete", zeilen);
                 Assert.Equal(23, zeilen.Length);
+
+                // A chain of accounts that reaches level 10.
+                for (int stufe = 1; stufe <= 7; stufe++)
+                {
+                    AccountService.kontoErstellen((6100 + stufe).ToString(), "Miete " + stufe, (6099 + stufe).ToString(), "Aufwand", "", "Aufwandskonto", "", "", "", "", "");
+                }
+                grid = (DataGridView)Buecher.Feld(new AccountPlanForm(), "grdLevels");
+                Assert.Equal("6106", grid.Rows.Cast<DataGridViewRow>().Last(z => !z.IsNewRow).Cells[1].Value);
             }
         }
 
@@ -166,6 +183,10 @@ namespace Buch_1_2.Tests
             using (Buecher buecher = new Buecher())
             {
                 buecher.KontenrahmenPrivat();
+                for (int nummer = 7100; nummer < 7140; nummer++)
+                {
+                    AccountService.kontoErstellen(nummer.ToString(), "Konto " + nummer, "9800", "Aufwand", "", "Aufwandskonto", "", "", "", "", "");
+                }
                 AccountGroupsForm gruppen = new AccountGroupsForm();
                 gruppen.Show();
                 DataGridView grid = (DataGridView)Buecher.Feld(gruppen, "grdKontengruppen");
@@ -179,6 +200,7 @@ namespace Buch_1_2.Tests
                     Assert.False(weitere);
                     Assert.True(Buecher.Gezeichnet(bild, 20, 35), "headings");
                     Assert.True(Buecher.Gezeichnet(bild, 50, 95), "the accounts in the first rows");
+                    Assert.True(Buecher.Gezeichnet(bild, 650, 740), "the rows after the 40th");
                 }
 
                 grid.CurrentCell = grid[6, 1];

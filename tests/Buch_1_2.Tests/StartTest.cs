@@ -41,7 +41,7 @@ namespace Buch_1_2.Tests
                 // Mono's WebBrowser has no engine and keeps no Url, so the address shown in the text
                 // box is what can be checked.
                 Assert.Contains("https://www.vendor.example/", ((RichTextBox)Buecher.Feld(Buecher.Fenster<Registrieren>(), "richTextBox1")).Text);
-                Assert.Contains("http://www.verlag.example/", ((RichTextBox)Buecher.Feld(Buecher.Fenster<Bestellen>(), "richTextBox1")).Text);
+                Assert.Contains("https://www.verlag.example/", ((RichTextBox)Buecher.Feld(Buecher.Fenster<Bestellen>(), "richTextBox1")).Text);
                 Assert.Contains("https://www.verlag.example/", ((RichTextBox)Buecher.Feld(Buecher.Fenster<Aufruf_Autorisierung>(), "richTextBox1")).Text);
             }
         }
@@ -63,10 +63,37 @@ namespace Buch_1_2.Tests
                 DataGridView grid = (DataGridView)Buecher.Feld(festeKonten, "gridFestekonten");
                 Assert.Equal("3800", grid.Rows[5].Cells[0].Value);
                 Assert.Equal("Mehrwertsteuer", grid.Rows[5].Cells[1].Value);
+                // More than fifteen fixed accounts.
+                for (int nummer = 1; nummer <= 7; nummer++)
+                {
+                    grid.Rows.Add("140" + nummer, "Kasse " + nummer, "9999", "Aktiva");
+                }
 
                 Buecher.Klicken(festeKonten, "cmdOkFesteK_Click");
                 Assert.Contains("Feste Konten wurden gespeichert", Buecher.Meldungen);
                 Assert.Contains("3800.Mehrwertsteuer.9999.Passiva..Festes Konto......_", buecher.Datei("Privat_konten.txt"));
+                Assert.EndsWith("_1407.Kasse 7.9999.Aktiva._", buecher.Datei("Privat_F_konten.txt"));
+
+                // New books once more: the chart just imported is shorter than the one before.
+                auswahl = new auswahlKontenrahmen();
+                auswahl.Show();
+                ((RadioButton)Buecher.Feld(auswahl, "btnPriv")).Checked = true;
+                Buecher.Klicken(auswahl, "cmdOKAusw_Click");
+                Buecher.Warten();
+                Assert.False(AccountService.checkKontonummer("9000"));
+
+                // Without the chart beside the program the books stay as they are.
+                string konten = buecher.Datei("Privat_konten.txt");
+                string festeKontenDatei = buecher.Datei("Privat_F_konten.txt");
+                File.Delete("Konten_privat.txt");
+                File.Delete("F_Konten_privat.txt");
+                auswahl = new auswahlKontenrahmen();
+                auswahl.Show();
+                ((RadioButton)Buecher.Feld(auswahl, "btnPriv")).Checked = true;
+                Buecher.Klicken(auswahl, "cmdOKAusw_Click");
+                Assert.Equal("Datei für Konten wurde nicht gefunden.", Buecher.Meldungen.Last());
+                Assert.Equal(konten, buecher.Datei("Privat_konten.txt"));
+                Assert.Equal(festeKontenDatei, buecher.Datei("Privat_F_konten.txt"));
             }
         }
     }

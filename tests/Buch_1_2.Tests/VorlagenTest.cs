@@ -103,6 +103,17 @@ namespace Buch_1_2.Tests
                 Buecher.Antworten.Enqueue(DialogResult.Yes);
                 Buecher.Klicken(buchen, "cmdHf_Click");
                 Assert.Equal("", Vorlagen(buecher, "_hfg.txt"));
+
+                // A row cut and inserted below another: the rows after it stay whole.
+                Buecher.Klicken(buchen, "neu_ohne_toolStripMenuItem2_Click");
+                grid.Rows.Add("", "", "Miete", "6100", "1200", "", "");
+                grid.Rows.Add("", "", "Gas", "6200", "1200", "", "");
+                grid.Rows.Add(null, "", "Strom", "6200", "1200", "", "");
+                grid.CurrentCell = grid[2, 0];
+                Buecher.Klicken(buchen, "toolStripMenuItemKopieren_Click");
+                grid.CurrentCell = grid[2, 0];
+                Buecher.Klicken(buchen, "toolStripMenuItemZeileUnt_Click");
+                Assert.Equal(new object[] { "Gas", "Miete", "Strom" }, grid.Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[2].Value));
             }
         }
 
