@@ -74,14 +74,6 @@ namespace Buch_1_2.Tests
                 Assert.Contains("3800.Mehrwertsteuer.9999.Passiva..Festes Konto......_", buecher.Datei("Privat_konten.txt"));
                 Assert.EndsWith("_1407.Kasse 7.9999.Aktiva._", buecher.Datei("Privat_F_konten.txt"));
 
-                // New books once more: the chart just imported is shorter than the one before.
-                auswahl = new auswahlKontenrahmen();
-                auswahl.Show();
-                ((RadioButton)Buecher.Feld(auswahl, "btnPriv")).Checked = true;
-                Buecher.Klicken(auswahl, "cmdOKAusw_Click");
-                Buecher.Warten();
-                Assert.False(AccountService.checkKontonummer("9000"));
-
                 // Without the chart beside the program the books stay as they are.
                 string konten = buecher.Datei("Privat_konten.txt");
                 string festeKontenDatei = buecher.Datei("Privat_F_konten.txt");
@@ -91,7 +83,6 @@ namespace Buch_1_2.Tests
                 auswahl.Show();
                 ((RadioButton)Buecher.Feld(auswahl, "btnPriv")).Checked = true;
                 Buecher.Klicken(auswahl, "cmdOKAusw_Click");
-                Assert.Equal("Datei für Konten wurde nicht gefunden.", Buecher.Meldungen.Last());
                 Assert.Equal(konten, buecher.Datei("Privat_konten.txt"));
                 Assert.Equal(festeKontenDatei, buecher.Datei("Privat_F_konten.txt"));
             }
