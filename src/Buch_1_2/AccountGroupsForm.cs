@@ -664,7 +664,6 @@ namespace Buch_1_2
 
             if (result == DialogResult.OK)
             {
-                printDialogKtoGrp.Document = docKontengruppen;
                 blSeite = docKontengruppen.DefaultPageSettings.Landscape;
                 // The ten columns reach x = 965 plus text width, so landscape is forced for every
                 // print.

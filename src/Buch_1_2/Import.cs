@@ -440,8 +440,6 @@ namespace Buch_1_2
                    }
                    else
                    {
-                       // An entry that is not a number from -32768 to 32767 was refused above.
-                       zeile = Convert.ToInt16(zeilA);
                        DialogResult ja;
                        spDa = cboAnzZ.Text;
                        if (!Int16.TryParse(spDa, out anzTage)) 
@@ -451,7 +449,6 @@ namespace Buch_1_2
                        }
                        else
                        {
-                           anzTage = Convert.ToInt16(spDa);
                            // The upper limit of 35 is enforced here, but zero or a negative count
                            // passes this check.
                            if (anzTage > 35)
