@@ -510,7 +510,6 @@ namespace Buch_1_2
 			PrintDialog1.ShowHelp = true;
 			if (result == DialogResult.OK)
 			{
-				PrintDialog1.Document = printDocument1;
 				printDocument1.Print();
 			}
 		}
