@@ -135,7 +135,7 @@ namespace Buch_1_2
             txtDatum_3 = new System.Windows.Forms.TextBox();
             contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(components);
             hilfeToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            amountBox = new System.Windows.Forms.TextBox();
+            txtBetrag_3 = new System.Windows.Forms.TextBox();
             contextMenuStrip8 = new System.Windows.Forms.ContextMenuStrip(components);
             hilfeToolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
             txtMwst_3 = new System.Windows.Forms.TextBox();
@@ -174,11 +174,11 @@ namespace Buch_1_2
             soll_fest = new System.Windows.Forms.DataGridViewTextBoxColumn();
             haben_fest = new System.Windows.Forms.DataGridViewTextBoxColumn();
             gesBetr = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            betr_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            betr_2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            betr_3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            betr_4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            betr_5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             mwst_fest = new System.Windows.Forms.DataGridViewTextBoxColumn();
             txtAnzahlAe_3 = new System.Windows.Forms.TextBox();
             txtDatumAe_3 = new System.Windows.Forms.TextBox();
@@ -273,7 +273,7 @@ namespace Buch_1_2
             radioKorrBu_J = new System.Windows.Forms.RadioButton();
             txtKorrBu = new System.Windows.Forms.TextBox();
             label2 = new System.Windows.Forms.Label();
-            correctionDetailsPanel = new System.Windows.Forms.Panel();
+            panelKorr_2 = new System.Windows.Forms.Panel();
             cmdKorrAbbrechen = new System.Windows.Forms.Button();
             cmdKorrOK = new System.Windows.Forms.Button();
             lblKorrNetto = new System.Windows.Forms.Label();
@@ -325,15 +325,15 @@ namespace Buch_1_2
             contextMenuStrip17 = new System.Windows.Forms.ContextMenuStrip(components);
             contextMenuStripZeile_verschieben = new System.Windows.Forms.ContextMenuStrip(components);
             progressBar2 = new System.Windows.Forms.ProgressBar();
-            bookingNumberColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            dateColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            quantityColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            unitColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            buNr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            dat = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            anz = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            St_kg_l = new System.Windows.Forms.DataGridViewTextBoxColumn();
             txt = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            debitColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            creditColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            amountColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            taxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            sol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            hab = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            bet = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            mws = new System.Windows.Forms.DataGridViewTextBoxColumn();
             menuStrip1.SuspendLayout();
             contextHfgBu.SuspendLayout();
             panelKontrolle.SuspendLayout();
@@ -366,7 +366,7 @@ namespace Buch_1_2
             contextMenuStripRechner.SuspendLayout();
             panelKorrBu.SuspendLayout();
             grpKorr_j_n.SuspendLayout();
-            correctionDetailsPanel.SuspendLayout();
+            panelKorr_2.SuspendLayout();
             contextMenuStrip15.SuspendLayout();
             contextMenuStrip16.SuspendLayout();
             contextMenuStrip18.SuspendLayout();
@@ -1131,14 +1131,14 @@ namespace Buch_1_2
             hilfeToolStripMenuItem1.Text = "Hilfe";
             hilfeToolStripMenuItem1.Click += new System.EventHandler(hilfeToolStripMenuItem1_Click);
             // 
-            // amountBox
+            // txtBetrag_3
             // 
-            amountBox.ContextMenuStrip = contextMenuStrip8;
-            amountBox.Location = new System.Drawing.Point(934, 301);
-            amountBox.Name = "txtBetrag_3";
-            amountBox.Size = new System.Drawing.Size(68, 20);
-            amountBox.TabIndex = 8;
-            amountBox.TextChanged += new System.EventHandler(txtBetrag_3_TextChanged);
+            txtBetrag_3.ContextMenuStrip = contextMenuStrip8;
+            txtBetrag_3.Location = new System.Drawing.Point(934, 301);
+            txtBetrag_3.Name = "txtBetrag_3";
+            txtBetrag_3.Size = new System.Drawing.Size(68, 20);
+            txtBetrag_3.TabIndex = 8;
+            txtBetrag_3.TextChanged += new System.EventHandler(txtBetrag_3_TextChanged);
             // 
             // contextMenuStrip8
             // 
@@ -1252,7 +1252,7 @@ namespace Buch_1_2
             // gridBuchen
             // 
             gridBuchen.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            gridBuchen.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { bookingNumberColumn, dateColumn, quantityColumn, unitColumn, txt, debitColumn, creditColumn, amountColumn, taxColumn });
+            gridBuchen.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { buNr, dat, anz, St_kg_l, txt, sol, hab, bet, mws });
             gridBuchen.ContextMenuStrip = contextBuchen;
             gridBuchen.Location = new System.Drawing.Point(457, 72);
             gridBuchen.Name = "gridBuchen";
@@ -1390,7 +1390,7 @@ namespace Buch_1_2
             // 
             grdFest.BackgroundColor = System.Drawing.Color.FromArgb(128, 255, 255);
             grdFest.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            grdFest.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { anz_fest, kg_st_fest, text_fest, soll_fest, haben_fest, gesBetr, amountColumn1, amountColumn2, amountColumn3, amountColumn4, amountColumn5, mwst_fest });
+            grdFest.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { anz_fest, kg_st_fest, text_fest, soll_fest, haben_fest, gesBetr, betr_1, betr_2, betr_3, betr_4, betr_5, mwst_fest });
             grdFest.Location = new System.Drawing.Point(417, 72);
             grdFest.Name = "grdFest";
             grdFest.Size = new System.Drawing.Size(896, 149);
@@ -1449,45 +1449,45 @@ namespace Buch_1_2
             gesBetr.ReadOnly = true;
             gesBetr.Width = 70;
             // 
-            // amountColumn1
+            // betr_1
             // 
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn1.DefaultCellStyle = dataGridViewCellStyle31;
-            amountColumn1.HeaderText = "1. Betrag";
-            amountColumn1.Name = "betr_1";
-            amountColumn1.Width = 70;
+            betr_1.DefaultCellStyle = dataGridViewCellStyle31;
+            betr_1.HeaderText = "1. Betrag";
+            betr_1.Name = "betr_1";
+            betr_1.Width = 70;
             // 
-            // amountColumn2
+            // betr_2
             // 
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn2.DefaultCellStyle = dataGridViewCellStyle32;
-            amountColumn2.HeaderText = "2. Betrag";
-            amountColumn2.Name = "betr_2";
-            amountColumn2.Width = 70;
+            betr_2.DefaultCellStyle = dataGridViewCellStyle32;
+            betr_2.HeaderText = "2. Betrag";
+            betr_2.Name = "betr_2";
+            betr_2.Width = 70;
             // 
-            // amountColumn3
+            // betr_3
             // 
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn3.DefaultCellStyle = dataGridViewCellStyle33;
-            amountColumn3.HeaderText = "3. Betrag";
-            amountColumn3.Name = "betr_3";
-            amountColumn3.Width = 70;
+            betr_3.DefaultCellStyle = dataGridViewCellStyle33;
+            betr_3.HeaderText = "3. Betrag";
+            betr_3.Name = "betr_3";
+            betr_3.Width = 70;
             // 
-            // amountColumn4
+            // betr_4
             // 
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn4.DefaultCellStyle = dataGridViewCellStyle34;
-            amountColumn4.HeaderText = "4. Betrag";
-            amountColumn4.Name = "betr_4";
-            amountColumn4.Width = 70;
+            betr_4.DefaultCellStyle = dataGridViewCellStyle34;
+            betr_4.HeaderText = "4. Betrag";
+            betr_4.Name = "betr_4";
+            betr_4.Width = 70;
             // 
-            // amountColumn5
+            // betr_5
             // 
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn5.DefaultCellStyle = dataGridViewCellStyle35;
-            amountColumn5.HeaderText = "5. Betrag";
-            amountColumn5.Name = "betr_5";
-            amountColumn5.Width = 70;
+            betr_5.DefaultCellStyle = dataGridViewCellStyle35;
+            betr_5.HeaderText = "5. Betrag";
+            betr_5.Name = "betr_5";
+            betr_5.Width = 70;
             // 
             // mwst_fest
             // 
@@ -1978,7 +1978,7 @@ namespace Buch_1_2
             txtKg_4.Tag = "";
             txtKg_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             toolTipSoll.SetToolTip(txtKg_4, "Kg,l,St");
-            txtKg_4.TextChanged += new System.EventHandler(textBox3_TextChanged);
+            txtKg_4.TextChanged += new System.EventHandler(txtKg_4_TextChanged);
             txtKg_4.DragOver += new System.Windows.Forms.DragEventHandler(txtKg_4_DragOver);
             // 
             // contextMenuStrip4
@@ -2016,7 +2016,7 @@ namespace Buch_1_2
             txtAnzahl_4.TabIndex = 3;
             txtAnzahl_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             toolTipSoll.SetToolTip(txtAnzahl_4, "Menge Kg,l,St");
-            txtAnzahl_4.TextChanged += new System.EventHandler(textBox4_TextChanged);
+            txtAnzahl_4.TextChanged += new System.EventHandler(txtAnzahl_4_TextChanged);
             // 
             // toolStripContainer3
             // 
@@ -2248,7 +2248,7 @@ namespace Buch_1_2
             panelKorrBu.Controls.Add(grpKorr_j_n);
             panelKorrBu.Controls.Add(txtKorrBu);
             panelKorrBu.Controls.Add(label2);
-            panelKorrBu.Controls.Add(correctionDetailsPanel);
+            panelKorrBu.Controls.Add(panelKorr_2);
             panelKorrBu.Location = new System.Drawing.Point(234, 188);
             panelKorrBu.Name = "panelKorrBu";
             panelKorrBu.Size = new System.Drawing.Size(239, 94);
@@ -2307,32 +2307,32 @@ namespace Buch_1_2
             label2.TabIndex = 0;
             label2.Text = "Korrespondierendes Konto";
             // 
-            // correctionDetailsPanel
+            // panelKorr_2
             // 
-            correctionDetailsPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            correctionDetailsPanel.Controls.Add(cmdKorrAbbrechen);
-            correctionDetailsPanel.Controls.Add(cmdKorrOK);
-            correctionDetailsPanel.Controls.Add(lblKorrNetto);
-            correctionDetailsPanel.Controls.Add(lblKorrBrutto);
-            correctionDetailsPanel.Controls.Add(lblKorrBetr);
-            correctionDetailsPanel.Controls.Add(lblKorrI);
-            correctionDetailsPanel.Controls.Add(txtKorrK_I);
-            correctionDetailsPanel.Controls.Add(txtKorrBrutto);
-            correctionDetailsPanel.Controls.Add(txtKorrNetto);
-            correctionDetailsPanel.Controls.Add(txtKorrrGesBetr);
-            correctionDetailsPanel.Controls.Add(txtKorrProzI);
-            correctionDetailsPanel.Controls.Add(txtKorrPr_G);
-            correctionDetailsPanel.Controls.Add(txtKorrK_W);
-            correctionDetailsPanel.Controls.Add(label3);
-            correctionDetailsPanel.Controls.Add(label4);
-            correctionDetailsPanel.Controls.Add(lblHinweisKorr);
-            correctionDetailsPanel.Controls.Add(lblKorrProz_G);
-            correctionDetailsPanel.Controls.Add(lblKorrW);
-            correctionDetailsPanel.Location = new System.Drawing.Point(180, 15);
-            correctionDetailsPanel.Name = "panelKorr_2";
-            correctionDetailsPanel.Size = new System.Drawing.Size(412, 180);
-            correctionDetailsPanel.TabIndex = 117;
-            correctionDetailsPanel.Visible = false;
+            panelKorr_2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            panelKorr_2.Controls.Add(cmdKorrAbbrechen);
+            panelKorr_2.Controls.Add(cmdKorrOK);
+            panelKorr_2.Controls.Add(lblKorrNetto);
+            panelKorr_2.Controls.Add(lblKorrBrutto);
+            panelKorr_2.Controls.Add(lblKorrBetr);
+            panelKorr_2.Controls.Add(lblKorrI);
+            panelKorr_2.Controls.Add(txtKorrK_I);
+            panelKorr_2.Controls.Add(txtKorrBrutto);
+            panelKorr_2.Controls.Add(txtKorrNetto);
+            panelKorr_2.Controls.Add(txtKorrrGesBetr);
+            panelKorr_2.Controls.Add(txtKorrProzI);
+            panelKorr_2.Controls.Add(txtKorrPr_G);
+            panelKorr_2.Controls.Add(txtKorrK_W);
+            panelKorr_2.Controls.Add(label3);
+            panelKorr_2.Controls.Add(label4);
+            panelKorr_2.Controls.Add(lblHinweisKorr);
+            panelKorr_2.Controls.Add(lblKorrProz_G);
+            panelKorr_2.Controls.Add(lblKorrW);
+            panelKorr_2.Location = new System.Drawing.Point(180, 15);
+            panelKorr_2.Name = "panelKorr_2";
+            panelKorr_2.Size = new System.Drawing.Size(412, 180);
+            panelKorr_2.TabIndex = 117;
+            panelKorr_2.Visible = false;
             // 
             // cmdKorrAbbrechen
             // 
@@ -2506,7 +2506,7 @@ namespace Buch_1_2
             txtHaben_ideell.Size = new System.Drawing.Size(148, 20);
             txtHaben_ideell.TabIndex = 118;
             txtHaben_ideell.Visible = false;
-            txtHaben_ideell.TextChanged += new System.EventHandler(textBox2_TextChanged);
+            txtHaben_ideell.TextChanged += new System.EventHandler(txtHaben_ideell_TextChanged);
             // 
             // txtMitbuchKost_ideel
             // 
@@ -2740,47 +2740,47 @@ namespace Buch_1_2
             progressBar2.TabIndex = 129;
             progressBar2.Visible = false;
             // 
-            // bookingNumberColumn
+            // buNr
             // 
-            bookingNumberColumn.ContextMenuStrip = contextMenuStripSpalteBuNr;
+            buNr.ContextMenuStrip = contextMenuStripSpalteBuNr;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            bookingNumberColumn.DefaultCellStyle = dataGridViewCellStyle1;
-            bookingNumberColumn.HeaderText = "BNr.";
-            bookingNumberColumn.Name = "buNr";
-            bookingNumberColumn.ReadOnly = true;
-            bookingNumberColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
-            bookingNumberColumn.ToolTipText = "zum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
-            bookingNumberColumn.Width = 30;
+            buNr.DefaultCellStyle = dataGridViewCellStyle1;
+            buNr.HeaderText = "BNr.";
+            buNr.Name = "buNr";
+            buNr.ReadOnly = true;
+            buNr.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            buNr.ToolTipText = "zum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
+            buNr.Width = 30;
             // 
-            // dateColumn
+            // dat
             // 
-            dateColumn.ContextMenuStrip = contextMenuStripSpalteDatum;
+            dat.ContextMenuStrip = contextMenuStripSpalteDatum;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            dateColumn.DefaultCellStyle = dataGridViewCellStyle2;
-            dateColumn.HeaderText = "Datum";
-            dateColumn.Name = "dat";
-            dateColumn.ReadOnly = true;
-            dateColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dateColumn.ToolTipText = "zzum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
-            dateColumn.Width = 65;
+            dat.DefaultCellStyle = dataGridViewCellStyle2;
+            dat.HeaderText = "Datum";
+            dat.Name = "dat";
+            dat.ReadOnly = true;
+            dat.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            dat.ToolTipText = "zzum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
+            dat.Width = 65;
             // 
-            // quantityColumn
+            // anz
             // 
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            quantityColumn.DefaultCellStyle = dataGridViewCellStyle3;
-            quantityColumn.HeaderText = "Menge";
-            quantityColumn.Name = "anz";
-            quantityColumn.ReadOnly = true;
-            quantityColumn.Width = 45;
+            anz.DefaultCellStyle = dataGridViewCellStyle3;
+            anz.HeaderText = "Menge";
+            anz.Name = "anz";
+            anz.ReadOnly = true;
+            anz.Width = 45;
             // 
-            // unitColumn
+            // St_kg_l
             // 
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            unitColumn.DefaultCellStyle = dataGridViewCellStyle4;
-            unitColumn.HeaderText = "St/kg/l";
-            unitColumn.Name = "St_kg_l";
-            unitColumn.ReadOnly = true;
-            unitColumn.Width = 40;
+            St_kg_l.DefaultCellStyle = dataGridViewCellStyle4;
+            St_kg_l.HeaderText = "St/kg/l";
+            St_kg_l.Name = "St_kg_l";
+            St_kg_l.ReadOnly = true;
+            St_kg_l.Width = 40;
             // 
             // txt
             // 
@@ -2791,44 +2791,44 @@ namespace Buch_1_2
             txt.ReadOnly = true;
             txt.Width = 300;
             // 
-            // debitColumn
+            // sol
             // 
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            debitColumn.DefaultCellStyle = dataGridViewCellStyle6;
-            debitColumn.HeaderText = "Soll";
-            debitColumn.Name = "sol";
-            debitColumn.ReadOnly = true;
-            debitColumn.Width = 50;
+            sol.DefaultCellStyle = dataGridViewCellStyle6;
+            sol.HeaderText = "Soll";
+            sol.Name = "sol";
+            sol.ReadOnly = true;
+            sol.Width = 50;
             // 
-            // creditColumn
+            // hab
             // 
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            creditColumn.DefaultCellStyle = dataGridViewCellStyle7;
-            creditColumn.HeaderText = "Haben";
-            creditColumn.Name = "hab";
-            creditColumn.ReadOnly = true;
-            creditColumn.Width = 40;
+            hab.DefaultCellStyle = dataGridViewCellStyle7;
+            hab.HeaderText = "Haben";
+            hab.Name = "hab";
+            hab.ReadOnly = true;
+            hab.Width = 40;
             // 
-            // amountColumn
+            // bet
             // 
-            amountColumn.ContextMenuStrip = contextMenuStripSpalteBetrag;
+            bet.ContextMenuStrip = contextMenuStripSpalteBetrag;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            amountColumn.DefaultCellStyle = dataGridViewCellStyle8;
-            amountColumn.HeaderText = "Betrag";
-            amountColumn.Name = "bet";
-            amountColumn.ReadOnly = true;
-            amountColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
-            amountColumn.ToolTipText = "zum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
-            amountColumn.Width = 60;
+            bet.DefaultCellStyle = dataGridViewCellStyle8;
+            bet.HeaderText = "Betrag";
+            bet.Name = "bet";
+            bet.ReadOnly = true;
+            bet.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            bet.ToolTipText = "zum Sortieren in der Spalte die erste Zelle mit rechts anklicken";
+            bet.Width = 60;
             // 
-            // taxColumn
+            // mws
             // 
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            taxColumn.DefaultCellStyle = dataGridViewCellStyle9;
-            taxColumn.HeaderText = "MWST";
-            taxColumn.Name = "mws";
-            taxColumn.ReadOnly = true;
-            taxColumn.Width = 50;
+            mws.DefaultCellStyle = dataGridViewCellStyle9;
+            mws.HeaderText = "MWST";
+            mws.Name = "mws";
+            mws.ReadOnly = true;
+            mws.Width = 50;
             // 
             // BookingForm
             // 
@@ -2860,7 +2860,7 @@ namespace Buch_1_2
             Controls.Add(txtText_3);
             Controls.Add(panelKontrolle);
             Controls.Add(txtMwst_3);
-            Controls.Add(amountBox);
+            Controls.Add(txtBetrag_3);
             Controls.Add(txtKg_4);
             Controls.Add(cmbHaben);
             Controls.Add(cmdHf);
@@ -2953,8 +2953,8 @@ namespace Buch_1_2
             panelKorrBu.PerformLayout();
             grpKorr_j_n.ResumeLayout(false);
             grpKorr_j_n.PerformLayout();
-            correctionDetailsPanel.ResumeLayout(false);
-            correctionDetailsPanel.PerformLayout();
+            panelKorr_2.ResumeLayout(false);
+            panelKorr_2.PerformLayout();
             contextMenuStrip15.ResumeLayout(false);
             contextMenuStrip16.ResumeLayout(false);
             contextMenuStrip18.ResumeLayout(false);

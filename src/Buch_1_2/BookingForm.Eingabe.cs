@@ -251,7 +251,7 @@ namespace Buch_1_2
             }
 
 
-            betrag = amountBox.Text;
+            betrag = txtBetrag_3.Text;
             // The amount is converted by umw_Pkt_Komma before the empty and checkBetrag tests, so
             // both see the converted text.
             betrag = BookingService.umw_Pkt_Komma(betrag);
@@ -269,16 +269,16 @@ namespace Buch_1_2
             if (bool_Obj == true)
             {
                 BookingService.check(55);
-                amountBox.Focus();
+                txtBetrag_3.Focus();
                 intKennBuch = 0;
                 boolAuslesBuchung = true;
                 return true;
             }
-            // The tax code is converted like the amount. The result of checkBetrag does not stop
+            // The VAT rate is converted like the amount. The result of checkBetrag does not stop
             // the booking here.
-            taxCode = txtMwst_3.Text;
-            taxCode = BookingService.umw_Pkt_Komma(taxCode);
-            bool_Obj = BookingService.checkBetrag(taxCode);
+            mwst = txtMwst_3.Text;
+            mwst = BookingService.umw_Pkt_Komma(mwst);
+            bool_Obj = BookingService.checkBetrag(mwst);
             boolAuslesBuchung = false;
             return false;
         }
@@ -296,7 +296,7 @@ namespace Buch_1_2
             soll = BookingService.holenSoll(e);
             haben = BookingService.holenHaben(e);
             betrag = BookingService.holenBetrag(e);
-            taxCode = BookingService.holenMWST(e);
+            mwst = BookingService.holenMWST(e);
 
             // boolEinlesenSatz is set before every assignment to a box, so change handlers can
             // tell that the text is set by code. modAendernBu resets it to false.
@@ -318,9 +318,9 @@ namespace Buch_1_2
             cmbHaben.Text = haben;
 
             boolEinlesenSatz = true;
-            amountBox.Text = betrag;
+            txtBetrag_3.Text = betrag;
             boolEinlesenSatz = true;
-            txtMwst_3.Text = taxCode;
+            txtMwst_3.Text = mwst;
             boolEinlesenSatz = false;
         }
 
@@ -352,7 +352,7 @@ namespace Buch_1_2
 
             txtBetragAe_3.Visible = false;
             txtBetragAe_3.Text = "";
-            amountBox.Visible = true;
+            txtBetrag_3.Visible = true;
             txtBetragAe_3.Size = new System.Drawing.Size(0, 0);
 
             txtMWSTAe_3.Visible = false;
@@ -379,7 +379,7 @@ namespace Buch_1_2
             txtText_3.Text = "";
             cmbSoll.Text = "";
             cmbHaben.Text = "";
-            amountBox.Text = "";
+            txtBetrag_3.Text = "";
             txtMwst_3.Text = "";
 
             txtNetto.Text = "";
@@ -456,8 +456,8 @@ namespace Buch_1_2
             txtTextAe_3.Size = new System.Drawing.Size(842, 20);
 
             txtBetragAe_3.Visible = true;
-            txtBetragAe_3.Text = amountBox.Text;
-            amountBox.Visible = false;
+            txtBetragAe_3.Text = txtBetrag_3.Text;
+            txtBetrag_3.Visible = false;
             txtBetragAe_3.Size = new System.Drawing.Size(68, 20);
 
             txtMWSTAe_3.Visible = true;
@@ -645,7 +645,7 @@ namespace Buch_1_2
             }
 
 
-            amountBox.Text = txtBetragAe_3.Text;
+            txtBetrag_3.Text = txtBetragAe_3.Text;
             betrag = txtBetragAe_3.Text;
             betrag = BookingService.umw_Pkt_Komma(betrag);
             if (betrag == "")
@@ -659,10 +659,10 @@ namespace Buch_1_2
                 }
             }
 
-            // The tax code is converted but not checked in edit mode.
+            // The VAT rate is converted but not checked in edit mode.
             txtMwst_3.Text = txtMWSTAe_3.Text;
-            taxCode = txtMwst_3.Text;
-            taxCode = BookingService.umw_Pkt_Komma(taxCode);
+            mwst = txtMwst_3.Text;
+            mwst = BookingService.umw_Pkt_Komma(mwst);
 
             boolAeBuchung = false;
             return false;//  Exit the function if there is no error
@@ -685,9 +685,9 @@ namespace Buch_1_2
                 soll = BookingService.holenSoll(i);
                 haben = BookingService.holenHaben(i);                
                 betrag = BookingService.holenBetrag(i);
-                taxCode = BookingService.holenMWST(i);
+                mwst = BookingService.holenMWST(i);
 
-                setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+                setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
             }
        
         }
@@ -837,7 +837,7 @@ namespace Buch_1_2
 
             // buchungErstellen returns the index of the new record, so setGrid gets index + 1 and
             // lists it together with all older records.
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
             setGrid(zaehlerNeu + 1);
             
             loeschen();
@@ -892,7 +892,7 @@ namespace Buch_1_2
             strAnzAbgelehnt = txtNetto.Text;
             // The first booking is saved with the net amount from txtNetto, not the amount typed
             // in the amount field.
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, strAnzAbgelehnt, taxCode);
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, strAnzAbgelehnt, mwst);
 
             neuBuchungsnummerMWST = neueBuchung();
 
@@ -905,7 +905,7 @@ namespace Buch_1_2
             switch (BookingService.verkauf_kauf(soll, haben, false))
             {
                 case 0:
-                    haben = vatAccount;
+                    haben = f_mwst;
                     if (haben == "")
                     {
                         BookingService.check(12);
@@ -1012,7 +1012,7 @@ namespace Buch_1_2
             strAnzAbgelehnt = txtSkonto.Text;
 
             // summen bilden
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);//  bisher also buchung wie auslesenNeuOhne()
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);//  bisher also buchung wie auslesenNeuOhne()
             neuBuchungsnummerSkonto = neueBuchung();
             text = "skonto " + text;
             
@@ -1049,25 +1049,25 @@ namespace Buch_1_2
             strAnzAbgelehnt = txtSkontoBetrag.Text;
 
             // As in the MWST booking, overlapping conditions can write more than one discount
-            // booking; the quantity, unit and tax code of the original booking are repeated.
+            // booking; the quantity, unit and VAT rate of the original booking are repeated.
             if (sollArt == "Ertrag")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, soll, strAnzAbgelehnt, taxCode);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, soll, strAnzAbgelehnt, mwst);
             }
 
             if (sollGruppe == "Anlagenkonto/Bestandskonto" || sollArt == "Aufwand")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, haben, strAnzAbgelehnt, taxCode);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, haben, strAnzAbgelehnt, mwst);
             }
 
             if (habenGruppe == "Anlagenkonto/Bestandskonto" || habenArt == "Ertrag")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, soll, habenAnfang, strAnzAbgelehnt, taxCode);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, soll, habenAnfang, strAnzAbgelehnt, mwst);
             }
 
             if (habenArt == "Aufwand")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, haben, habenAnfang, strAnzAbgelehnt, taxCode);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, haben, habenAnfang, strAnzAbgelehnt, mwst);
             }
             //neue Buchung
             setGrid(zaehlerNeu + 1);

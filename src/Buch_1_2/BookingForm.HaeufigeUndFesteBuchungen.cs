@@ -697,7 +697,7 @@ public partial class BookingForm : Form
             BuNummer = BookingService.buchungsnummerErzeugen();
             stornoNummer = System.Convert.ToString(BuNummer);
 
-            BookingService.buchungErstellen(stornoNummer, datum, quantity, unit, stornoText, storno, gegenkonto, betrag, taxCode);
+            BookingService.buchungErstellen(stornoNummer, datum, quantity, unit, stornoText, storno, gegenkonto, betrag, mwst);
             loeschen();
 
             // A second number is generated for the next new booking and shown in the input field.
@@ -1123,9 +1123,9 @@ public partial class BookingForm : Form
         beginnOben = 20;
         for (j = 0; j < max_Zeile; j++)
         {
-            // printHeaders holds the column titles here. In the row loop below, setZeileDr refills
+            // spJou holds the column titles here. In the row loop below, setZeileDr refills
             // it with the values of record i.
-            colHier = printHeaders[j];
+            colHier = spJou[j];
             e.Graphics.DrawString(colHier, printFont, Brushes.Black, spalte[j], beginnOben);
         }
 
@@ -1141,7 +1141,7 @@ public partial class BookingForm : Form
             this.setZeileDr(i);
             for (j = 0; j < max_Zeile; j++)
             {
-                spalte1 = printHeaders[j];
+                spalte1 = spJou[j];
                 e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
            }
 
@@ -1213,7 +1213,7 @@ public partial class BookingForm : Form
         beginnOben = 20;
         for (j = 0; j < max_Zeile; j++)
         {
-            colHier = printHeaders[j];
+            colHier = spJou[j];
             e.Graphics.DrawString(colHier, printFont, Brushes.Black, spalte[j], beginnOben);
         }
 
@@ -1227,7 +1227,7 @@ public partial class BookingForm : Form
             this.setZeileDr(i);
             for (j = 0; j < max_Zeile; j++)
             {
-                spalte1 = printHeaders[j];
+                spalte1 = spJou[j];
                 e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
             }
 
@@ -1387,7 +1387,7 @@ public partial class BookingForm : Form
     /// </summary>
     public bool auslesenGridAusw(int zeile)
     {
-        Control[] felder = { txtAnzahl_4, txtKg_4, txtText_3, cmbSoll, cmbHaben, amountBox, txtMwst_3 };
+        Control[] felder = { txtAnzahl_4, txtKg_4, txtText_3, cmbSoll, cmbHaben, txtBetrag_3, txtMwst_3 };
         for (int spalte = 0; spalte < felder.Length; spalte++)
         {
             felder[spalte].Text = Convert.ToString(grdHf.Rows[zeile].Cells[spalte].Value);

@@ -117,7 +117,7 @@ namespace Buch_1_2
                     anz = 0;
                     toolStripLabel1.Text = "von {0}";
                     toolStripTextBoxNr.Text = "";
-                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
                     gridBuchen.Rows.Clear();
                 }
                 else
@@ -260,7 +260,7 @@ namespace Buch_1_2
                         // The record is rewritten in place at the line found for the booking
                         // number, so the number and its position stay the same. The form then
                         // re-reads that line and refreshes the grid with the current record count.
-                        BookingService.BuchungAendernBu(zeilenNr, buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+                        BookingService.BuchungAendernBu(zeilenNr, buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
                         einlesenBu(zeilenNr);
 
                         info = BookingService.oeffnenDateiBu(dateiBuchen);
@@ -635,7 +635,7 @@ namespace Buch_1_2
                     anz = 0;
                     toolStripLabel1.Text = "von {0}";
                     toolStripTextBoxNr.Text = "";
-                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
                     gridBuchen.Rows.Clear();
                 }
                 else
@@ -766,7 +766,7 @@ namespace Buch_1_2
             }
         }
 
-        private void textBox4_TextChanged(object sender, EventArgs e)
+        private void txtAnzahl_4_TextChanged(object sender, EventArgs e)
         {
             bool erg;
 
@@ -797,7 +797,7 @@ namespace Buch_1_2
         /// <summary>
         /// Unlike the other field guards, this one only acts in modes 1 and 9.
         /// </summary>
-        private void textBox3_TextChanged(object sender, EventArgs e)
+        private void txtKg_4_TextChanged(object sender, EventArgs e)
         {
             bool erg;
             string gelesen = null;
@@ -915,7 +915,7 @@ namespace Buch_1_2
                     {
                         anzNr = BookingService.holenBetrag(zeilenNr);
                         intKennBuch = 0;
-                        amountBox.Text = anzNr;
+                        txtBetrag_3.Text = anzNr;
                         intKennBuch = 9;
                         erg = true;
                     }

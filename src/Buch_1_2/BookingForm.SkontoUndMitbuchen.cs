@@ -98,7 +98,7 @@ namespace Buch_1_2
             ref_String_skonto = this.txtSkonto.Text;
             ref_String_nettoBetrag = this.txtNetto.Text;
             ref_String_vorst = this.txtMWSTBetrag.Text;
-            ref_String_betrag = this.amountBox.Text;
+            ref_String_betrag = this.txtBetrag_3.Text;
             ref_String_mwstSkonto = this.txtMWST_Skonto.Text;
             ref_int_ka100 = System.Convert.ToDouble(ref_String_betrag);
             ref_int_netto = System.Convert.ToDouble(ref_String_nettoBetrag);
@@ -159,7 +159,7 @@ namespace Buch_1_2
             if (ref_String_kontonummer2Soll != "Lieferantenkonto" && ref_String_kontonummer2Haben != "Kundenkonto")
             {
                 // buchung normal
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_skontoWert, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_skontoWert, mwst);
                 // Each follow-up entry gets its own booking number from neueBuchung, so the VAT
                 // and discount entries do not share the main entry's number.
                 ref_String_buchungsnummerNeu = neueBuchung();
@@ -184,7 +184,7 @@ namespace Buch_1_2
                             intKennBuch = 9;
                             return false;
                         }
-                        ref_String_mwst = vatAccount;
+                        ref_String_mwst = f_mwst;
                         if (ref_String_mwst == "")
                         {
                             BookingService.check(12);
@@ -305,7 +305,7 @@ namespace Buch_1_2
                 // 115.43.
                 ref_int_nettoBetrag = ref_int_bruttoBetrag - ref_int_skontoBetragNetto - ref_int_mwst;
                 ref_String_betrag = Convert.ToString(ref_int_nettoBetrag);
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, mwst);
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 // Unlike the general path, f_lSkonto and f_vorst are used here without an empty
@@ -331,7 +331,7 @@ namespace Buch_1_2
                 ref_int_bruttoBetrag = System.Convert.ToDouble(ref_string_vorSkTemp);
                 ref_int_nettoBetrag = ref_int_bruttoBetrag - ref_int_skontoBetragNetto - ref_int_mwst;
                 ref_String_betrag = Convert.ToString(ref_int_nettoBetrag);
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, mwst);
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_String_skonto = f_kSkonto;
@@ -340,7 +340,7 @@ namespace Buch_1_2
                 ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
-                ref_String_skonto = vatAccount;
+                ref_String_skonto = f_mwst;
                 ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_mwstSkonto, "");
 
                 setGrid(ref_int_buchsatznummer + 1);
@@ -386,8 +386,8 @@ namespace Buch_1_2
             zaehler = Convert.ToInt32(AccountService.suchenDatensatz(haben));
             ref_String_gruppeHaben1 = AccountService.holenKontenart(zaehler);
 
-            // The main entry uses the form-level betrag and taxCode fields, not the text boxes.
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+            // The main entry uses the form-level betrag and mwst fields, not the text boxes.
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
 
             ref_String_buchungsnummerNeu = neueBuchung();
 
@@ -396,19 +396,19 @@ namespace Buch_1_2
                 // The cost centre is always debited against an expense or income account on the
                 // debit side. If the credit side also matches, a second entry is posted under the
                 // same number.
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
             }
             if (ref_String_gruppeSoll1 == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
             }
             if (ref_String_gruppeHaben1 == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
             }
             if (ref_String_gruppeHaben1 == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
             }
             setGrid(ref_int_buchsatznummer + 1);
             loeschen();
@@ -470,7 +470,7 @@ namespace Buch_1_2
 
             // The main entry uses txtNetto rather than the gross amount, because the VAT is posted
             // separately.
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text_textSave, ref_soll_mwst, ref_haben_mwst, ref_netto_mwst, taxCode);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text_textSave, ref_soll_mwst, ref_haben_mwst, ref_netto_mwst, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
             text = "mwst " + text;
@@ -485,7 +485,7 @@ namespace Buch_1_2
             {
                 case 0:
                     // verkauf
-                    haben = vatAccount;
+                    haben = f_mwst;
                     if (haben == "")
                     {
                         BookingService.check(12);
@@ -538,19 +538,19 @@ namespace Buch_1_2
             ref_buchungsnummerNeu = neueBuchung();
             if (ref_gruppeSoll == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
             }
             if (ref_gruppeSoll == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
             }
             if (ref_gruppeHaben == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
             }
             if (ref_gruppeHaben == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
             }
             setGrid(ref_int_buchsatznummer + 1);
             loeschen();
@@ -598,7 +598,7 @@ namespace Buch_1_2
             temp_tempHaben = haben;
             text_textSave = text;
 
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
 
@@ -639,18 +639,18 @@ namespace Buch_1_2
             ref_brutto_mitbuch = this.txtBrutto.Text;
 
 
-            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, haben, ref_skontoBetrag, taxCode);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, haben, ref_skontoBetrag, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
             // The cost-centre entry balances against the original debit account on a purchase and
             // against the original credit account on a sale.
             if (zaehlerSollHaben == 1)
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, temp_tempSoll, ref_brutto_mitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, temp_tempSoll, ref_brutto_mitbuch, mwst);
             }
             if (zaehlerSollHaben == 0)
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, temp_tempHaben, ref_kostenstelle_mitbuch, ref_brutto_mitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, temp_tempHaben, ref_kostenstelle_mitbuch, ref_brutto_mitbuch, mwst);
             }
 
 
@@ -740,7 +740,7 @@ namespace Buch_1_2
             // The variable name says brutto, but it holds the VAT amount from txtMWSTBetrag. It is
             // only used to produce ref_mwstBetrag.
             ref_bruttoMitbuch = this.txtMWSTBetrag.Text;
-            ref_betragMitbuch = this.amountBox.Text;
+            ref_betragMitbuch = this.txtBetrag_3.Text;
             ref_mwstMitbuch = this.txtMWST_Skonto.Text;
 
             double ref_betrag_mitbuch = System.Convert.ToDouble(ref_betragMitbuch);
@@ -795,7 +795,7 @@ namespace Buch_1_2
 
             if (ref_gruppeSoll1 != "Lieferantenkonto" && ref_gruppeHaben1 != "Kundenkonto")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_skontoWert, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_skontoWert, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "Mwst " + text;
@@ -814,7 +814,7 @@ namespace Buch_1_2
                             return false;
                         }
 
-                        ref_konto2 = vatAccount;
+                        ref_konto2 = f_mwst;
                         if (ref_konto2 == "")
                         {
                             BookingService.check(12);
@@ -851,7 +851,7 @@ namespace Buch_1_2
                         ref_buchungsnummerNeu = neueBuchung();
                         // The cost-centre entry always debits the cost centre against the debit
                         // account for the net-minus-discount amount, regardless of account type.
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, taxCode);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
                         break;
                     case 1:
                         // kauf
@@ -871,14 +871,14 @@ namespace Buch_1_2
                         }
 
                         // The purchase branch posts fixed entries with no account-type checks, and
-                        // unlike the sale branch it passes taxCode on the VAT and discount
+                        // unlike the sale branch it passes mwst on the VAT and discount
                         // entries.
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstBetrag, taxCode);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstBetrag, mwst);
                         ref_buchungsnummerNeu = neueBuchung();
                         text = "Skonto " + text;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto2, soll, ref_skontoBetrag, taxCode);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto2, soll, ref_skontoBetrag, mwst);
                         ref_buchungsnummerNeu = neueBuchung();
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, taxCode);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
                         break;
                     case 2:
                         return false;
@@ -893,22 +893,22 @@ namespace Buch_1_2
 
             if (ref_gruppeSoll1 == "Lieferantenkonto")
             {
-                // The supplier path posts the raw amountBox value, not the gross-minus-discount
+                // The supplier path posts the raw txtBetrag_3 value, not the gross-minus-discount
                 // net used in auslesenNeuSkontoMWST.
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_konto2 = f_lSkonto;
 
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_skontoBetrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_skontoBetrag, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
                 ref_konto2 = f_vorst;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstMitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstMitbuch, mwst);
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -917,19 +917,19 @@ namespace Buch_1_2
             }
             if (ref_gruppeHaben1 == "Kundenkonto")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_konto1 = f_kSkonto;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_skontoBetrag, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_skontoBetrag, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
-                ref_konto1 = vatAccount;
+                ref_konto1 = f_mwst;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstMitbuch, taxCode);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstMitbuch, mwst);
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -978,7 +978,7 @@ namespace Buch_1_2
             ref_String_korrKPosten_tempW = null;
             ref_String_betragW = null;
             ref_String_sollWirt = null;
-            // ref_String_mwst stays null, so no split entry carries a tax code.
+            // ref_String_mwst stays null, so no split entry carries a VAT rate.
             ref_String_mwst = null;
             ref_String_habenNeu = null;
             text_alt = text;

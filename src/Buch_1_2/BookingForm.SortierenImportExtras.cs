@@ -20,15 +20,13 @@ namespace Buch_1_2
         private static string[,] festeBu_3 = new string[30, 12];
 
         /* Panel Jour */
-        private static string[] spJou = new string[9];
-
-        private static float[] spalte = new float[9];
         /// <summary>
         /// Print line of the journal: first the nine column titles, then the values of the booking
         /// being printed, in the order of spalte.
         /// </summary>
-        private static string[] printHeaders = new string[9];
-        private static string vatAccount = "";
+        private static string[] spJou = new string[9];
+
+        private static float[] spalte = new float[9];
         private static string f_mwst = "";
         private static string f_vorst = "";
         private static string f_kSkonto = "";
@@ -171,7 +169,7 @@ namespace Buch_1_2
             }
             txtDatum_3.Text = importDaten.holenDatum(n);
             txtText_3.Text = importDaten.holenText(n);
-            amountBox.Text = importDaten.holenBetrag(n);
+            txtBetrag_3.Text = importDaten.holenBetrag(n);
         }
 
         /// <summary>
@@ -282,7 +280,7 @@ namespace Buch_1_2
             panelSumme.BringToFront();
         }
 
-        private void xe()
+        private void komponentenFreigeben()
         {
             if (components != null)
             {
@@ -829,11 +827,11 @@ namespace Buch_1_2
             {
                 try
                 {
-                    xe();
+                    komponentenFreigeben();
                 }
                 finally
                 {
-                    // base.Dispose is in the finally block, so the form is disposed even if xe()
+                    // base.Dispose is in the finally block, so the form is disposed even if komponentenFreigeben()
                     // throws.
                     base.Dispose(true);
                 }

@@ -96,7 +96,7 @@ namespace Buch_1_2
                             soll, 
                             haben, 
                             wertW,
-                            taxCode);
+                            mwst);
                         // Buchung von MWST auf wirtschaftliches Konto
                         text = "MWSt (wirtsch) " + z;
                         // The result picks the tax side. 0 replaces haben with the VAT account, 1
@@ -109,7 +109,7 @@ namespace Buch_1_2
                             case 0:
                                 // After this assignment haben no longer holds the entered account.
                                 // Anything later that needs the entered haben must use altHaben.
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -174,7 +174,7 @@ namespace Buch_1_2
                             soll, 
                             haben, 
                             wertW, 
-                            taxCode);
+                            mwst);
                         text = "MWSt (wirtsch) " + z;
                         // Buchung von MWST auf wirtschaftliches Konto
                         Int32 kennzeichenVoSt = BookingService.verkauf_kauf(soll,  
@@ -183,7 +183,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -255,7 +255,7 @@ namespace Buch_1_2
                             korrHaben,
                             haben, 
                             wertW,
-                            taxCode);
+                            mwst);
                         text = "MWSt (wirtsch) " + z;
                         // Checked with the current soll and haben. In this branch soll is
                         // unchanged and haben is still the entered account at this point.
@@ -265,7 +265,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -319,7 +319,7 @@ namespace Buch_1_2
                             altSoll, 
                             ideellHaben, 
                             wertW, 
-                            taxCode);
+                            mwst);
                         text = "MWSt (wirtsch) " + z;
                         // Buchung von MWST auf wirtschaftliches Konto
                         Int32 kennzeichenVoSt = BookingService.verkauf_kauf(soll, 
@@ -328,7 +328,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -466,7 +466,7 @@ namespace Buch_1_2
                             konto, 
                             kontoHaben, 
                             wertW, 
-                            taxCode);
+                            mwst);
 
                         // neue Buchungsnummer generieren
                         buchungsnummerNeu = neueBuchung();
@@ -483,7 +483,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -496,7 +496,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto, 
                                 wertW,
-                                taxCode);
+                                mwst);
                         }
 
                         // A type match on the haben side still posts against konto here, not
@@ -511,7 +511,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto,
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -524,13 +524,13 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto,
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         buchungsnummerNeu = neueBuchung();
 
                         text = "ideell " + z;
-                        // The taxCode of the entry is passed on the non-commercial posting too,
+                        // The VAT rate of the entry is passed on the non-commercial posting too,
                         // unlike the VAT variants, which pass "" there.
                         l = BookingService.buchungErstellen(buchungsnummerNeu, 
                             datum, 
@@ -540,7 +540,7 @@ namespace Buch_1_2
                             idealSoll, 
                             kontoHaben, 
                             wert, 
-                            taxCode);
+                            mwst);
 
                         buchungsnummerNeu = neueBuchung();
                         if (kontenart == "Aufwand")
@@ -553,7 +553,7 @@ namespace Buch_1_2
                                 mitbuchKost_i, 
                                 idealSoll, 
                                 wert, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -566,7 +566,7 @@ namespace Buch_1_2
                                 mitbuchKost_i, 
                                 idealSoll,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         // For the haben side the allocation account goes on the credit side,
@@ -581,7 +581,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -594,7 +594,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost,
                                 wert, 
-                                taxCode);
+                                mwst);
                         }
                     }
 
@@ -609,7 +609,7 @@ namespace Buch_1_2
                             konto, 
                             kontoHaben, 
                             wertW, 
-                            taxCode);
+                            mwst);
 
                         // neue Buchungsnummer generieren
                         buchungsnummerNeu = neueBuchung();
@@ -623,7 +623,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -636,7 +636,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -649,7 +649,7 @@ namespace Buch_1_2
                                 kontoHaben, 
                                 mitbuchKost, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -662,7 +662,7 @@ namespace Buch_1_2
                                 kontoHaben, 
                                 mitbuchKost, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         buchungsnummerNeu = neueBuchung();
@@ -675,7 +675,7 @@ namespace Buch_1_2
                             konto, 
                             idealHaben, 
                             wert, 
-                            taxCode);
+                            mwst);
 
                         buchungsnummerNeu = neueBuchung();
                         if (kontenart == "Aufwand")
@@ -688,7 +688,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost_i, 
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -701,7 +701,7 @@ namespace Buch_1_2
                                 idealHaben,
                                 mitbuchKost_i, 
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -714,7 +714,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost_i,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -727,7 +727,7 @@ namespace Buch_1_2
                                 idealHaben,
                                 mitbuchKost_i, 
                                 wert,
-                                taxCode);
+                                mwst);
                         }
                     }
                     break;
@@ -746,7 +746,7 @@ namespace Buch_1_2
                             konto, 
                             kontoHaben, 
                             wert, 
-                            taxCode);
+                            mwst);
 
                         //	Neue Buchungsnummer
                         buchungsnummerNeu = neueBuchung();
@@ -760,7 +760,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -773,7 +773,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto, 
                                 wert, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -786,7 +786,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 konto,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -799,7 +799,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto, 
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         //	Neue Buchungsnummer
@@ -813,7 +813,7 @@ namespace Buch_1_2
                             idealSoll,
                             kontoHaben, 
                             wertW, 
-                            taxCode);
+                            mwst);
 
                         buchungsnummerNeu = neueBuchung();
                         if (kontenart == "Aufwand")
@@ -826,7 +826,7 @@ namespace Buch_1_2
                                 mitbuchKost_i,
                                 idealSoll, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -839,7 +839,7 @@ namespace Buch_1_2
                                 mitbuchKost_i, 
                                 idealSoll,
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -852,7 +852,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -865,7 +865,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
                     }
 
@@ -880,7 +880,7 @@ namespace Buch_1_2
                             konto, 
                             kontoHaben,
                             wert, 
-                            taxCode);
+                            mwst);
 
                         //	Neue Buchungsnummer
                         buchungsnummerNeu = neueBuchung();
@@ -894,7 +894,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto,
                                 wert, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -907,7 +907,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 konto, 
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -920,7 +920,7 @@ namespace Buch_1_2
                                 kontoHaben, 
                                 mitbuchKost,
                                 wert,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -933,7 +933,7 @@ namespace Buch_1_2
                                 kontoHaben, 
                                 mitbuchKost,
                                 wert, 
-                                taxCode);
+                                mwst);
                         }
                         //	Neue Buchungsnummer
                         buchungsnummerNeu = neueBuchung();
@@ -946,7 +946,7 @@ namespace Buch_1_2
                             konto, 
                             idealHaben, 
                             wertW, 
-                            taxCode);
+                            mwst);
 
                         buchungsnummerNeu = neueBuchung();
                         if (kontenart == "Aufwand")
@@ -959,7 +959,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost_i,
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -972,7 +972,7 @@ namespace Buch_1_2
                                 idealHaben, 
                                 mitbuchKost_i, 
                                 wertW, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -985,13 +985,13 @@ namespace Buch_1_2
                                 idealHaben,
                                 mitbuchKost_i, 
                                 wertW,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
                         {
                             l = BookingService.buchungErstellen(buchungsnummerNeu, datum, quantity, unit,
-                                text, idealHaben, mitbuchKost_i, wertW, taxCode);
+                                text, idealHaben, mitbuchKost_i, wertW, mwst);
                         }
                     }
                     break;
@@ -1114,7 +1114,7 @@ namespace Buch_1_2
                             soll,
                             haben, 
                             betrg, 
-                            taxCode);
+                            mwst);
 
                         text = "MWSt (wirt) " + z;
                         // The number is drawn before the tax check, so a return in the switch
@@ -1127,7 +1127,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -1192,7 +1192,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 kontonummer, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -1205,7 +1205,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 kontonummer, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -1218,14 +1218,14 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 kontonummer, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
                         {
                             l = BookingService.buchungErstellen(buchungsnummerNeu, datum,
                                 quantity, unit, text, mitbuchKost, kontonummer,
-                                betrg, taxCode);
+                                betrg, mwst);
                         }
 
                         buchungsnummerNeu = neueBuchung(); 
@@ -1305,7 +1305,7 @@ namespace Buch_1_2
                             soll, 
                             haben,
                             betrg, 
-                            taxCode);
+                            mwst);
                         text = "MWSt (wirtsch) " + z;
                         // Buchung von MWST auf wirtschaftliches Konto
                         Int32 kennzeichenVoSt = BookingService.verkauf_kauf(soll, 
@@ -1314,7 +1314,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -1358,7 +1358,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 kontonummer,
                                 betrg,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -1371,7 +1371,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 kontonummer, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -1384,7 +1384,7 @@ namespace Buch_1_2
                                 habenAlt,
                                 mitbuchKost,
                                 betrg,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -1397,7 +1397,7 @@ namespace Buch_1_2
                                 habenAlt,
                                 mitbuchKost,
                                 betrg,
-                                taxCode);
+                                mwst);
                         }
 
                         buchungsnummerNeu = neueBuchung();
@@ -1549,7 +1549,7 @@ namespace Buch_1_2
                             idealSoll, 
                             haben, 
                             betrg,
-                            taxCode);
+                            mwst);
                         text = "MWSt (wirt) " + z;
                         buchungsnummerNeu = neueBuchung();
                         // Buchung von MWST auf wirtschaftliches Konto
@@ -1559,7 +1559,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -1619,7 +1619,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 idealSoll,
                                 betrg,
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -1632,7 +1632,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 idealSoll,
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -1645,7 +1645,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 idealSoll,
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -1658,7 +1658,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 idealSoll,
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
                     }
 
@@ -1737,7 +1737,7 @@ namespace Buch_1_2
                             soll,
                             haben, 
                             betrg, 
-                            taxCode);
+                            mwst);
 
                         text = "MWSt (wirtsch) " + z;
                         // Buchung von MWST auf wirtschaftliches Konto
@@ -1747,7 +1747,7 @@ namespace Buch_1_2
                         switch (kennzeichenVoSt)
                         {
                             case 0:
-                                haben = vatAccount;
+                                haben = f_mwst;
                                 if (haben == "")
                                 {
                                     BookingService.check(12);
@@ -1795,7 +1795,7 @@ namespace Buch_1_2
                                 mitbuchKost, 
                                 soll,
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart == "Ertrag")
@@ -1808,7 +1808,7 @@ namespace Buch_1_2
                                 mitbuchKost,
                                 soll, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Ertrag")
@@ -1821,7 +1821,7 @@ namespace Buch_1_2
                                 habenAlt, 
                                 mitbuchKost, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }
 
                         if (kontenart_h == "Aufwand")
@@ -1834,7 +1834,7 @@ namespace Buch_1_2
                                 habenAlt,
                                 mitbuchKost, 
                                 betrg, 
-                                taxCode);
+                                mwst);
                         }                         
                     }
                     break;
@@ -1867,7 +1867,7 @@ namespace Buch_1_2
             f_vorst = Festes_Konto_2.holenKontonummer(6);
             // An empty VAT or input-tax account here makes the VAT splits stop with check 12 or
             // 13.
-            vatAccount = Festes_Konto_2.holenKontonummer(5);
+            f_mwst = Festes_Konto_2.holenKontonummer(5);
             f_kSkonto = Festes_Konto_2.holenKontonummer(8);
             f_lSkonto = Festes_Konto_2.holenKontonummer(7);
         }

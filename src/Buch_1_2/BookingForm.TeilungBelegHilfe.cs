@@ -25,7 +25,7 @@ namespace Buch_1_2
 			// Choosing "yes" shows the split panel with both cost account fields, and sets
 			// kennTeilen so later handlers treat the entry as a split booking. Unchecking "yes",
 			// as "no" does, raises this event too and takes both back.
-			this.correctionDetailsPanel.Visible = this.radioKorrBu_J.Checked;
+			this.panelKorr_2.Visible = this.radioKorrBu_J.Checked;
 			this.txtKorrK_W.Visible = true;
 			this.txtKorrK_I.Visible = true;
 			this.kennTeilen = this.radioKorrBu_J.Checked;
@@ -177,7 +177,7 @@ namespace Buch_1_2
 		/// <summary>
 		/// EreignisMethodeHandler
 		/// </summary>
-		private void textBox2_TextChanged(System.Object sender, System.EventArgs e)
+		private void txtHaben_ideell_TextChanged(System.Object sender, System.EventArgs e)
 		{
 
 		}
@@ -289,10 +289,10 @@ namespace Buch_1_2
 									return;
 								}
 							}
-							// amountBox takes the one amount that was entered before the two parts
+							// txtBetrag_3 takes the one amount that was entered before the two parts
 							// are computed. Only one of the three branches can apply here, because
 							// the checks above allow a single filled field.
-							this.amountBox.Text = netto_h;
+							this.txtBetrag_3.Text = netto_h;
 						}
 						if (brutto_h !=  "") {
 							if (steuersatz ==  "") {
@@ -303,10 +303,10 @@ namespace Buch_1_2
 									return;
 								}
 							}
-							this.amountBox.Text = brutto_h;
+							this.txtBetrag_3.Text = brutto_h;
 						}
 						if (gesamt_h !=  "") {
-							this.amountBox.Text = gesamt_h;
+							this.txtBetrag_3.Text = gesamt_h;
 						}
 						//Berechnung des wirtschaftlichen Kostensatzes
 						//Exeptionhandler
@@ -488,8 +488,8 @@ namespace Buch_1_2
 				mwst = BookingService.Proz(netto, satz);
 				brutto = netto + mwst;
 			}
-			else if (txtBrutto.Text != "" || amountBox.Text != "") {
-				brutto = holenZahl(txtBrutto.Text != "" ? txtBrutto.Text : amountBox.Text);
+			else if (txtBrutto.Text != "" || txtBetrag_3.Text != "") {
+				brutto = holenZahl(txtBrutto.Text != "" ? txtBrutto.Text : txtBetrag_3.Text);
 				mwst = BookingService.ProzBrutto(brutto, satz);
 				netto = brutto - mwst;
 			}
@@ -519,29 +519,29 @@ namespace Buch_1_2
 				return;
 			}
 			if (txtMwst_3.Text != "") {
-				if (vatAccount == "" || f_vorst == "") {
+				if (f_mwst == "" || f_vorst == "") {
 					BookingService.check(39);
 					return;
 				}
 				// Ein eingegebener Betrag ist der Bruttobetrag; ohne ihn gilt Netto oder Brutto.
-				if (amountBox.Text != "") {
+				if (txtBetrag_3.Text != "") {
 					txtNetto.Text = "";
-					txtBrutto.Text = amountBox.Text;
+					txtBrutto.Text = txtBetrag_3.Text;
 				}
 				if (berechung_mwst() == false) {
 					return;
 				}
-				if (amountBox.Text == "") {
-					amountBox.Text = txtBrutto.Text;
+				if (txtBetrag_3.Text == "") {
+					txtBetrag_3.Text = txtBrutto.Text;
 				}
 				basis = holenZahl(txtNetto.Text);
 			}
 			else {
-				if (amountBox.Text == "") {
+				if (txtBetrag_3.Text == "") {
 					BookingService.check(37);
 					return;
 				}
-				basis = holenZahl(amountBox.Text);
+				basis = holenZahl(txtBetrag_3.Text);
 			}
 			if (txtSkonto.Text == "") {
 				return;
@@ -581,10 +581,10 @@ namespace Buch_1_2
 		private string berechnenTeil(string prozent)
 		{
 			double teil;
-			if (amountBox.Text == "" || prozent == "") {
+			if (txtBetrag_3.Text == "" || prozent == "") {
 				return "";
 			}
-			teil = holenZahl(amountBox.Text) / 100 * holenZahl(prozent);
+			teil = holenZahl(txtBetrag_3.Text) / 100 * holenZahl(prozent);
 			if (Double.IsNaN(teil)) {
 				return "falsch";
 			}
@@ -638,7 +638,7 @@ namespace Buch_1_2
 		/// </summary>
 		private void panelKorrBuLoesch()
 		{
-			this.correctionDetailsPanel.Visible = false;
+			this.panelKorr_2.Visible = false;
 			this.panelKorrBu.Visible = false;
 			this.radioKorrBu_J.Checked = false;
 			this.radioKorrBu_N.Checked = false;
@@ -803,7 +803,7 @@ namespace Buch_1_2
 						if (kennTeilen ==  true) {
 							//panelKorrBu löschen
 							panelKorrBuLoesch();
-							//correctionDetailsPanel löschen
+							//panelKorr_2 löschen
 							ClearCorrectionFields();
 						}
 						return;
@@ -829,13 +829,13 @@ namespace Buch_1_2
 						if (kennTeilen ==  true) {
 							cmbSoll.Text = "";
 							cmbHaben.Text = "";
-							amountBox.Text = "";
+							txtBetrag_3.Text = "";
 						}
 						intKennBuch = 0;
 						//panelKorrBu löschen
 						if (kennTeilen ==  true) {
 							panelKorrBuLoesch();
-							//correctionDetailsPanel löschen
+							//panelKorr_2 löschen
 							ClearCorrectionFields();
 						}
 						kennTeilen = false;
@@ -1065,7 +1065,7 @@ namespace Buch_1_2
 				anzBuchungen = BookingService.buchungsnummerErzeugen();
 				a_b = System.Convert.ToString(anzBuchungen);
 				
-				BookingService.buchungErstellen(a_b, datum, quantity, unit, charB, altesHaben, altesSoll, betrag, taxCode);
+				BookingService.buchungErstellen(a_b, datum, quantity, unit, charB, altesHaben, altesSoll, betrag, mwst);
 				loeschen();
 				
 				// A second number is generated after the reverse booking is written, so the form
@@ -1166,7 +1166,7 @@ namespace Buch_1_2
 					intSatzAnzahl = 0;
 					toolStripLabel1.Text = "von {0}";
 					toolStripTextBoxNr.Text = "";
-					setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, taxCode);
+					setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
 					gridBuchen.Rows.Clear();
 				}
 				else

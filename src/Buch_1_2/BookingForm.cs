@@ -23,7 +23,7 @@ namespace Buch_1_2
         static string soll;
         static string haben;
         static string betrag;
-        static string taxCode;
+        static string mwst;
 
         bool boolEinlesen, boolEinlesenSatz;
 
@@ -54,7 +54,7 @@ namespace Buch_1_2
         private TextBox txtBuchungsnummer_3;
         private TextBox txtText_3;
         private TextBox txtMwst_3;
-        private TextBox amountBox;
+        private TextBox txtBetrag_3;
         private int intKennBuch, zwischKennBuch;
 
         bool lstFlagFirst, lstFlagSecond;
@@ -97,7 +97,7 @@ namespace Buch_1_2
         private Label label2;
         private RadioButton radioKorrBu_N;
         private RadioButton radioKorrBu_J;
-        private Panel correctionDetailsPanel;
+        private Panel panelKorr_2;
         #endregion
 
         #region Beleg
@@ -265,15 +265,15 @@ namespace Buch_1_2
         private ToolStripMenuItem toolStripMenuItemZeileOben;
         private ToolStripMenuItem toolStripMenuItemKopieren;
         private ProgressBar progressBar2;
-        private DataGridViewTextBoxColumn bookingNumberColumn;
-        private DataGridViewTextBoxColumn dateColumn;
-        private DataGridViewTextBoxColumn quantityColumn;
-        private DataGridViewTextBoxColumn unitColumn;
+        private DataGridViewTextBoxColumn buNr;
+        private DataGridViewTextBoxColumn dat;
+        private DataGridViewTextBoxColumn anz;
+        private DataGridViewTextBoxColumn St_kg_l;
         private DataGridViewTextBoxColumn txt;
-        private DataGridViewTextBoxColumn debitColumn;
-        private DataGridViewTextBoxColumn creditColumn;
-        private DataGridViewTextBoxColumn amountColumn;
-        private DataGridViewTextBoxColumn taxColumn;
+        private DataGridViewTextBoxColumn sol;
+        private DataGridViewTextBoxColumn hab;
+        private DataGridViewTextBoxColumn bet;
+        private DataGridViewTextBoxColumn mws;
         private ToolStripMenuItem kontenToolStripMenuItem;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem dateiToolStripMenuItem;
@@ -344,11 +344,11 @@ namespace Buch_1_2
         private DataGridViewTextBoxColumn soll_fest;
         private DataGridViewTextBoxColumn haben_fest;
         private DataGridViewTextBoxColumn gesBetr;
-        private DataGridViewTextBoxColumn amountColumn1;
-        private DataGridViewTextBoxColumn amountColumn2;
-        private DataGridViewTextBoxColumn amountColumn3;
-        private DataGridViewTextBoxColumn amountColumn4;
-        private DataGridViewTextBoxColumn amountColumn5;
+        private DataGridViewTextBoxColumn betr_1;
+        private DataGridViewTextBoxColumn betr_2;
+        private DataGridViewTextBoxColumn betr_3;
+        private DataGridViewTextBoxColumn betr_4;
+        private DataGridViewTextBoxColumn betr_5;
         private DataGridViewTextBoxColumn mwst_fest;
         private TextBox txtAnzahlAe_3;
         private TextBox txtDatum_3;
@@ -523,7 +523,7 @@ namespace Buch_1_2
         #region Journal drucken
         /// <summary>
         /// Horizontal print positions of the nine journal columns, increasing from left to right.
-        /// Index i matches printHeaders[i]. The text column runs from 310 to 630, which makes it
+        /// Index i matches spJou[i]. The text column runs from 310 to 630, which makes it
         /// the widest.
         /// </summary>
         public void defSpaltenDrJou()
@@ -545,19 +545,19 @@ namespace Buch_1_2
         /// </summary>
         public void setSpUeberschriftJou()
         {
-            printHeaders[0] = "BNr";
-            printHeaders[1] = "Datum";
-            printHeaders[2] = "Men.";
-            printHeaders[3] = "St/Kg/l";
-            printHeaders[4] = "Soll";
-            printHeaders[5] = "Haben";
-            printHeaders[6] = "Text";
-            printHeaders[7] = "Betrag";
-            printHeaders[8] = "MWST";
+            spJou[0] = "BNr";
+            spJou[1] = "Datum";
+            spJou[2] = "Men.";
+            spJou[3] = "St/Kg/l";
+            spJou[4] = "Soll";
+            spJou[5] = "Haben";
+            spJou[6] = "Text";
+            spJou[7] = "Betrag";
+            spJou[8] = "MWST";
         }
 
         /// <summary>
-        /// Loads booking e into the same printHeaders array that holds the column titles and
+        /// Loads booking e into the same spJou array that holds the column titles and
         /// overwrites them. setSpUeberschriftJou must therefore run again before titles are printed
         /// on a new page.
         /// </summary>
@@ -572,18 +572,18 @@ namespace Buch_1_2
             soll = BookingService.holenSoll(e);
             haben = BookingService.holenHaben(e);
             betrag = BookingService.holenBetrag(e);
-            taxCode = BookingService.holenMWST(e);
-            printHeaders[0] = buchungsnummer;
-            printHeaders[1] = datum;
-            printHeaders[2] = quantity;
-            printHeaders[3] = unit;
+            mwst = BookingService.holenMWST(e);
+            spJou[0] = buchungsnummer;
+            spJou[1] = datum;
+            spJou[2] = quantity;
+            spJou[3] = unit;
             // Debit and credit come before the text here, the same order as the titles and not the
             // order in which the values were fetched.
-            printHeaders[4] = soll;
-            printHeaders[5] = haben;
-            printHeaders[6] = text;
-            printHeaders[7] = betrag;
-            printHeaders[8] = taxCode;
+            spJou[4] = soll;
+            spJou[5] = haben;
+            spJou[6] = text;
+            spJou[7] = betrag;
+            spJou[8] = mwst;
         }
         #endregion
 

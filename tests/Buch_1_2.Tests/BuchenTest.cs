@@ -33,7 +33,7 @@ namespace Buch_1_2.Tests
             Eingeben(buchen, "txtText_3", text);
             Eingeben(buchen, "cmbSoll", soll);
             Eingeben(buchen, "cmbHaben", haben);
-            Eingeben(buchen, "amountBox", betrag);
+            Eingeben(buchen, "txtBetrag_3", betrag);
         }
 
         internal static DataGridView Journal(BookingForm buchen)
@@ -248,7 +248,7 @@ namespace Buch_1_2.Tests
                 ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_J")).Checked = true;
                 ((RadioButton)Buecher.Feld(buchen, "radioKorrBu_N")).Checked = true;
                 Assert.False((bool)Buecher.Feld(buchen, "kennTeilen"));
-                Assert.False(((Panel)Buecher.Feld(buchen, "correctionDetailsPanel")).Visible);
+                Assert.False(((Panel)Buecher.Feld(buchen, "panelKorr_2")).Visible);
                 Assert.Empty(Buecher.Meldungen);
             }
         }
@@ -397,7 +397,7 @@ namespace Buch_1_2.Tests
                 Eingeben(buchen, "txtNetto", "200");
                 Eingeben(buchen, "txtMwst_3", "7");
                 Buecher.Klicken(buchen, "txtMwst_3_Leave");
-                Assert.Equal(new[] { "214,00", "14,00", "214,00" }, new[] { feld("txtBrutto"), feld("txtMWSTBetrag"), feld("amountBox") });
+                Assert.Equal(new[] { "214,00", "14,00", "214,00" }, new[] { feld("txtBrutto"), feld("txtMWSTBetrag"), feld("txtBetrag_3") });
                 Assert.Empty(Buecher.Meldungen);
             }
         }

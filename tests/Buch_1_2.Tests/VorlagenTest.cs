@@ -55,7 +55,7 @@ namespace Buch_1_2.Tests
                 Buecher.Aufrufen(buchen, "grdHf_CellClick", grid, new DataGridViewCellEventArgs(2, 1));
                 Assert.Equal("Miete", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
                 Assert.Equal("6100", ((ComboBox)Buecher.Feld(buchen, "cmbSoll")).Text);
-                Assert.Equal("650,00", ((TextBox)Buecher.Feld(buchen, "amountBox")).Text);
+                Assert.Equal("650,00", ((TextBox)Buecher.Feld(buchen, "txtBetrag_3")).Text);
 
                 Buecher.Klicken(buchen, "löschenToolStripMenuItem1_Click");
                 grid.CurrentCell = grid[0, 0];
@@ -96,7 +96,7 @@ namespace Buch_1_2.Tests
                 grid.CurrentCell = grid[0, 0];
                 Buecher.Klicken(buchen, "cmdHf_Click");
                 Assert.Equal("Tankstelle", ((TextBox)Buecher.Feld(buchen, "txtText_3")).Text);
-                Assert.Equal("", ((TextBox)Buecher.Feld(buchen, "amountBox")).Text);
+                Assert.Equal("", ((TextBox)Buecher.Feld(buchen, "txtBetrag_3")).Text);
 
                 Buecher.Klicken(buchen, "loeschen_ohne_toolStripMenuItem2_Click");
                 grid.CurrentCell = grid[0, 0];
