@@ -1107,7 +1107,7 @@ public partial class BookingForm : Form
 
         printFont = new Font("Arial", 10, FontStyle.Regular);
 
-        pagesRechnung = (float)e.MarginBounds.Height / (float)printFont.GetHeight(e.Graphics);
+        pagesRechnung = e.MarginBounds.Height / printFont.GetHeight(e.Graphics);
 
         datei = BookingService.oeffnenSystemBu();
         inhalt = BookingService.oeffnenDateiBu(datei);
@@ -1134,7 +1134,7 @@ public partial class BookingForm : Form
         // The last split record is not printed, because the loop runs up to kNE - 2.
         ds = kNE - 1;
         // Body rows start 30 units below the header and are 15 units apart.
-        beginnOben = (float)(beginnOben + 30.0F);
+        beginnOben = beginnOben + 30.0F;
         
         for (i = zaehlBu; i < ds; i++)
         {
@@ -1145,7 +1145,7 @@ public partial class BookingForm : Form
                 e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
            }
 
-            beginnOben = (float)(beginnOben + 15);
+            beginnOben = beginnOben + 15;
             // The limit is 70 × 15 + 50 = 1100. Rows start at 50, so the 71st row reaches 1115,
             // and the page breaks after 71 rows.
             if (beginnOben > (maxzeile * 15 + 50))
@@ -1200,7 +1200,7 @@ public partial class BookingForm : Form
 
         printFont = new Font("Arial", 10, FontStyle.Regular);
 
-        pagesRechnung = (float)e.MarginBounds.Height / (float)printFont.GetHeight(e.Graphics);
+        pagesRechnung = e.MarginBounds.Height / printFont.GetHeight(e.Graphics);
 
         inhalt = BookingService.oeffnenDateiBu(dateiBuchen);
         kNE = BookingService.stringTeilenSaetzeBu(inhalt);
@@ -1220,7 +1220,7 @@ public partial class BookingForm : Form
         printFont1 = new Font("Arial", 8, FontStyle.Regular);
 
         ds = kNE - 1;
-        beginnOben = (float)(beginnOben + 30.0F);
+        beginnOben = beginnOben + 30.0F;
 
         for (i = zaehlBu; i < ds; i++)
         {
@@ -1231,7 +1231,7 @@ public partial class BookingForm : Form
                 e.Graphics.DrawString(spalte1, printFont1, Brushes.Black, spalte[j], beginnOben);
             }
 
-            beginnOben = (float)(beginnOben + 15);
+            beginnOben = beginnOben + 15;
             if (beginnOben > (maxzeile * 15 + 50))
             {
 

@@ -941,8 +941,7 @@ namespace Buch_1_2
             {
                 txtMitbuchKost_ideel.Visible = true;
                 lblKorresponK.Visible = true;
-                int iKontSu = cmbSoll.Items.Count;
-                erg = AccountService.suchKorrKontoI(iKontSu, K_BL_HA);
+                erg = AccountService.suchKorrKontoI(cmbSoll.Items.Count, K_BL_HA);
                 txtMitbuchKost_ideel.Text = erg;
                 intKennBuch = 15;
             }

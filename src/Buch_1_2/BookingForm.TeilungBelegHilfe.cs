@@ -1197,8 +1197,7 @@ namespace Buch_1_2
 			// This block runs for every answer, including No and Cancel. It reloads the booking
 			// file, assigns a fresh booking number and redraws the grid.
 			loeschen();
-			int stelle2 = BookingService.buchungsnummerErzeugen();
-			stelle_h = stelle2.ToString();
+			stelle_h = BookingService.buchungsnummerErzeugen().ToString();
 			txtBuchungsnummer_3.Text = stelle_h;
 			dateiBuchen = BookingService.oeffnenSystemBu();
 			datei = BookingService.oeffnenDateiBu(dateiBuchen);
@@ -1224,8 +1223,8 @@ namespace Buch_1_2
 			// Refreshing closes this form and opens a new instance, so all unsaved field contents
 			// are lost.
 			Close();
-			BookingForm buchungs_essen = new BookingForm();
-			buchungs_essen.Show();
+			BookingForm buchen = new BookingForm();
+			buchen.Show();
 		}
 
 
@@ -1434,8 +1433,7 @@ namespace Buch_1_2
 			else {
 				printDocBeleg.DocumentName = printDocBeleg.ToString();
 				printPreviewBeleg.Document = printDocBeleg;
-				System.Drawing.Size printPreviewDialog1 = new Size(1000, 500);
-				printPreviewBeleg.Size = printPreviewDialog1;
+				printPreviewBeleg.Size = new Size(1000, 500);
 				printPreviewBeleg.ShowDialog();
 				zwischKennBuch = 0; //'Zwischenspeicher für PrintPage zum zurückgesten für das Formular
 			}
