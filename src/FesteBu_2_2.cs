@@ -32,12 +32,12 @@ class FesteBu_2_2
     /// method that takes an index.
     /// </summary>
     private static FesteBu_2_2[] FB_2Betrag_liste = new FesteBu_2_2[30];
-    public FesteBu_2_2(string x, string y, string z, string Soll, string Haben, string B, string B1, string B2,
-                                                                                    string B3, string B4, string B5, string PreisBrutto)
+    public FesteBu_2_2(string anz, string KgLsT, string Text, string Soll, string Haben, string B, string B1, string B2,
+                                                                                    string B3, string B4, string B5, string mwst)
     {
-        this.FB_2_anz = x;
-        this.FB_2_kg_l_st = y;
-        this.FB_2_text = z;
+        this.FB_2_anz = anz;
+        this.FB_2_kg_l_st = KgLsT;
+        this.FB_2_text = Text;
         this.FB_2_soll = Soll;
         this.FB_2_haben = Haben;
         this.FB_2_betrag = B;
@@ -46,35 +46,34 @@ class FesteBu_2_2
         this.FB_2_betrag_3 = B3;
         this.FB_2_betrag_4 = B4;
         this.FB_2_betrag_5 = B5;
-        this.FB_2_mwst = PreisBrutto;
+        this.FB_2_mwst = mwst;
 
 
     }
 
     /// <summary>
     /// Stores the posting in slot anzahlZeilenAuftrag and then rewrites the whole file from slots 0
-    /// up to that index. Every lower slot must already be filled, either by SplitRecords or by
-    /// earlier calls.
+    /// up to that index. Every lower slot must already be filled, either by stringTeilenSaetzeFB_2
+    /// or by earlier calls.
     /// </summary>
-    public static int CreatePosting(int anzahlZeilenAuftrag, string namensRueckgabe_Buchung, string anz, string KgLsT,
+    public static int buchungErstellenFB_2(int anzahlZeilenAuftrag, string namensRueckgabe_Buchung, string anz, string KgLsT,
                                         string Text, string Konto_Nummer, string Gegenkonto_Nummer, string Betrag,
-                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string mwst, string Bru
+                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string Bet_5, string mwst
                                          )
     {
 
         FB_2Betrag_liste[anzahlZeilenAuftrag] = new FesteBu_2_2(anz, KgLsT, Text, Konto_Nummer, Gegenkonto_Nummer, Betrag,
-                                                             Bet_1, Bet_2, Bet_3, Bet_4, mwst, Bru
+                                                             Bet_1, Bet_2, Bet_3, Bet_4, Bet_5, mwst
 
                                                              );
 
-        // This call sets all twelve fields explicitly. The parameter mwst goes to FB_2_betrag_5
-        // and Bru goes to FB_2_mwst.
+        // This call sets all twelve fields explicitly.
         FB_2_BuchungFuellen(anzahlZeilenAuftrag, anz, KgLsT, Text, Konto_Nummer, Gegenkonto_Nummer, Betrag,
-                                                 Bet_1, Bet_2, Bet_3, Bet_4, mwst, Bru
+                                                 Bet_1, Bet_2, Bet_3, Bet_4, Bet_5, mwst
 
                                                  );
 
-        WritePostingFile(anzahlZeilenAuftrag, namensRueckgabe_Buchung);
+        dateiBuchungSchreibenFB_2(anzahlZeilenAuftrag, namensRueckgabe_Buchung);
 
         return anzahlZeilenAuftrag;
     }
@@ -84,7 +83,7 @@ class FesteBu_2_2
     /// Reads system.txt from the working directory and uses its second line as the base folder. For
     /// example, "D:\Daten" gives "D:\Daten\haeufige_Buchungen\_festeBu_2.txt".
     /// </summary>
-    public static string OpenSystemPath()
+    public static string oeffnenSystemFB_2()
     {
 
         int zaehlerSystem;
@@ -122,7 +121,7 @@ class FesteBu_2_2
         return string_System;
     }
 
-    public static string ReadFile(string dateinameBuchung)
+    public static string oeffnenDateiFB_2(string dateinameBuchung)
     {
         StreamReader datei_Haendler_neu = null;
 
@@ -142,7 +141,7 @@ class FesteBu_2_2
     /// The return value is the number of records plus one. For example, two records give 3, and an
     /// empty file gives 1 with nothing loaded.
     /// </summary>
-    public static int SplitRecords(string zeichenBuchung)
+    public static int stringTeilenSaetzeFB_2(string zeichenBuchung)
     {
         int zaehlerZeichen;
 
@@ -159,7 +158,7 @@ class FesteBu_2_2
 
         while (zaehlerZeichen < stringSplit.Length - 1)
         {
-            SplitFields(stringSplit[zaehlerZeichen], zaehlerZeichen);
+            stringTeilenFelderFB_2(stringSplit[zaehlerZeichen], zaehlerZeichen);
 
             zaehlerZeichen++;
         }
@@ -173,22 +172,22 @@ class FesteBu_2_2
     /// trailing "~" before "_" yields an empty 13th element, which is ignored. Any text field that
     /// contains "~" or "_" shifts the fields or splits the record.
     /// </summary>
-    public static void SplitFields(string strSpl, int zaefl)
+    public static void stringTeilenFelderFB_2(string strSpl, int zaefl)
     {
-            string[] test = null;
+            string[] einzelwerte = null;
 
             char[] trennung_Kunde = null;
 
             trennung_Kunde = new char[1];
             trennung_Kunde[0] = '~';
 
-            test = strSpl.Split(trennung_Kunde);
+            einzelwerte = strSpl.Split(trennung_Kunde);
 
-            FB_2Betrag_liste[zaefl] = new FesteBu_2_2(test[0], test[1], test[2], test[3], test[4], test[5], test[6],
-                                                                     test[7], test[8], test[9], test[10], test[11]);
+            FB_2Betrag_liste[zaefl] = new FesteBu_2_2(einzelwerte[0], einzelwerte[1], einzelwerte[2], einzelwerte[3], einzelwerte[4], einzelwerte[5], einzelwerte[6],
+                                                                     einzelwerte[7], einzelwerte[8], einzelwerte[9], einzelwerte[10], einzelwerte[11]);
 
-            FB_2_BuchungFuellen(zaefl, test[0], test[1], test[2], test[3], test[4], test[5], test[6],
-                                                     test[7], test[8], test[9], test[10], test[11]);
+            FB_2_BuchungFuellen(zaefl, einzelwerte[0], einzelwerte[1], einzelwerte[2], einzelwerte[3], einzelwerte[4], einzelwerte[5], einzelwerte[6],
+                                                     einzelwerte[7], einzelwerte[8], einzelwerte[9], einzelwerte[10], einzelwerte[11]);
     }
 
 
@@ -197,7 +196,7 @@ class FesteBu_2_2
     /// </summary>
     public static void FB_2_BuchungFuellen(int zaefle, string anz, string KgLsT,
                                         string Text, string Konto_Nummer, string Gegenkonto_Nummer, string Betrag,
-                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string mwst, string Bru)
+                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string Bet_5, string mwst)
     {
 
         FB_2Betrag_liste[zaefle].FB_2_anz = anz;
@@ -210,8 +209,8 @@ class FesteBu_2_2
         FB_2Betrag_liste[zaefle].FB_2_betrag_2 = Bet_2;
         FB_2Betrag_liste[zaefle].FB_2_betrag_3 = Bet_3;
         FB_2Betrag_liste[zaefle].FB_2_betrag_4 = Bet_4;
-        FB_2Betrag_liste[zaefle].FB_2_betrag_5 = mwst;
-        FB_2Betrag_liste[zaefle].FB_2_mwst = Bru;
+        FB_2Betrag_liste[zaefle].FB_2_betrag_5 = Bet_5;
+        FB_2Betrag_liste[zaefle].FB_2_mwst = mwst;
 
 
 
@@ -221,7 +220,7 @@ class FesteBu_2_2
     /// Builds all records from slot 0 to az and replaces the file contents completely. Slots above
     /// az are not written, so they are dropped from the file.
     /// </summary>
-    public static void WritePostingFile(int az, string neuname)
+    public static void dateiBuchungSchreibenFB_2(int az, string neuname)
     {                       // Informationen Buchungsdaten für Datei vorbereiten
 
         StreamWriter textDatei = null;
@@ -236,8 +235,8 @@ class FesteBu_2_2
 
         for (zae = 0; zae <= az; zae++)
         {
-            // Twelve fields, each followed by "~", then "_". SplitRecords and SplitFields rely on
-            // exactly this layout.
+            // Twelve fields, each followed by "~", then "_". stringTeilenSaetzeFB_2 and
+            // stringTeilenFelderFB_2 rely on exactly this layout.
             zu_weisen[zae] = FB_2Betrag_liste[zae].FB_2_anz +
                                           zeichenWortTrenn +
                              FB_2Betrag_liste[zae].FB_2_kg_l_st +
@@ -327,7 +326,7 @@ class FesteBu_2_2
         return betrag;
     }
 
-    public static string GetAmount1(int az)
+    public static string holenBetrag_1(int az)
     {
         string bet_1 = null;
         bet_1 = FB_2Betrag_liste[az].FB_2_betrag_1;
@@ -338,7 +337,7 @@ class FesteBu_2_2
         }
         return bet_1;
     }
-    public static string GetAmount2(int az)
+    public static string holenBetrag_2(int az)
     {
         string bet_2 = null;
         bet_2 = FB_2Betrag_liste[az].FB_2_betrag_2;
@@ -349,7 +348,7 @@ class FesteBu_2_2
         }
         return bet_2;
     }
-    public static string GetAmount3(int az)
+    public static string holenBetrag_3(int az)
     {
         string bet_3 = null;
         bet_3 = FB_2Betrag_liste[az].FB_2_betrag_3;
@@ -360,7 +359,7 @@ class FesteBu_2_2
         }
         return bet_3;
     }
-    public static string GetAmount4(int az)
+    public static string holenBetrag_4(int az)
     {
         string bet_4 = null;
         bet_4 = FB_2Betrag_liste[az].FB_2_betrag_4;
@@ -371,10 +370,9 @@ class FesteBu_2_2
         }
         return bet_4;
     }
-    public static string GetAmount5(int az)
+    public static string holenBetrag_5(int az)
     {
         string bet_5 = null;
-        // This field holds the value passed as mwst to FB_2_BuchungFuellen.
         bet_5 = FB_2Betrag_liste[az].FB_2_betrag_5;
         if (bet_5 != "")
         {
@@ -386,7 +384,7 @@ class FesteBu_2_2
     public static string holenMwst(int az)
     {
         string mwst = null;
-        // Returned unformatted. It holds the value passed as Bru.
+        // Returned unformatted.
         mwst = FB_2Betrag_liste[az].FB_2_mwst;
         return mwst;
     }

@@ -32,12 +32,12 @@ class FesteBu_3_2
     /// </summary>
     private static FesteBu_3_2[] FB_3Betrag_liste = new FesteBu_3_2[30];
 
-    public FesteBu_3_2(string x, string y, string z, string Soll, string Haben, string B, string B1, string B2,
-                                                                                    string B3, string B4, string B5, string PreisBrutto)
+    public FesteBu_3_2(string anz, string KgLsT, string Text, string Soll, string Haben, string B, string B1, string B2,
+                                                                                    string B3, string B4, string B5, string mwst)
     {
-        this.FB_3_anz = x;
-        this.FB_3_kg_l_st = y;
-        this.FB_3_text = z;
+        this.FB_3_anz = anz;
+        this.FB_3_kg_l_st = KgLsT;
+        this.FB_3_text = Text;
         this.FB_3_soll = Soll;
         this.FB_3_soll = Soll;
         this.FB_3_haben = Haben;
@@ -47,7 +47,7 @@ class FesteBu_3_2
         this.FB_3_betrag_3 = B3;
         this.FB_3_betrag_4 = B4;
         this.FB_3_betrag_5 = B5;
-        this.FB_3_mwst = PreisBrutto;
+        this.FB_3_mwst = mwst;
 
 
     }
@@ -56,25 +56,24 @@ class FesteBu_3_2
     /// Fills slot anzahlZeilenAuftrag, then rewrites the file from slot 0 through that slot. All
     /// lower slots must be non-null.
     /// </summary>
-    public static int CreatePosting(int anzahlZeilenAuftrag, string namensRueckgabe_Buchung, string anz, string KgLsT,
+    public static int buchungErstellenFB_3(int anzahlZeilenAuftrag, string namensRueckgabe_Buchung, string anz, string KgLsT,
                                         string Text, string Konto_Nummer, string Gegenkonto_Nummer, string Betrag,
-                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string mwst, string Bru
+                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string Bet_5, string mwst
                                          )
     {
 
         FB_3Betrag_liste[anzahlZeilenAuftrag] = new FesteBu_3_2(anz, KgLsT, Text, Konto_Nummer, Gegenkonto_Nummer, Betrag,
-                                                             Bet_1, Bet_2, Bet_3, Bet_4, mwst, Bru
+                                                             Bet_1, Bet_2, Bet_3, Bet_4, Bet_5, mwst
 
                                                              );
 
-        // All twelve fields are assigned here. mwst is stored in FB_3_betrag_5 and Bru in
-        // FB_3_mwst.
+        // All twelve fields are assigned here.
         FB_3_BuchungFuellen(anzahlZeilenAuftrag, anz, KgLsT, Text, Konto_Nummer, Gegenkonto_Nummer, Betrag,
-                                                 Bet_1, Bet_2, Bet_3, Bet_4, mwst, Bru
+                                                 Bet_1, Bet_2, Bet_3, Bet_4, Bet_5, mwst
 
                                                  );
 
-        WritePostingFile(anzahlZeilenAuftrag, namensRueckgabe_Buchung);
+        dateiBuchungSchreibenFB_3(anzahlZeilenAuftrag, namensRueckgabe_Buchung);
 
         return anzahlZeilenAuftrag;
     }
@@ -84,7 +83,7 @@ class FesteBu_3_2
     /// The second line of system.txt in the working directory is the base folder. "D:\Daten" gives
     /// "D:\Daten\haeufige_Buchungen\_festeBu_3.txt".
     /// </summary>
-    public static string OpenSystemPath()
+    public static string oeffnenSystemFB_3()
     {
 
         int zaehlerSystem;
@@ -122,7 +121,7 @@ class FesteBu_3_2
         return string_System;
     }
 
-    public static string ReadFile(string dateinameBuchung)
+    public static string oeffnenDateiFB_3(string dateinameBuchung)
     {
         StreamReader datei_Haendler_neu = null;
 
@@ -141,7 +140,7 @@ class FesteBu_3_2
     /// The final "_" leaves an empty trailing element, which is not parsed. The return value is the
     /// record count plus one: three records give 4, and an empty file gives 1.
     /// </summary>
-    public static int SplitRecords(string zeichenBuchung)
+    public static int stringTeilenSaetzeFB_3(string zeichenBuchung)
     {
         int zaehlerZeichen;
 
@@ -158,7 +157,7 @@ class FesteBu_3_2
 
         while (zaehlerZeichen < stringSplit.Length - 1)
         {
-            SplitFields(stringSplit[zaehlerZeichen], zaehlerZeichen);
+            stringTeilenFelderFB_3(stringSplit[zaehlerZeichen], zaehlerZeichen);
 
             zaehlerZeichen++;
         }
@@ -171,22 +170,22 @@ class FesteBu_3_2
     /// Needs twelve "~"-separated fields. Fewer fields throw, and a "~" or "_" inside a field
     /// breaks the record layout. The empty element after the last "~" is ignored.
     /// </summary>
-    public static void SplitFields(string strSpl, int zaefl)
+    public static void stringTeilenFelderFB_3(string strSpl, int zaefl)
     {
-        string[] test = null;
+        string[] einzelwerte = null;
 
         char[] trennung_Kunde = null;
 
         trennung_Kunde = new char[1];
         trennung_Kunde[0] = '~';
 
-        test = strSpl.Split(trennung_Kunde);
+        einzelwerte = strSpl.Split(trennung_Kunde);
 
-        FB_3Betrag_liste[zaefl] = new FesteBu_3_2(test[0], test[1], test[2], test[3], test[4], test[5], test[6],
-                                                                 test[7], test[8], test[9], test[10], test[11]);
+        FB_3Betrag_liste[zaefl] = new FesteBu_3_2(einzelwerte[0], einzelwerte[1], einzelwerte[2], einzelwerte[3], einzelwerte[4], einzelwerte[5], einzelwerte[6],
+                                                                 einzelwerte[7], einzelwerte[8], einzelwerte[9], einzelwerte[10], einzelwerte[11]);
 
-        FB_3_BuchungFuellen(zaefl, test[0], test[1], test[2], test[3], test[4], test[5], test[6],
-                                                 test[7], test[8], test[9], test[10], test[11]);
+        FB_3_BuchungFuellen(zaefl, einzelwerte[0], einzelwerte[1], einzelwerte[2], einzelwerte[3], einzelwerte[4], einzelwerte[5], einzelwerte[6],
+                                                 einzelwerte[7], einzelwerte[8], einzelwerte[9], einzelwerte[10], einzelwerte[11]);
     }
 
 
@@ -195,7 +194,7 @@ class FesteBu_3_2
     /// </summary>
     public static void FB_3_BuchungFuellen(int zaefle,string anz, string KgLsT,
                                         string Text, string Konto_Nummer, string Gegenkonto_Nummer, string Betrag,
-                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string mwst, string Bru)
+                                         string Bet_1, string Bet_2, string Bet_3, string Bet_4, string Bet_5, string mwst)
     {
 
         FB_3Betrag_liste[zaefle].FB_3_anz = anz;
@@ -208,8 +207,8 @@ class FesteBu_3_2
         FB_3Betrag_liste[zaefle].FB_3_betrag_2 = Bet_2;
         FB_3Betrag_liste[zaefle].FB_3_betrag_3 = Bet_3;
         FB_3Betrag_liste[zaefle].FB_3_betrag_4 = Bet_4;
-        FB_3Betrag_liste[zaefle].FB_3_betrag_5 = mwst;
-        FB_3Betrag_liste[zaefle].FB_3_mwst = Bru;
+        FB_3Betrag_liste[zaefle].FB_3_betrag_5 = Bet_5;
+        FB_3Betrag_liste[zaefle].FB_3_mwst = mwst;
 
 
 
@@ -218,7 +217,7 @@ class FesteBu_3_2
     /// <summary>
     /// Replaces the file with slots 0..az. Entries above az are lost from the file.
     /// </summary>
-    public static void WritePostingFile(int az, string neuname)
+    public static void dateiBuchungSchreibenFB_3(int az, string neuname)
     {                       // Informationen Buchungsdaten für Datei vorbereiten
 
         StreamWriter textDatei = null;
@@ -324,7 +323,7 @@ class FesteBu_3_2
         return betrag;
     }
 
-    public static string GetAmount1(int az)
+    public static string holenBetrag_1(int az)
     {
         string bet_1 = null;
         bet_1 = FB_3Betrag_liste[az].FB_3_betrag_1;
@@ -335,7 +334,7 @@ class FesteBu_3_2
         }
         return bet_1;
     }
-    public static string GetAmount2(int az)
+    public static string holenBetrag_2(int az)
     {
         string bet_2 = null;
         bet_2 = FB_3Betrag_liste[az].FB_3_betrag_2;
@@ -346,7 +345,7 @@ class FesteBu_3_2
         }
         return bet_2;
     }
-    public static string GetAmount3(int az)
+    public static string holenBetrag_3(int az)
     {
         string bet_3 = null;
         bet_3 = FB_3Betrag_liste[az].FB_3_betrag_3;
@@ -357,7 +356,7 @@ class FesteBu_3_2
         }
         return bet_3;
     }
-    public static string GetAmount4(int az)
+    public static string holenBetrag_4(int az)
     {
         string bet_4 = null;
         bet_4 = FB_3Betrag_liste[az].FB_3_betrag_4;
@@ -369,10 +368,9 @@ class FesteBu_3_2
         return bet_4;
     }
 
-    public static string GetAmount5(int az)
+    public static string holenBetrag_5(int az)
     {
         string bet_5 = null;
-        // Holds the value passed as mwst.
         bet_5 = FB_3Betrag_liste[az].FB_3_betrag_5;
         if (bet_5 != "")
         {
@@ -384,7 +382,7 @@ class FesteBu_3_2
     public static string holenMwst(int az)
     {
         string mwst = null;
-        // Unformatted. It holds the value passed as Bru.
+        // Unformatted.
         mwst = FB_3Betrag_liste[az].FB_3_mwst;
         return mwst;
     }

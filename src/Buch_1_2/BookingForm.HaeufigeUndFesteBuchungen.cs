@@ -55,11 +55,11 @@ public partial class BookingForm : Form
         fileFB_1 = FesteBu_1_2.oeffnenSystemFB_1();
         zeileFB_1 = FesteBu_1_2.oeffnenDateiFB_1(fileFB_1);
 
-        fileFB_2 = FesteBu_2_2.OpenSystemPath();
-        zeileFB_2 = FesteBu_2_2.ReadFile(fileFB_2);
+        fileFB_2 = FesteBu_2_2.oeffnenSystemFB_2();
+        zeileFB_2 = FesteBu_2_2.oeffnenDateiFB_2(fileFB_2);
 
-        fileFB_3 = FesteBu_3_2.OpenSystemPath();
-        zeileFB_3 = FesteBu_3_2.ReadFile(fileFB_3);
+        fileFB_3 = FesteBu_3_2.oeffnenSystemFB_3();
+        zeileFB_3 = FesteBu_3_2.oeffnenDateiFB_3(fileFB_3);
 
 
         
@@ -1563,7 +1563,7 @@ public partial class BookingForm : Form
         {
             return FesteBu_1_2.oeffnenSystemFB_1();
         }
-        return n == 2 ? FesteBu_2_2.OpenSystemPath() : FesteBu_3_2.OpenSystemPath();
+        return n == 2 ? FesteBu_2_2.oeffnenSystemFB_2() : FesteBu_3_2.oeffnenSystemFB_3();
     }
 
     /// <summary>
@@ -1584,11 +1584,11 @@ public partial class BookingForm : Form
         }
         else if (n == 2)
         {
-            anzahl = FesteBu_2_2.SplitRecords(FesteBu_2_2.ReadFile(datei));
+            anzahl = FesteBu_2_2.stringTeilenSaetzeFB_2(FesteBu_2_2.oeffnenDateiFB_2(datei));
         }
         else
         {
-            anzahl = FesteBu_3_2.SplitRecords(FesteBu_3_2.ReadFile(datei));
+            anzahl = FesteBu_3_2.stringTeilenSaetzeFB_3(FesteBu_3_2.oeffnenDateiFB_3(datei));
         }
         for (int i = 0; i < anzahl - 1; i++)
         {
@@ -1601,14 +1601,14 @@ public partial class BookingForm : Form
             else if (n == 2)
             {
                 werte = new string[] { FesteBu_2_2.holenAnz(i), FesteBu_2_2.holenKg_L_St(i), FesteBu_2_2.holenText(i), FesteBu_2_2.holenSoll(i), FesteBu_2_2.holenHaben(i),
-                    FesteBu_2_2.holenBetrag(i), FesteBu_2_2.GetAmount1(i), FesteBu_2_2.GetAmount2(i), FesteBu_2_2.GetAmount3(i), FesteBu_2_2.GetAmount4(i),
-                    FesteBu_2_2.GetAmount5(i), FesteBu_2_2.holenMwst(i) };
+                    FesteBu_2_2.holenBetrag(i), FesteBu_2_2.holenBetrag_1(i), FesteBu_2_2.holenBetrag_2(i), FesteBu_2_2.holenBetrag_3(i), FesteBu_2_2.holenBetrag_4(i),
+                    FesteBu_2_2.holenBetrag_5(i), FesteBu_2_2.holenMwst(i) };
             }
             else
             {
                 werte = new string[] { FesteBu_3_2.holenAnz(i), FesteBu_3_2.holenKg_L_St(i), FesteBu_3_2.holenText(i), FesteBu_3_2.holenSoll(i), FesteBu_3_2.holenHaben(i),
-                    FesteBu_3_2.holenBetrag(i), FesteBu_3_2.GetAmount1(i), FesteBu_3_2.GetAmount2(i), FesteBu_3_2.GetAmount3(i), FesteBu_3_2.GetAmount4(i),
-                    FesteBu_3_2.GetAmount5(i), FesteBu_3_2.holenMwst(i) };
+                    FesteBu_3_2.holenBetrag(i), FesteBu_3_2.holenBetrag_1(i), FesteBu_3_2.holenBetrag_2(i), FesteBu_3_2.holenBetrag_3(i), FesteBu_3_2.holenBetrag_4(i),
+                    FesteBu_3_2.holenBetrag_5(i), FesteBu_3_2.holenMwst(i) };
             }
             grdFest.Rows.Add(Array.ConvertAll(werte, w => (object)Convert.ToString(w).Trim()));
         }
@@ -1673,12 +1673,12 @@ public partial class BookingForm : Form
                 }
                 else if (n == 2)
                 {
-                    FesteBu_2_2.CreatePosting(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
+                    FesteBu_2_2.buchungErstellenFB_2(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
                         feld[zeile, 6], feld[zeile, 7], feld[zeile, 8], feld[zeile, 9], feld[zeile, 10], feld[zeile, 11]);
                 }
                 else
                 {
-                    FesteBu_3_2.CreatePosting(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
+                    FesteBu_3_2.buchungErstellenFB_3(zeile, datei, feld[zeile, 0], feld[zeile, 1], feld[zeile, 2], feld[zeile, 3], feld[zeile, 4], feld[zeile, 5],
                         feld[zeile, 6], feld[zeile, 7], feld[zeile, 8], feld[zeile, 9], feld[zeile, 10], feld[zeile, 11]);
                 }
             }
