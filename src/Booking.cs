@@ -817,8 +817,7 @@ internal class BookingService
         // The slot after the last record is emptied, so a booking left there by a longer journal
         // read before is not taken for one of this file.
         journal[satz.Length - 1] = new BookingService("", "", "", "", "", "", "", "", "");
-            int anzahl = satz.Length;
-            return anzahl;
+        return satz.Length;
     }
     //Buch_2
     public static void stringTeilenFelderBu(string feld, int i)
@@ -1100,25 +1099,25 @@ internal class BookingService
     public static int verkauf_kauf(string soll, string haben, bool pruefen)
     {
         int ia;
-        string war;
+        string vergleichSoll;
         string vergleichHaben;
         bool recht;
+        string system = null;
         string inhalt = null;
-        string juhalt = null;
         string kkgruppe=null;
         string akgruppe=null;
         string kkart = null;
         string akart = null;
         
         int maxDatensatz;
-        inhalt = AccountService.oeffnenSystem();
-        juhalt = AccountService.oeffnenDatei(inhalt);
-        maxDatensatz = AccountService.stringTeilenSaetze(juhalt);
+        system = AccountService.oeffnenSystem();
+        inhalt = AccountService.oeffnenDatei(system);
+        maxDatensatz = AccountService.stringTeilenSaetze(inhalt);
 
         for (ia = 0; ia < maxDatensatz; ia++)
         {
-            war = AccountService.holenKontonummer(ia);
-            if (war == soll)
+            vergleichSoll = AccountService.holenKontonummer(ia);
+            if (vergleichSoll == soll)
             {
                 kkgruppe = AccountService.holenKontengruppe(ia);
                 kkart = AccountService.holenKontenart(ia);
@@ -1302,8 +1301,6 @@ internal class BookingService
     */
     public static void letztenDatensatzLoesch(int anzzeile)
     {
-        string igleinknd;
-        igleinknd = Convert.ToString(anzzeile);
         journal[anzzeile] = new BookingService("", "", "", "", "", "", "", "", ""); buchungFuellen(anzzeile, "", "", "", "", "", "", "", "", "");
     }
 }
