@@ -18,10 +18,10 @@ class Abrechnungskonto_Haben_2
     private double betrag_h;
 
     //Dienst: Konstruktor
-    public Abrechnungskonto_Haben_2(string a, string datum, string anz, string kg_l_stk, string text, string soll, string haben, string bet)
+    public Abrechnungskonto_Haben_2(string nr, string datum, string anz, string kg_l_stk, string text, string soll, string haben, string bet)
     {
         //Dienst: Zuweisung der einzelnen Werte
-        this.buchungsnummer_h = a;
+        this.buchungsnummer_h = nr;
         this.datum_h = datum;
         if (anz != "")
         {
@@ -147,7 +147,6 @@ class Abrechnungskonto_Haben_2
     public static int suchenAnzahl()
     {
         int i;
-        int result;
         string sn = null;
 
         // Returns the index of the first empty or null slot, or 1500 if every slot is filled.
@@ -166,8 +165,7 @@ class Abrechnungskonto_Haben_2
                 break;
             }
         }
-        result = i;
-        return result;
+        return i;
     }
 
     public static string holenBuchungsnummer(int i)
@@ -182,16 +180,14 @@ class Abrechnungskonto_Haben_2
             abrechnungskonto_haben[i] = new Abrechnungskonto_Haben_2("", "", "", "", "", "", "", "");
         }
 
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenDatum(int i)
     {
         string temp = null;
         temp = abrechnungskonto_haben[i].datum_h;
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenAnzahl(int i)
@@ -206,8 +202,7 @@ class Abrechnungskonto_Haben_2
         {
             temp = "";
         }
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenKgStL(int i)
@@ -221,17 +216,14 @@ class Abrechnungskonto_Haben_2
         {
         }
 
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenText(int i)
     {
         string temp = null;
         temp = abrechnungskonto_haben[i].text_h;
-        string result = temp;
-
-        return result;
+        return temp;
     }
 
     public static string holenBetrag(int i)
@@ -241,24 +233,21 @@ class Abrechnungskonto_Haben_2
         temp_1 = abrechnungskonto_haben[i].betrag_h;
         // Eight wide with two decimals, e.g. 7.5 gives "    7.50".
         temp = String.Format("{0,8:#.00}", temp_1);
-        String result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenSoll(int i)
     {
         string temp = null;
         temp = abrechnungskonto_haben[i].soll_h;
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenHaben(int i)
     {
         string temp = null;
         temp = abrechnungskonto_haben[i].haben_h;
-        string result = temp;
-        return result;
+        return temp;
     }
 
 }

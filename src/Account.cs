@@ -118,14 +118,14 @@ internal class AccountService
     /// any '_', such as the "false" that oeffnenDatei returns on failure, gives 1 and parses
     /// nothing.
     /// </summary>
-    public static int stringTeilenSaetze(string sentences)
+    public static int stringTeilenSaetze(string inhalt)
     {
         int i;
         string[] saetze = null;
         char satzTrenner =  '_';
         char[] unter = {satzTrenner};
 
-        saetze = sentences.Split(unter);
+        saetze = inhalt.Split(unter);
         for(i=0; i<saetze.Length-1; i++){
             stringTeilenFelder(saetze[i], i);
         }
@@ -686,10 +686,7 @@ public static String holenAbschrProzente(int zaehler){
 
     //Globale Variablen  
         public static int holenStart(){
-            int ergebnis;
-            int wert = intStart;
-            ergebnis = wert;
-            return ergebnis;
+            return intStart;
         }
 
         public static void setStart(int zaehler){
@@ -731,8 +728,7 @@ public static String holenAbschrProzente(int zaehler){
         globalFehl = wertFehl;
     }
      public static bool getFehlAbrech(){
-        bool ergebnis = globalFehl;
-        return ergebnis;
+        return globalFehl;
     }
     //globale Werte  
         private static int intStart = 0; 

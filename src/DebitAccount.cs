@@ -18,10 +18,10 @@ class DebitAccount
     private double betrag_s;
 
     //Dienst: Konstruktor
-    public DebitAccount(string a, string datum, string anz, string kg_l_stk, string text, string soll, string haben, string bet)
+    public DebitAccount(string nr, string datum, string anz, string kg_l_stk, string text, string soll, string haben, string bet)
     {
         //Dienst: Zuweisung der einzelnen Werte
-        this.buchungsnummer_s = a;
+        this.buchungsnummer_s = nr;
         this.datum_s = datum;
         if (anz != "") 
         {
@@ -150,7 +150,6 @@ class DebitAccount
     public static int suchenAnzahl()
     {
         int i;
-        int result;
         string sn = null;
 
         // The count is the index of the first empty or never-created slot, so it relies on filled
@@ -170,8 +169,7 @@ class DebitAccount
                 break;
             }
         }
-        result = i;
-        return result;
+        return i;
     }
 
     public static string holenBuchungsnummer(int i)
@@ -186,16 +184,14 @@ class DebitAccount
         {
             abrechnungskonto[i] = new DebitAccount("", "", "", "", "", "", "", "");
         }
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenDatum(int i)
     {
         string temp = null;
         temp = abrechnungskonto[i].datum_s;
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenAnzahl(int i)
@@ -211,8 +207,7 @@ class DebitAccount
         {
             temp = "";
         }
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenKgStL(int i)
@@ -221,16 +216,14 @@ class DebitAccount
 
         temp = abrechnungskonto[i].kg_stk_l_s;
 
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenText(int i)
     {
         string temp = null;
         temp = abrechnungskonto[i].text_s;
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenBetrag(int i)
@@ -241,24 +234,20 @@ class DebitAccount
         // Right-aligned in eight characters with two decimals, e.g. 12.5 becomes "   12.50" and 0
         // becomes "     .00".
         temp = String.Format("{0,8:#.00}", temp_1);
-        int temp_2 = temp.Length;
-        String result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenSoll(int i)
     {
         string temp = null;
         temp = abrechnungskonto[i].soll_s;
-        string result = temp;
-        return result;
+        return temp;
     }
 
     public static string holenHaben(int i)
     {
         string temp = null;
         temp = abrechnungskonto[i].haben_s;
-        string result = temp;
-        return result;
+        return temp;
     }
 }

@@ -92,75 +92,48 @@ class TotalAccount
     //Dienst: get-Methoden für die Werte im Gesamtabrechnungskonto
     public static double holenSummeSoll(int i)
     {
-        double result;
-        double tmp = summeSoll;
-
-        result = tmp;
-        return result;
+        return summeSoll;
     }
 
     public static double holenSummeHaben(int i)
     {
-        double result;
-        double tmp = summeHaben;
-        result = tmp;
-        return result;
+        return summeHaben;
     }
 
     public static double holenSaldoSoll(int i)
     {
-        double result;
-        double tmp = saldoSoll;
-        result = tmp;
-        return result;
+        return saldoSoll;
     }
 
     public static double holenSaldoHaben(int i)
     {
-        double result;
-        double tmp = saldoHaben;
-
-        result = tmp;
-        return result;
+        return saldoHaben;
     }
 
     public static double holenSummeAnzSoll(int i)
     {
-        double result;
-        double tmp = summeAnzSoll;
-        result = tmp;
-        return result;
+        return summeAnzSoll;
     }
 
     public static double holenSummeAnzHaben(int i)
     {
-        double result;
-        double tmp = summeAnzHaben;
-        result = tmp;
-        return result;
+        return summeAnzHaben;
     }
 
     public static double holenSaldoAnzSoll(int i)
     {
-        double result;
-        double tmp = saldoAnzSoll;
-        result = tmp;
-        return result;
+        return saldoAnzSoll;
     }
 
     public static double holenSaldoAnzHaben(int i)
     {
-        double result;
-        double tmp = saldoAnzHaben;
-        result = tmp;
-        return result;
+        return saldoAnzHaben;
     }
 
     public static string holenKg_l_st_ges(int i)
     {
         string temp = null;
         temp = ges_kg_l_st;
-        string result = temp;
-        return result;
+        return temp;
     }
 }

@@ -64,8 +64,8 @@ class exportDaten
 
         // Only the first two lines are used; with fewer lines the path is built from null, giving
         // a path starting with "\Export\".
-        uCbeProgramme = (string)tabelle[0];
-        uCbeMeinDokumente = (string)tabelle[1];
+        uCbeProgramme = tabelle[0];
+        uCbeMeinDokumente = tabelle[1];
         // For zeichen "K" on 05.03.2024 this gives "<folder>\Export\K_05.03.2024_export.xls".
         ergebnis = uCbeMeinDokumente + @"\Export\" + zeichen + "_" + datum + @"_export.xls";
         datei.Close();
