@@ -66,30 +66,24 @@ class AccountPlan
     //Dienst: einzelne Konten für die Level ermitteln
     public static string holenLevel(int i, int j)
     {
-        string result;
         string temp = null;
-        string nullString;
 
-        int z = j;
         try
         {
             temp = planLevel[i,j];
         }
         catch (NullReferenceException)
         {
-            nullString = "False";
-            result = nullString;
-            return result;
+            return "False";
         }
-        result = temp;
-        return result;
+        return temp;
     }
 
     //Dienst: für die Buchung des Kontos die passende Levelstelle im Kontenrahmen suchen
     public static int suchenLevel(string konto)
     {
         int j = -1;
-        int l, k, i;
+        int l, i;
         string temp;
 
         for (i = 0; i < 11; i++)
@@ -101,14 +95,12 @@ class AccountPlan
                     temp = planLevel[j, l];
                     if (temp == konto)
                     {
-                        k = j;
-                        return k;
+                        return j;
                     }
                 }
             }
         }
-        k = j;
-        return k;
+        return j;
     }
 
     //Dienst: Zuweisung eines Konto zu einem Abrechnungskonto
@@ -150,7 +142,7 @@ class AccountPlan
     }
 
     //Dienst: für jedes Abrechnungskonto fortlaufend die zugeordneten Aufwands- bzw. Ertragskonten bestimmen
-    public static int abrechnen(int kay, int anz, int anzKom)
+    public static int abrechnen(int endeListe, int anz, int anzKom)
     {
         int q;
         string temp = null;
@@ -159,12 +151,12 @@ class AccountPlan
         string text;
         string abrKto = null;
         double gesSaldoSoll, gesSaldoHaben;
-        string tmp_gesAnzSaldo, tmp_gesSaldo, tmp_gesSaldoAnzHaben, tmp_gesSaldoAnzSoll, kontoBez;
+        string tmp_gesSaldoAnzHaben, tmp_gesSaldoSoll, tmp_gesSaldoHaben, tmp_gesSaldoAnzSoll, kontoBez;
         string kg_llg;
         // New transfer postings start at anz-1, which is also the number of postings scanned, so
         // each account also sees the transfers already added.
         q = anz - 1;
-        for (i = kay; i >= 0; i--)    //für jede Buchung starten wir mit dem weitesten Zweig des Levels
+        for (i = endeListe; i >= 0; i--)    //für jede Buchung starten wir mit dem weitesten Zweig des Levels
         {                    
             temp = listAbrKonten[i];
 
@@ -174,19 +166,19 @@ class AccountPlan
 
             DebitAccount.setSollAbrKto(q, temp, a); //Kontensollbuchungen
             Abrechnungskonto_Haben_2.setHabenAbrKto(q, temp); //Kontenhabenbuchungen
-            TotalAccount.setDatenAbrKonten(kay); //Daten für das Gesamtabrechnungskonto
+            TotalAccount.setDatenAbrKonten(endeListe); //Daten für das Gesamtabrechnungskonto
 
             //Anlegen der Buchungsetzung für das Gesamtkonto
             gesSaldoSoll = TotalAccount.holenSaldoSoll(a);
             gesSaldoHaben = TotalAccount.holenSaldoHaben(a);
-            tmp_gesSaldo = Convert.ToString(gesSaldoSoll);
-            tmp_gesSaldoAnzHaben = Convert.ToString(gesSaldoHaben);
+            tmp_gesSaldoSoll = Convert.ToString(gesSaldoSoll);
+            tmp_gesSaldoHaben = Convert.ToString(gesSaldoHaben);
 
-            double tmp_gesAnzSaldo1, gesAnzSaldoSoll;
+            double gesAnzSaldoHaben, gesAnzSaldoSoll;
             gesAnzSaldoSoll = TotalAccount.holenSaldoAnzSoll(a);
             tmp_gesSaldoAnzSoll = Convert.ToString(gesAnzSaldoSoll);
-            tmp_gesAnzSaldo1 = TotalAccount.holenSaldoAnzHaben(a);
-            tmp_gesAnzSaldo = Convert.ToString(tmp_gesAnzSaldo1);
+            gesAnzSaldoHaben = TotalAccount.holenSaldoAnzHaben(a);
+            tmp_gesSaldoAnzHaben = Convert.ToString(gesAnzSaldoHaben);
             kg_llg = TotalAccount.holenKg_l_st_ges(a);
             a = AccountService.suchenIndexKonto(anzKom + 1, temp);
             kontoBez = AccountService.holenKonto(a);
@@ -197,14 +189,14 @@ class AccountPlan
             // posting.
             if (gesSaldoSoll < gesSaldoHaben)
             {
-                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
-                BookingService.buchungFuellen(q, "Nr", "", tmp_gesAnzSaldo, kg_llg, text, temp, abrKto, tmp_gesSaldoAnzHaben, "");
+                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesSaldoAnzHaben, kg_llg, text, temp, abrKto, tmp_gesSaldoHaben, "");
+                BookingService.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzHaben, kg_llg, text, temp, abrKto, tmp_gesSaldoHaben, "");
                 q = q + 1;
             }
             if (gesSaldoHaben < gesSaldoSoll)
             {
-                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
-                BookingService.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldo, "");
+                BookingService.journal[q] = new BookingService("Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldoSoll, "");
+                BookingService.buchungFuellen(q, "Nr", "", tmp_gesSaldoAnzSoll, kg_llg, text, abrKto, temp, tmp_gesSaldoSoll, "");
                 q = q + 1;
             }
         }

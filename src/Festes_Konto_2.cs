@@ -22,19 +22,19 @@ class Festes_Konto_2
 
 
     //Konstruktor zum Klassenaufruf
-    public Festes_Konto_2(String e, String s, String t, String z)
+    public Festes_Konto_2(String kontonummer, String konto, String abrechnungskonto, String kontenart)
     {
-        F_kontonummer = e;
-        F_konto = s;
-        F_abrechnungskonto = t;
-        F_kontenart = z;
+        F_kontonummer = kontonummer;
+        F_konto = konto;
+        F_abrechnungskonto = abrechnungskonto;
+        F_kontenart = kontenart;
     }
 
     //Objekt erstellen
-    public static int kontoErstellenF(int i_anzahlDatensatz, String datei, String e, String s, String t, String z)
+    public static int kontoErstellenF(int i_anzahlDatensatz, String datei, String kontonummer, String konto, String abrechnungskonto, String kontenart)
     {
-        F_kontenliste[i_anzahlDatensatz] = new Festes_Konto_2(e, s, t, z);
-        F_kontoFuellen(i_anzahlDatensatz, e, s, t, z);
+        F_kontenliste[i_anzahlDatensatz] = new Festes_Konto_2(kontonummer, konto, abrechnungskonto, kontenart);
+        F_kontoFuellen(i_anzahlDatensatz, kontonummer, konto, abrechnungskonto, kontenart);
         dateiKontoSchreibenF(i_anzahlDatensatz, datei);
         return i_anzahlDatensatz;
     }
@@ -77,7 +77,6 @@ class Festes_Konto_2
         System.IO.StreamReader eingabe = null;
         String ges;
         String z = null;
-        String s;
         try
         {
             eingabe = new System.IO.StreamReader(datei);
@@ -87,9 +86,7 @@ class Festes_Konto_2
         }
         catch(System.Exception _exception3)
         {
-            s = "Erst Öffnen";
-
-            ges = s;
+            ges = "Erst Öffnen";
         }
         return ges;
     }
@@ -138,12 +135,12 @@ class Festes_Konto_2
     }
 
     //Datensätze Füllen
-    public static void F_kontoFuellen(int i_anzahlDatensatz, String e, String s, String t, String z)
+    public static void F_kontoFuellen(int i_anzahlDatensatz, String kontonummer, String konto, String abrechnungskonto, String kontenart)
     {
-        F_kontenliste[i_anzahlDatensatz].F_kontonummer = e;
-        F_kontenliste[i_anzahlDatensatz].F_konto = s;
-        F_kontenliste[i_anzahlDatensatz].F_abrechnungskonto = t;
-        F_kontenliste[i_anzahlDatensatz].F_kontenart = z;
+        F_kontenliste[i_anzahlDatensatz].F_kontonummer = kontonummer;
+        F_kontenliste[i_anzahlDatensatz].F_konto = konto;
+        F_kontenliste[i_anzahlDatensatz].F_abrechnungskonto = abrechnungskonto;
+        F_kontenliste[i_anzahlDatensatz].F_kontenart = kontenart;
     }
 
     //Datei schreiben
@@ -248,13 +245,11 @@ class Festes_Konto_2
     {
         System.IO.StreamWriter stout;
         System.String s_inhaltFestesKonto, s_pfadZielDatei;
-        System.String s = null;
         s_inhaltFestesKonto = null;
         s_pfadZielDatei = null;
 
         stout = null;
-        s = oeffnenDateiF(s_pfadImportDatei);
-        s_inhaltFestesKonto = s;
+        s_inhaltFestesKonto = oeffnenDateiF(s_pfadImportDatei);
         if (s_inhaltFestesKonto == "Erst Öffnen")
         {
             return s_inhaltFestesKonto;
