@@ -702,7 +702,7 @@ namespace Buch_1_2
         {
             e.HasMorePages = false;
 	        int zeilen = 50;
-	        Font font = new Font("Arial", (float)8, FontStyle.Regular);
+	        Font font = new Font("Arial", 8, FontStyle.Regular);
 
             int i, zz, j = 10;
             float y;
@@ -723,15 +723,15 @@ namespace Buch_1_2
             setSpUeberschriftKGrp();
 
             // Headings are at y = 20 and the first data row is at 50. Each row adds 15.
-            y = (float)20;
+            y = 20;
             for (i = 0; i < j; i++)
             {
                 schritt=spKtoGrp[i];
                 e.Graphics.DrawString(schritt, font, Brushes.Black, spalte[i], y);
             }
 
-            font1 = new Font("Arial", (float)7, FontStyle.Regular );
-            y = (float)(y+30);
+            font1 = new Font("Arial", 7, FontStyle.Regular );
+            y = y+30;
 
             // Prints every grid row up to the first empty one; the columns fill from the top.
             for (zz = zaehlKG;zz < grdKontengruppen.RowCount; zz++)
@@ -754,10 +754,10 @@ namespace Buch_1_2
                     }
                     e.Graphics.DrawString(schritt, font1, Brushes.Black, spalte[i], y);
                 }
-                y = (float)(y + 15);
+                y = y + 15;
                 // Page limit is 50 * 15 + 50 = 800, so a new page is needed after 51 rows
                 // (50 + 51 * 15 = 815).
-                if (y > ((float)(zeilen*15+50)))
+                if (y > zeilen*15+50)
                 {
                     e.HasMorePages = true;
                     zaehlKG = zz+1;
@@ -851,22 +851,22 @@ namespace Buch_1_2
             text = BookingService.s_h_umwandeln(text);
             // Suchen des Kontos
 
-	        int AnzahlX;
+	        int index;
             // anzDatensaetze is the count from the last grid load or print, not a fresh read of
             // the file.
-            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze, text);
+            index = AccountService.suchenIndexKonto(anzDatensaetze, text);
      
-            AccountService.setStart(AnzahlX);
-            AccountEditorForm zmsg = new AccountEditorForm();
-            zmsg.Text = "Konten";
-            zmsg.Show();
+            AccountService.setStart(index);
+            AccountEditorForm konten = new AccountEditorForm();
+            konten.Text = "Konten";
+            konten.Show();
         }
 
         private void abrechnungToolStripMenuItem_Click(object sender, EventArgs e)
         {
 	         bool blfehlAbr;
 	         string text = null;
-             frmAbrechnung zmsg = null;
+             frmAbrechnung abrechnung = null;
 
             // a and n are read but not used in this method.
             int a = grdKontengruppen.RowCount;
@@ -889,19 +889,19 @@ namespace Buch_1_2
 	        text=BookingService.s_h_umwandeln(text);
             // Suchen des Kontos
            
-	        int AnzahlX;
-            AnzahlX = AccountService.suchenIndexKonto(anzDatensaetze, text);
-            AccountService.setStart(AnzahlX);
+	        int index;
+            index = AccountService.suchenIndexKonto(anzDatensaetze, text);
+            AccountService.setStart(index);
 
             // The settlement form is created before the error flag is read. If getFehlAbrech
             // reports an error, the form is never shown.
-            zmsg = new frmAbrechnung();
+            abrechnung = new frmAbrechnung();
 	        blfehlAbr = AccountService.getFehlAbrech();
             if (blfehlAbr == true)
             {
                 return;
             }
-            zmsg.Show();
+            abrechnung.Show();
         }
 
 
