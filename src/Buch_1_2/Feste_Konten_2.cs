@@ -118,9 +118,8 @@ namespace Buch_1_2
 
                 AccountService.kontoErstellen(f_Konten[idx, 0], f_Konten[idx, 1], f_Konten[idx, 2], f_Konten[idx, 3], "", "Festes Konto", "", "", "", "", "");
             }
-            bool valide = false;
             // Always returns false.
-            return valide;
+            return false;
         }
 
         /// <summary>
@@ -274,14 +273,11 @@ namespace Buch_1_2
 
         private void Feste_Konten_2_Shown(object sender, EventArgs e)
         {
-            bool z;
             StreamWriter s;
             string s_datei;
             s = null;
             BringToFront();
-            // The assignment makes the right side always true, so this compares the shared flag
-            // with true.
-            if (neuF_konten == (z = true))
+            if (neuF_konten == true)
             {
                 DialogResult result1 = MessageBox.Show("Sie können die Konten jetzt noch ändern, speichern Sie anschließend die Festen Konten ab \n diese können im Anschluss nicht mehr geändert werden. ", "Hinweis", MessageBoxButtons.OKCancel);
                 if (result1 == DialogResult.Cancel)

@@ -79,7 +79,7 @@ namespace Buch_1_2
         /// </summary>
         protected int checkDatEnd(String pfad)
         {
-            int tday;
+            int art;
              String[] satz;
              char[] sp;
              sp = new char[1];
@@ -89,21 +89,21 @@ namespace Buch_1_2
             // so "Daten.XLSX" yields 3. A path without a dot compares the whole path.
             if(satz[satz.Length - 1] == "xls")
              {
-                tday = 0;
+                art = 0;
             }
             else if (satz[satz.Length - 1] == "xlsx")
             {
-                tday = 1;
+                art = 1;
             }
             else if (satz[satz.Length - 1] == "csv")
             {
-                tday = 2;
+                art = 2;
             }
              else
             {
-                tday = 3;
+                art = 3;
              }
-             return tday;
+             return art;
 
         }
 
@@ -553,12 +553,12 @@ namespace Buch_1_2
 
         private void cmb_Click(object sender, EventArgs e)
         {
-           String tests = null;
+           String pfad = null;
          int check;
          int anz;
          String blatt;
          Process datei = null;
-         int datname;
+         int art;
          String[] blaetter;
          char[] trenn = null;
          blaetter = null;
@@ -566,8 +566,8 @@ namespace Buch_1_2
          openFileDialog1.Multiselect = false;
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                tests = openFileDialog1.FileName;
-                txtImpDatei.Text = tests;
+                pfad = openFileDialog1.FileName;
+                txtImpDatei.Text = pfad;
                 System.Windows.Forms.DialogResult result;
                 result = System.Windows.Forms.MessageBox.Show("Excell-Datei öffnen?", "Meldung",
                     System.Windows.Forms.MessageBoxButtons.YesNoCancel);
@@ -576,25 +576,25 @@ namespace Buch_1_2
                     // The file is opened with its associated program for viewing only. Close
                     // releases this Process object but leaves the started program running.
                     datei = new System.Diagnostics.Process();
-                    datei.StartInfo.FileName = tests;
+                    datei.StartInfo.FileName = pfad;
                     datei.Start();
                     datei.Close();
                 }
             }
             // This is reached when the dialog is cancelled. Any earlier file and sheet list is
             // left unchanged.
-            if (tests == null)
+            if (pfad == null)
             {
                 return;
             }
-            datname = checkDatEnd(tests);
-            switch (datname)
+            art = checkDatEnd(pfad);
+            switch (art)
             {
                 case 0:
-                    blatt = importKlasse.setImpSheet(tests, 0);
+                    blatt = importKlasse.setImpSheet(pfad, 0);
                     break;
                 case 1:
-                    blatt = importKlasse.setImpSheet(tests, 1);
+                    blatt = importKlasse.setImpSheet(pfad, 1);
                     break;
                 case 2:
                     MessageBox.Show("csv-Datei kann nicht importiert werden, als xls- oder xlsx speichern!", "Fehler", MessageBoxButtons.OK);
