@@ -56,33 +56,21 @@ class DatenRechner
     {
         // Until clearDaten or setSumme has run, this returns null rather than an empty string; the
         // same holds for holenGesEingabe.
-        string summe = null;
-        summe = DatenRechner.summe;
-
-        return (string)summe;
+        return summe;
     }
     //--------für ZwischenSumme--------
     public static string holenZwischensumme()
     {
-        string zwischensumme = null;
-        zwischensumme = DatenRechner.zwischensumme;
-
-        return (string)zwischensumme;
+        return zwischensumme;
     }
     //-------------Zeichen-------------
     public static char holenZeichen()
     {
-        char zeichen;
-        zeichen = DatenRechner.zeichen;
-
         return zeichen;
     }
     //-----------für Gesamteingabe--------
     public static string holenGesEingabe()
     {
-        string gesEingabe = null;
-        gesEingabe = DatenRechner.gesEingabe;
-
-        return (string)gesEingabe;
+        return gesEingabe;
     }
 }
