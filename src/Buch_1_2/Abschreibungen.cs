@@ -346,8 +346,7 @@ namespace Buch_1_2
 				return true;
 			}
 			
-			bool retVal = false;
-			return retVal;
+			return false;
         }
 
 

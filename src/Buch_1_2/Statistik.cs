@@ -143,7 +143,6 @@ namespace Buch_1_2
 			String text = null;
 			String jind;
 			String iind = null;
-			String gesamttextexp;
 			int iZeile = checkLeereZeile();
 			progressBar1.Refresh();
 			progressBar2.Visible = true;
@@ -173,8 +172,7 @@ namespace Buch_1_2
 				progressBar2.PerformStep();
 				grdtextexp = grdtextexp + "~";
 			}
-			gesamttextexp = grdtextexp;
-			return gesamttextexp;
+			return grdtextexp;
 		}
 		/// <summary>
 		/// Returns the index of the first row whose first cell is "" or has no value (the caught
@@ -184,10 +182,9 @@ namespace Buch_1_2
 		protected int checkLeereZeile()
 		{
 			int anzZeile;
-			int rn;
 			String field = null;
 			int i = 0;
-			int jg = (int) grdStat.RowCount;
+			int jg = grdStat.RowCount;
 			try
 			{
 				for (i = 0; i < jg; ++i)
@@ -203,8 +200,7 @@ namespace Buch_1_2
 			}
 			catch (Exception)
 			{
-				rn = i;
-				anzZeile = rn;
+				anzZeile = i;
 				return anzZeile;
 			}
 			anzZeile = i;
@@ -519,7 +515,7 @@ namespace Buch_1_2
 			float[] arr = null;
 			int i;
 			float ju;
-			String[] veruypx = null;
+			String[] ueberschrift = null;
 			int jh;
 			String text;
 			System.Drawing.Font prtFont = null;
@@ -530,28 +526,28 @@ namespace Buch_1_2
 			// Column x positions in page units. The header is drawn at y 20, and rows start at 50
 			// and advance by 13.
 			arr = new float[4];
-			veruypx = new string[4];
+			ueberschrift = new string[4];
 			nfelder = 4;
 			prtFont = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Regular);
 			System.Drawing.Rectangle pgsize = e.MarginBounds;
-			iZeilenAnzahl = (float) (pgsize.Height / prtFont.GetHeight(e.Graphics));
+			iZeilenAnzahl = pgsize.Height / prtFont.GetHeight(e.Graphics);
 			arr[0] = 50;
 			arr[1] = 150;
 			arr[2] = 400;
 			arr[3] = 500;
-			veruypx[0] = "Kontonummer";
-			veruypx[1] = "Kontobezeichung";
-			veruypx[2] = "Bestand";
-			veruypx[3] = "Prozente";
+			ueberschrift[0] = "Kontonummer";
+			ueberschrift[1] = "Kontobezeichung";
+			ueberschrift[2] = "Bestand";
+			ueberschrift[3] = "Prozente";
 			// Everything is drawn on a single page.
 			e.HasMorePages = false;
 			ju = 20;
 			for (i = 0; i < nfelder; ++i)
 			{
-				text = veruypx[i];
+				text = ueberschrift[i];
 				e.Graphics.DrawString(text, prtFont, System.Drawing.Brushes.Black, arr[i], ju);
 			}
-			ju = (float) (ju + 30);
+			ju = ju + 30;
 			jz = checkLeereZeile();
 			for (jh = 0; jh < jz; ++jh)
 			{
@@ -566,7 +562,7 @@ namespace Buch_1_2
 					{
 					}
 				}
-				ju = (float) (ju + 13);
+				ju = ju + 13;
 			}
 		}
 
@@ -633,14 +629,14 @@ namespace Buch_1_2
 			// order. For example, "20","100" becomes "100","20".
 			for (ii = 0; ii < ilevel; ++ii)
 			{
-				l = (int) ii;
+				l = ii;
 				iebene1 = lev[ii];
-				for (jj = ((int) (ii + 1)); jj < ilevel; ++jj)
+				for (jj = ii + 1; jj < ilevel; ++jj)
 				{
 					int jjj = string.Compare(iebene1, lev[jj]);
 					if (jjj == 1)
 					{
-						l = (int) jj;
+						l = jj;
 						iebene1 = lev[jj];
 					}
 				}
