@@ -86,10 +86,10 @@ namespace Buch_1_2
             }
 
             //daten überprüfen und Ausgabe an txtAnzahl, txtKgB
-            quantity = txtAnzahl_4.Text;
+            anzahl = txtAnzahl_4.Text;
             // The quantity must pass checkZahl; on failure the field is emptied so the user
             // retypes it.
-            bool_Obj = BookingService.checkZahl(quantity);
+            bool_Obj = BookingService.checkZahl(anzahl);
             if (bool_Obj == false)
             {
                 BookingService.check(22);
@@ -99,8 +99,8 @@ namespace Buch_1_2
                 boolAuslesBuchung = true;
                 return true;
             }
-            unit = txtKg_4.Text;
-            bool_Obj = BookingService.checkTrennzeichen(unit);
+            kg_l_st = txtKg_4.Text;
+            bool_Obj = BookingService.checkTrennzeichen(kg_l_st);
             if (bool_Obj == true)
             {
                 BookingService.check(16);
@@ -111,7 +111,7 @@ namespace Buch_1_2
             }
             // A unit without a quantity is rejected; the reverse case is only checked after the
             // account units are known.
-            if (quantity == "" && unit != "")
+            if (anzahl == "" && kg_l_st != "")
             {
                 BookingService.check(62);
                 txtAnzahl_4.Focus();
@@ -194,7 +194,7 @@ namespace Buch_1_2
             str_Kgsoll = AccountService.holenKg_l_st(i);
             i = AccountService.suchenIndexKonto(intZaehlerSatz, haben);
             str_Kghaben = AccountService.holenKg_l_st(i);
-            if (unit == "" && (str_Kghaben != ""))
+            if (kg_l_st == "" && (str_Kghaben != ""))
             {
                 txtKg_4.Text = str_Kghaben;
                 txtAnzahl_4.Focus();
@@ -202,7 +202,7 @@ namespace Buch_1_2
                 boolAuslesBuchung = true;
                 return true;
             }
-            if (unit == "" && (str_Kgsoll != ""))
+            if (kg_l_st == "" && (str_Kgsoll != ""))
             {
                 txtKg_4.Text = str_Kgsoll;
                 txtAnzahl_4.Focus();
@@ -211,7 +211,7 @@ namespace Buch_1_2
                 return true;
             }
             // A unit is only allowed when at least one of the two accounts has a unit.
-            if ((str_Kghaben == "" && str_Kgsoll == "") && unit != "")
+            if ((str_Kghaben == "" && str_Kgsoll == "") && kg_l_st != "")
             {
                 BookingService.check(58);
                 txtKg_4.Focus();
@@ -220,7 +220,7 @@ namespace Buch_1_2
             }
             // Same condition as the block above, so this block is reached only if that one is
             // changed.
-            if (str_Kghaben == "" && str_Kgsoll == "" && unit != "")
+            if (str_Kghaben == "" && str_Kgsoll == "" && kg_l_st != "")
             {
                 BookingService.check(59);
                 txtKg_4.Focus();
@@ -228,21 +228,21 @@ namespace Buch_1_2
                 return true;
             }
             // An account with a unit requires a quantity.
-            if (str_Kgsoll != "" && quantity == "")
+            if (str_Kgsoll != "" && anzahl == "")
             {
                 BookingService.check(60);
                 txtAnzahl_4.Focus();
                 boolAuslesBuchung = true;
                 return true;                
             }
-            if (str_Kghaben != "" && quantity == "")
+            if (str_Kghaben != "" && anzahl == "")
             {
                 BookingService.check(60);
                 txtAnzahl_4.Focus();
                 boolAuslesBuchung = true;
                 return true;
             }
-            if (quantity != "" && unit == "")
+            if (anzahl != "" && kg_l_st == "")
             {
                 BookingService.check(64);
                 txtAnzahl_4.Focus();
@@ -290,8 +290,8 @@ namespace Buch_1_2
         {
             buchungsnummer = BookingService.holenBuchungsnummer(e);
             datum = BookingService.holenDatum(e);
-            quantity = BookingService.holenAnzahl(e);
-            unit = BookingService.holenKgStL(e);
+            anzahl = BookingService.holenAnzahl(e);
+            kg_l_st = BookingService.holenKgStL(e);
             text = BookingService.holenText(e);
             soll = BookingService.holenSoll(e);
             haben = BookingService.holenHaben(e);
@@ -307,9 +307,9 @@ namespace Buch_1_2
             boolEinlesenSatz = true;
             txtDatum_3.Text = datum;
             boolEinlesenSatz = true;
-            txtAnzahl_4.Text = quantity;
+            txtAnzahl_4.Text = anzahl;
             boolEinlesenSatz = true;
-            txtKg_4.Text = unit;
+            txtKg_4.Text = kg_l_st;
             boolEinlesenSatz = true;
             txtText_3.Text = text;
             boolEinlesenSatz = true;
@@ -514,10 +514,10 @@ namespace Buch_1_2
             //daten überprüfen und Ausgabe an txtAnzahl, 
 
             txtAnzahl_4.Text = txtAnzahlAe_3.Text;
-            quantity = txtAnzahlAe_3.Text;
+            anzahl = txtAnzahlAe_3.Text;
             txtKg_4.Text = txtKgAe_3.Text;
-            unit = txtKgAe_3.Text;
-            bool_Obj = BookingService.checkTrennzeichen(unit);
+            kg_l_st = txtKgAe_3.Text;
+            bool_Obj = BookingService.checkTrennzeichen(kg_l_st);
             if (bool_Obj == true)
             {
                 BookingService.check(16);
@@ -527,7 +527,7 @@ namespace Buch_1_2
             }
             // Focus moves to txtAnzahl_4, which is hidden in edit mode, and unlike the other
             // errors here intKennBuch is reset to 0.
-            if (quantity == "" && unit != "")
+            if (anzahl == "" && kg_l_st != "")
             {
                 BookingService.check(62);
                 txtAnzahl_4.Focus();
@@ -599,7 +599,7 @@ namespace Buch_1_2
             str_Kghaben = AccountService.holenKg_l_st(i);
             // Same unit rules as in auslesenBu. The filled-in unit is written to txtKg_4, which is
             // hidden while the edit boxes are shown.
-            if (unit == "" && (str_Kghaben != ""))
+            if (kg_l_st == "" && (str_Kghaben != ""))
             {
                 txtKg_4.Text = str_Kghaben;
                 txtAnzahl_4.Focus();
@@ -607,7 +607,7 @@ namespace Buch_1_2
                 boolAeBuchung = true;
                 return true;
             }
-            if (unit == "" && (str_Kgsoll != ""))
+            if (kg_l_st == "" && (str_Kgsoll != ""))
             {
                 txtKg_4.Text = str_Kgsoll;
                 txtAnzahl_4.Focus();
@@ -615,28 +615,28 @@ namespace Buch_1_2
                 boolAeBuchung = true;
                 return true;
             }
-            if ((str_Kghaben == "" && str_Kgsoll == "") && unit != "")
+            if ((str_Kghaben == "" && str_Kgsoll == "") && kg_l_st != "")
             {
                 BookingService.check(58);
                 txtKg_4.Focus();
                 boolAeBuchung = true;
                 return true;
             }
-            if (str_Kghaben == "" && str_Kgsoll == "" && unit != "")
+            if (str_Kghaben == "" && str_Kgsoll == "" && kg_l_st != "")
             {
                 BookingService.check(59);
                 txtKg_4.Focus();
                 boolAeBuchung = true;
                 return true;
             }
-            if (str_Kgsoll != "" && quantity == "")
+            if (str_Kgsoll != "" && anzahl == "")
             {
                 BookingService.check(60);
                 txtAnzahl_4.Focus();
                 boolAeBuchung = true;
                 return true;
             }
-            if (str_Kghaben != "" && quantity == "")
+            if (str_Kghaben != "" && anzahl == "")
             {
                 BookingService.check(60);
                 txtAnzahl_4.Focus();
@@ -679,15 +679,15 @@ namespace Buch_1_2
             {
                 buchungsnummer = BookingService.holenBuchungsnummer(i);
                 datum = BookingService.holenDatum(i);
-                quantity = BookingService.holenAnzahl(i);
-                unit = BookingService.holenKgStL(i);
+                anzahl = BookingService.holenAnzahl(i);
+                kg_l_st = BookingService.holenKgStL(i);
                 text = BookingService.holenText(i);
                 soll = BookingService.holenSoll(i);
                 haben = BookingService.holenHaben(i);                
                 betrag = BookingService.holenBetrag(i);
                 mwst = BookingService.holenMWST(i);
 
-                setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+                setZeileGrid(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
             }
        
         }
@@ -837,7 +837,7 @@ namespace Buch_1_2
 
             // buchungErstellen returns the index of the new record, so setGrid gets index + 1 and
             // lists it together with all older records.
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
             setGrid(zaehlerNeu + 1);
             
             loeschen();
@@ -892,7 +892,7 @@ namespace Buch_1_2
             strAnzAbgelehnt = txtNetto.Text;
             // The first booking is saved with the net amount from txtNetto, not the amount typed
             // in the amount field.
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, strAnzAbgelehnt, mwst);
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, strAnzAbgelehnt, mwst);
 
             neuBuchungsnummerMWST = neueBuchung();
 
@@ -1012,7 +1012,7 @@ namespace Buch_1_2
             strAnzAbgelehnt = txtSkonto.Text;
 
             // summen bilden
-            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);//  bisher also buchung wie auslesenNeuOhne()
+            zaehlerNeu = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);//  bisher also buchung wie auslesenNeuOhne()
             neuBuchungsnummerSkonto = neueBuchung();
             text = "skonto " + text;
             
@@ -1052,22 +1052,22 @@ namespace Buch_1_2
             // booking; the quantity, unit and VAT rate of the original booking are repeated.
             if (sollArt == "Ertrag")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, soll, strAnzAbgelehnt, mwst);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, anzahl, kg_l_st, text, sollAnfang, soll, strAnzAbgelehnt, mwst);
             }
 
             if (sollGruppe == "Anlagenkonto/Bestandskonto" || sollArt == "Aufwand")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, sollAnfang, haben, strAnzAbgelehnt, mwst);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, anzahl, kg_l_st, text, sollAnfang, haben, strAnzAbgelehnt, mwst);
             }
 
             if (habenGruppe == "Anlagenkonto/Bestandskonto" || habenArt == "Ertrag")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, soll, habenAnfang, strAnzAbgelehnt, mwst);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, anzahl, kg_l_st, text, soll, habenAnfang, strAnzAbgelehnt, mwst);
             }
 
             if (habenArt == "Aufwand")
             {
-                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, quantity, unit, text, haben, habenAnfang, strAnzAbgelehnt, mwst);
+                zaehlerNeu = BookingService.buchungErstellen(neuBuchungsnummerSkonto, datum, anzahl, kg_l_st, text, haben, habenAnfang, strAnzAbgelehnt, mwst);
             }
             //neue Buchung
             setGrid(zaehlerNeu + 1);

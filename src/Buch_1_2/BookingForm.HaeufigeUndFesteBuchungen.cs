@@ -697,7 +697,7 @@ public partial class BookingForm : Form
             BuNummer = BookingService.buchungsnummerErzeugen();
             stornoNummer = System.Convert.ToString(BuNummer);
 
-            BookingService.buchungErstellen(stornoNummer, datum, quantity, unit, stornoText, storno, gegenkonto, betrag, mwst);
+            BookingService.buchungErstellen(stornoNummer, datum, anzahl, kg_l_st, stornoText, storno, gegenkonto, betrag, mwst);
             loeschen();
 
             // A second number is generated for the next new booking and shown in the input field.

@@ -117,7 +117,7 @@ namespace Buch_1_2
                     anz = 0;
                     toolStripLabel1.Text = "von {0}";
                     toolStripTextBoxNr.Text = "";
-                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+                    setZeileGrid(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
                     gridBuchen.Rows.Clear();
                 }
                 else
@@ -260,7 +260,7 @@ namespace Buch_1_2
                         // The record is rewritten in place at the line found for the booking
                         // number, so the number and its position stay the same. The form then
                         // re-reads that line and refreshes the grid with the current record count.
-                        BookingService.BuchungAendernBu(zeilenNr, buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+                        BookingService.BuchungAendernBu(zeilenNr, buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
                         einlesenBu(zeilenNr);
 
                         info = BookingService.oeffnenDateiBu(dateiBuchen);
@@ -635,7 +635,7 @@ namespace Buch_1_2
                     anz = 0;
                     toolStripLabel1.Text = "von {0}";
                     toolStripTextBoxNr.Text = "";
-                    setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+                    setZeileGrid(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
                     gridBuchen.Rows.Clear();
                 }
                 else

@@ -159,7 +159,7 @@ namespace Buch_1_2
             if (ref_String_kontonummer2Soll != "Lieferantenkonto" && ref_String_kontonummer2Haben != "Kundenkonto")
             {
                 // buchung normal
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_skontoWert, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_String_skontoWert, mwst);
                 // Each follow-up entry gets its own booking number from neueBuchung, so the VAT
                 // and discount entries do not share the main entry's number.
                 ref_String_buchungsnummerNeu = neueBuchung();
@@ -196,19 +196,19 @@ namespace Buch_1_2
                         // booking number.
                         if (ref_String_gruppeHabenNeu == "Ertrag" || ref_String_kontengruppeHaben == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Aufwand")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeSollNeu == "Ertrag" || ref_String_kontengruppeSoll == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_mwst, haben, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_mwst, haben, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeSollNeu == "Aufwand")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_mwst, ref_String_mwstBetrag, "");
                         }
                         // The discount entries get a new number. All discount entries in this
                         // branch use the unchanged txtSkontoBetrag text as their amount.
@@ -216,11 +216,11 @@ namespace Buch_1_2
                         text = "Skonto " + text;
                         if (ref_String_gruppeHabenNeu == "Ertrag" || ref_String_kontengruppeHaben == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_String_skonto, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, haben, ref_String_skonto, ref_String_skontoBetrag, "");
                         }
                         if (ref_String_gruppeSollNeu == "Ertrag" || ref_String_kontengruppeSoll == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
                         }
                         break;
                     case 1:
@@ -243,37 +243,37 @@ namespace Buch_1_2
                         }
                         if (ref_String_gruppeSollNeu == "Aufwand" || ref_String_kontengruppeSoll == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeSollNeu == "Ertrag")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Aufwand")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_vorst, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_vorst, ref_String_mwstBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Ertrag" || ref_String_kontengruppeHaben == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_vorst, haben, ref_String_mwstBetrag, "");
                         }
                         ref_String_buchungsnummerNeu = neueBuchung();
                         text = "Skonto " + text;
                         if (ref_String_gruppeSollNeu == "Aufwand" || ref_String_kontengruppeSoll == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
                         }
                         if (ref_String_gruppeSollNeu == "Ertrag")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Ertrag")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_skonto, ref_String_skontoBetrag, "");
                         }
                         if (ref_String_gruppeHabenNeu == "Aufwand" || ref_String_kontengruppeHaben == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
                         }
                         break;
                     case 2:
@@ -305,18 +305,18 @@ namespace Buch_1_2
                 // 115.43.
                 ref_int_nettoBetrag = ref_int_bruttoBetrag - ref_int_skontoBetragNetto - ref_int_mwst;
                 ref_String_betrag = Convert.ToString(ref_int_nettoBetrag);
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_String_betrag, mwst);
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 // Unlike the general path, f_lSkonto and f_vorst are used here without an empty
                 // check.
                 ref_String_vorst = f_lSkonto;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_vorst, ref_String_skontoBetrag, "");
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_vorst, ref_String_skontoBetrag, "");
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
                 ref_String_vorst = f_vorst;
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_String_vorst, ref_String_mwstSkonto, "");
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_String_vorst, ref_String_mwstSkonto, "");
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -331,17 +331,17 @@ namespace Buch_1_2
                 ref_int_bruttoBetrag = System.Convert.ToDouble(ref_string_vorSkTemp);
                 ref_int_nettoBetrag = ref_int_bruttoBetrag - ref_int_skontoBetragNetto - ref_int_mwst;
                 ref_String_betrag = Convert.ToString(ref_int_nettoBetrag);
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_String_betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_String_betrag, mwst);
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_String_skonto = f_kSkonto;
                 // Here the customer-discount account is on the debit side against the customer
                 // account. The VAT share then follows against the same credit account.
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_skonto, haben, ref_String_skontoBetrag, "");
                 ref_String_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
                 ref_String_skonto = f_mwst;
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_String_skonto, haben, ref_String_mwstSkonto, "");
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_String_skonto, haben, ref_String_mwstSkonto, "");
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -387,7 +387,7 @@ namespace Buch_1_2
             ref_String_gruppeHaben1 = AccountService.holenKontenart(zaehler);
 
             // The main entry uses the form-level betrag and mwst fields, not the text boxes.
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
 
             ref_String_buchungsnummerNeu = neueBuchung();
 
@@ -396,19 +396,19 @@ namespace Buch_1_2
                 // The cost centre is always debited against an expense or income account on the
                 // debit side. If the credit side also matches, a second entry is posted under the
                 // same number.
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
             }
             if (ref_String_gruppeSoll1 == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_kostenstelle_mitbuch, soll, betrag, mwst);
             }
             if (ref_String_gruppeHaben1 == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
             }
             if (ref_String_gruppeHaben1 == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_buchungsnummerNeu, datum, anzahl, kg_l_st, text, haben, ref_kostenstelle_mitbuch, betrag, mwst);
             }
             setGrid(ref_int_buchsatznummer + 1);
             loeschen();
@@ -470,7 +470,7 @@ namespace Buch_1_2
 
             // The main entry uses txtNetto rather than the gross amount, because the VAT is posted
             // separately.
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text_textSave, ref_soll_mwst, ref_haben_mwst, ref_netto_mwst, mwst);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text_textSave, ref_soll_mwst, ref_haben_mwst, ref_netto_mwst, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
             text = "mwst " + text;
@@ -538,19 +538,19 @@ namespace Buch_1_2
             ref_buchungsnummerNeu = neueBuchung();
             if (ref_gruppeSoll == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
             }
             if (ref_gruppeSoll == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, ref_kostenstelle_mitbuch, ref_soll_mwst, ref_netto_mwst, mwst);
             }
             if (ref_gruppeHaben == "Ertrag")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
             }
             if (ref_gruppeHaben == "Aufwand")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, ref_haben_mwst, ref_kostenstelle_mitbuch, ref_netto_mwst, mwst);
             }
             setGrid(ref_int_buchsatznummer + 1);
             loeschen();
@@ -598,7 +598,7 @@ namespace Buch_1_2
             temp_tempHaben = haben;
             text_textSave = text;
 
-            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
 
@@ -639,18 +639,18 @@ namespace Buch_1_2
             ref_brutto_mitbuch = this.txtBrutto.Text;
 
 
-            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, haben, ref_skontoBetrag, mwst);
+            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, haben, ref_skontoBetrag, mwst);
 
             ref_buchungsnummerNeu = neueBuchung();
             // The cost-centre entry balances against the original debit account on a purchase and
             // against the original credit account on a sale.
             if (zaehlerSollHaben == 1)
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, ref_kostenstelle_mitbuch, temp_tempSoll, ref_brutto_mitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, ref_kostenstelle_mitbuch, temp_tempSoll, ref_brutto_mitbuch, mwst);
             }
             if (zaehlerSollHaben == 0)
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text_textSave, temp_tempHaben, ref_kostenstelle_mitbuch, ref_brutto_mitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text_textSave, temp_tempHaben, ref_kostenstelle_mitbuch, ref_brutto_mitbuch, mwst);
             }
 
 
@@ -795,7 +795,7 @@ namespace Buch_1_2
 
             if (ref_gruppeSoll1 != "Lieferantenkonto" && ref_gruppeHaben1 != "Kundenkonto")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_skontoWert, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_skontoWert, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "Mwst " + text;
@@ -823,35 +823,35 @@ namespace Buch_1_2
                         }
                         if (ref_gruppeHaben == "Ertrag" || ref_gruppeHaben2 == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_konto2, ref_mwstBetrag, "");
                         }
                         if (ref_gruppeHaben == "Aufwand")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_konto2, ref_mwstBetrag, "");
                         }
                         if (ref_gruppeSoll == "Ertrag" || ref_gruppeSoll2 == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto2, haben, ref_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto2, haben, ref_mwstBetrag, "");
                         }
                         if (ref_gruppeSoll == "Aufwand")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_konto2, ref_mwstBetrag, "");
                         }
                         ref_buchungsnummerNeu = neueBuchung();
                         text = "Skonto " + text;
 
                         if (ref_gruppeHaben == "Ertrag" || ref_gruppeHaben2 == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, haben, ref_konto1, ref_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, haben, ref_konto1, ref_skontoBetrag, "");
                         }
                         if (ref_gruppeSoll == "Ertrag" || ref_gruppeSoll2 == "Anlagenkonto/Bestandskonto")
                         {
-                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, soll, ref_skontoBetrag, "");
+                            ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto1, soll, ref_skontoBetrag, "");
                         }
                         ref_buchungsnummerNeu = neueBuchung();
                         // The cost-centre entry always debits the cost centre against the debit
                         // account for the net-minus-discount amount, regardless of account type.
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
                         break;
                     case 1:
                         // kauf
@@ -873,12 +873,12 @@ namespace Buch_1_2
                         // The purchase branch posts fixed entries with no account-type checks, and
                         // unlike the sale branch it passes mwst on the VAT and discount
                         // entries.
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstBetrag, mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto1, haben, ref_mwstBetrag, mwst);
                         ref_buchungsnummerNeu = neueBuchung();
                         text = "Skonto " + text;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto2, soll, ref_skontoBetrag, mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto2, soll, ref_skontoBetrag, mwst);
                         ref_buchungsnummerNeu = neueBuchung();
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_kostenstelleMitbuch, soll, ref_skontoWert, mwst);
                         break;
                     case 2:
                         return false;
@@ -895,20 +895,20 @@ namespace Buch_1_2
             {
                 // The supplier path posts the raw txtBetrag_3 value, not the gross-minus-discount
                 // net used in auslesenNeuSkontoMWST.
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_betragMitbuch, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_konto2 = f_lSkonto;
 
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_skontoBetrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_konto2, ref_skontoBetrag, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
                 ref_konto2 = f_vorst;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, soll, ref_konto2, ref_mwstMitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, soll, ref_konto2, ref_mwstMitbuch, mwst);
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -917,19 +917,19 @@ namespace Buch_1_2
             }
             if (ref_gruppeHaben1 == "Kundenkonto")
             {
-                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, soll, haben, ref_betragMitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, ref_betragMitbuch, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "skonto " + text;
                 ref_konto1 = f_kSkonto;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_skontoBetrag, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto1, haben, ref_skontoBetrag, mwst);
 
                 ref_buchungsnummerNeu = neueBuchung();
                 text = "MWST " + text;
                 ref_konto1 = f_mwst;
 
-                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, quantity, unit, text, ref_konto1, haben, ref_mwstMitbuch, mwst);
+                ref_int_buchsatznummer = BookingService.buchungErstellen(ref_buchungsnummerNeu, datum, anzahl, kg_l_st, text, ref_konto1, haben, ref_mwstMitbuch, mwst);
 
                 setGrid(ref_int_buchsatznummer + 1);
                 loeschen();
@@ -1021,20 +1021,20 @@ namespace Buch_1_2
                     {
                         //wirt vs ideell
                         text = "wirtsch " + text_alt;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
                         ref_String_korrKPosten_tempW = neueBuchung();
                         text = "ideell " + text_alt;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, anzahl, kg_l_st, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
                     }
                     if (ref_String_habenIdeell == "" == false)
                     {
                         //wirt vs ideell
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
                         ref_String_korrKPosten_tempW = neueBuchung();
                         // This case does not reset text from text_alt, so the prefix is added to
                         // whatever text held before.
                         text = "ideell " + text;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenIdeell, ref_String_betragIdeell, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenIdeell, ref_String_betragIdeell, ref_String_mwst);
                     }
                     break;
                 case 1:
@@ -1044,19 +1044,19 @@ namespace Buch_1_2
                         //ideell vs wirt
                         // The entered Soll is the ideell account here; the ideell box holds its
                         // business partner.
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
                         ref_String_korrKPosten_tempW = neueBuchung();
                         text = "wirtsch " + text_alt;
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, anzahl, kg_l_st, text, ref_String_sollIdeell, ref_String_habenNeu, ref_String_betragW, ref_String_mwst);
                     }
                     if (ref_String_habenIdeell == "" == false)
                     {
                         text = "ideell " + text_alt;
                         //ideell vs wirt
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(buchungsnummer, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenNeu, ref_String_betragIdeell, ref_String_mwst);
                         text = "wirtsch " + text_alt;
                         ref_String_korrKPosten_tempW = neueBuchung();
-                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, quantity, unit, text, ref_String_sollWirt, ref_String_habenIdeell, ref_String_betragW, ref_String_mwst);
+                        ref_int_buchsatznummer = BookingService.buchungErstellen(ref_String_korrKPosten_tempW, datum, anzahl, kg_l_st, text, ref_String_sollWirt, ref_String_habenIdeell, ref_String_betragW, ref_String_mwst);
                     }
 
                     break;

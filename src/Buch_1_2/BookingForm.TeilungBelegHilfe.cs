@@ -1065,7 +1065,7 @@ namespace Buch_1_2
 				anzBuchungen = BookingService.buchungsnummerErzeugen();
 				a_b = System.Convert.ToString(anzBuchungen);
 				
-				BookingService.buchungErstellen(a_b, datum, quantity, unit, charB, altesHaben, altesSoll, betrag, mwst);
+				BookingService.buchungErstellen(a_b, datum, anzahl, kg_l_st, charB, altesHaben, altesSoll, betrag, mwst);
 				loeschen();
 				
 				// A second number is generated after the reverse booking is written, so the form
@@ -1166,7 +1166,7 @@ namespace Buch_1_2
 					intSatzAnzahl = 0;
 					toolStripLabel1.Text = "von {0}";
 					toolStripTextBoxNr.Text = "";
-					setZeileGrid(buchungsnummer, datum, quantity, unit, text, soll, haben, betrag, mwst);
+					setZeileGrid(buchungsnummer, datum, anzahl, kg_l_st, text, soll, haben, betrag, mwst);
 					gridBuchen.Rows.Clear();
 				}
 				else

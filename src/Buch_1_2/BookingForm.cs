@@ -17,8 +17,8 @@ namespace Buch_1_2
         // benötigt zum Ausdrucken des Journals
         static string buchungsnummer;
         static string datum;
-        static string quantity;
-        static string unit;
+        static string anzahl;
+        static string kg_l_st;
         static string text;
         static string soll;
         static string haben;
@@ -566,8 +566,8 @@ namespace Buch_1_2
             // These fields are static, so every BookingForm instance shares the row being printed.
             buchungsnummer = BookingService.holenBuchungsnummer(e);
             datum = BookingService.holenDatum(e);
-            quantity = BookingService.holenAnzahl(e);
-            unit = BookingService.holenKgStL(e);
+            anzahl = BookingService.holenAnzahl(e);
+            kg_l_st = BookingService.holenKgStL(e);
             text = BookingService.holenText(e);
             soll = BookingService.holenSoll(e);
             haben = BookingService.holenHaben(e);
@@ -575,8 +575,8 @@ namespace Buch_1_2
             mwst = BookingService.holenMWST(e);
             spJou[0] = buchungsnummer;
             spJou[1] = datum;
-            spJou[2] = quantity;
-            spJou[3] = unit;
+            spJou[2] = anzahl;
+            spJou[3] = kg_l_st;
             // Debit and credit come before the text here, the same order as the titles and not the
             // order in which the values were fetched.
             spJou[4] = soll;
