@@ -385,10 +385,10 @@ namespace Buch_1_2
                         // correction panel after saving. The same two calls also run once more
                         // after the switch.
                         auslesenTrennenNeu();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
                         panelKorrBuLoesch();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                     }
                     break;
 
@@ -404,9 +404,9 @@ namespace Buch_1_2
                     else
                     {
                         auslesenTrennenNeuMWST();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
                     }
                     break;
@@ -426,9 +426,9 @@ namespace Buch_1_2
                     else
                     {
                         auslesenTrennenMitbuchNeu();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
                     }
                     break;
@@ -442,9 +442,9 @@ namespace Buch_1_2
                     else
                     {
                         auslesenTrennenMitbuchNeuMWST();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
-                        ClearCorrectionFields();
+                        leerenKorrFelder();
                         panelKorrBuLoesch();
                     }
                     break;
@@ -994,7 +994,7 @@ namespace Buch_1_2
 
             boolNSp = false;
             panelKorrBuLoesch();
-            ClearCorrectionFields();
+            leerenKorrFelder();
             kennImport = false;
         }
 
@@ -1004,7 +1004,7 @@ namespace Buch_1_2
         private void loeschenKorr()
         {
             panelKorrBuLoesch();
-            ClearCorrectionFields();
+            leerenKorrFelder();
         }
 
         private void holenFesteBuchungen_1()

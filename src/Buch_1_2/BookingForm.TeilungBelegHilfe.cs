@@ -426,13 +426,13 @@ namespace Buch_1_2
 		/// EreignisHandler, wenn der Teilen-Dialog abgebrochen wird
 		/// AKTIVIERT die EreignisMethodeHandler
 		/// panelKorrBuLoesch
-		/// ClearCorrectionFields
+		/// leerenKorrFelder
 		/// </summary>
 		private void cmdKorrAbbrechen_Click(System.Object sender, System.EventArgs e)
 		{
 			// Clears the split panel first, then the correction fields.
 			panelKorrBuLoesch();
-			ClearCorrectionFields();
+			leerenKorrFelder();
 		}
 		#endregion
 
@@ -647,7 +647,7 @@ namespace Buch_1_2
 		/// <summary>
 		/// Leert die Felder zum Teilen und die ideellen Konten; die nächste Buchung ist nicht geteilt.
 		/// </summary>
-		private void ClearCorrectionFields()
+		private void leerenKorrFelder()
 		{
 			TextBox[] felder = { txtKorrBu, txtKorrK_I, txtKorrK_W, txtKorrNetto, txtKorrBrutto, txtKorrrGesBetr, txtKorrPr_G, txtKorrProzI,
 				txtBetrag_w, txtBetrag_ideell, txtSoll_ideell, txtHaben_ideell, txtMitbuchKost_ideel };
@@ -804,7 +804,7 @@ namespace Buch_1_2
 							//panelKorrBu löschen
 							panelKorrBuLoesch();
 							//panelKorr_2 löschen
-							ClearCorrectionFields();
+							leerenKorrFelder();
 						}
 						return;
 					}
@@ -836,7 +836,7 @@ namespace Buch_1_2
 						if (kennTeilen ==  true) {
 							panelKorrBuLoesch();
 							//panelKorr_2 löschen
-							ClearCorrectionFields();
+							leerenKorrFelder();
 						}
 						kennTeilen = false;
 						panelKorrBuLoesch();

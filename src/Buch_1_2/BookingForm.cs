@@ -396,7 +396,7 @@ namespace Buch_1_2
         /// </summary>
         public BookingForm()
         {
-            bool createSuccess = false;
+            bool valide = false;
             try
             {
                 #region Konstruktoreinstellungen
@@ -413,7 +413,7 @@ namespace Buch_1_2
                     this.Close();
                     // The early exits set the flag too, so the finally block does not dispose the
                     // form a second time.
-                    createSuccess = true;
+                    valide = true;
                     return;
                 }
 
@@ -421,7 +421,7 @@ namespace Buch_1_2
                 if (s == "false")
                 {
                     AccountService.check(6);
-                    createSuccess = true;
+                    valide = true;
                     return;
                 }
 
@@ -510,11 +510,11 @@ namespace Buch_1_2
 
                 holenFesteKonten();
                 #endregion
-                createSuccess = true;
+                valide = true;
             }
             finally
             {
-                if (!createSuccess)
+                if (!valide)
                     base.Dispose(true);
             }
         }
