@@ -33,16 +33,11 @@ namespace Buch_1_2
             }
         }
 
-        private void DisposeComponents()
+        private void komponentenFreigeben()
         {
             if (components != null)
             {
-                IDisposable tmp = components;
-                if ((tmp != null))
-                {
-                    tmp.Dispose();
-
-                }
+                components.Dispose();
             }
         }
 
@@ -87,12 +82,12 @@ namespace Buch_1_2
             {
                 try
                 {
-                    DisposeComponents();
+                    komponentenFreigeben();
                 }
                 finally
                 {
                     // base.Dispose(true) is in the finally block, so it runs even if
-                    // DisposeComponents throws. It also disposes the controls in Controls.
+                    // komponentenFreigeben throws. It also disposes the controls in Controls.
                     base.Dispose(true);
                 }
             }
